@@ -1,0 +1,39 @@
+namespace TorvaRia.MitSdk
+{
+  public sealed class GetBankBranchListParameters
+  {
+    /// <summary>
+    /// カードリスト
+    /// </summary>
+    public CardListItem CardList { get; set; }
+
+    public sealed class CardListItem
+    {
+      /// <summary>
+      /// 払戻し情報
+      /// </summary>
+      public RefundDetailsInfo RefundInfo { get; set; }
+
+      public sealed class RefundDetailsInfo
+      {
+        /// <summary>
+        /// 銀行口座
+        /// </summary>
+        public BankAccountInfo BankAccount { get; set; }
+
+        public sealed class BankAccountInfo
+        {
+          /// <summary>
+          /// 金融機関コード
+          /// </summary>
+          public string BankCode { get; set; }
+
+          /// <summary>
+          /// 支店名
+          /// </summary>
+          public string BranchName { get; set; }
+        }
+      }
+    }
+  }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace TorvaRia.MitSdk.Internals
+{
+    internal interface IExceptionWrapper
+    {
+        Exception Wrap(Exception ex, bool isProcessingWriteChipData);
+    }
+}

@@ -1,0 +1,86 @@
+using Newtonsoft.Json;
+using System.Collections.Generic;
+using TorvaRia.MitSdk.MpfWebApi.API.Common;
+using TorvaRia.MitSdk.MpfWebApi.Platform.Device;
+
+namespace TorvaRia.MitSdk.MpfWebApi.API.NAKAMD
+{
+    /// <summary>
+    /// MPF Web API request manager for "Regist Credit Card Info".
+    /// </summary>
+    internal class RegistCreditCardInfoRequest
+    {
+        /// <summary>
+        /// Specifies the corresponding APIID.
+        /// </summary>
+        public static string APIID
+        {
+            get
+            {
+                return ApplicationID.NAKAMD03;
+            }
+        }
+
+        /// <summary>
+        /// The request header.
+        /// </summary>
+        public CommonRequestHeader Header { get; set; } = new CommonRequestHeader();
+
+        /// <summary>
+        /// Specifies the corresponding business type.
+        /// </summary>
+        public const string BusinessType_01 = "01";
+        public const string BusinessType_02 = "02";
+        public const string BusinessType_11 = "11";
+
+        private List<object> _cardList = new List<object>();
+
+        private string _creditCardRegisterNumber;
+
+        public void AddCard(string idm, string cid, int? cardUserNumber, string creditCardRegisterNumber)
+        {
+            _cardList.Add(new
+            {
+                idm = idm,
+                cid = cid,
+                user = new
+                {
+                    userList = new[] { new { cardUserNumber = cardUserNumber } },
+                },
+            });
+
+            _creditCardRegisterNumber = creditCardRegisterNumber;
+        }
+
+        /// <summary>
+        /// Generates a JSON string from the managed information.
+        /// </summary>
+        /// <returns>The generated JSON string.</returns>
+        public string ToJson()
+        {
+            // Serializes to JSON.
+            var settings = new JsonSerializerSettings
+            {
+                Formatting = Formatting.Indented,
+                NullValueHandling = NullValueHandling.Ignore,
+                ContractResolver = new Newtonsoft.Json.Serialization.CamelCasePropertyNamesContractResolver()
+            };
+
+            Header.ApiID = APIID;
+
+            return JsonConvert.SerializeObject(new
+            {
+                header = Header,
+                payload = new
+                {
+                    data = _cardList.ToArray(),
+                    creditCard = new
+                    {
+                        creditCardRegisterNumber = _creditCardRegisterNumber,
+                    },
+                },
+            }, settings);
+        }
+
+    }
+}

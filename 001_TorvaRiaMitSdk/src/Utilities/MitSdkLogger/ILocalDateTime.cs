@@ -1,0 +1,9 @@
+using System;
+
+namespace TorvaRia.MitSdk.Logging
+{
+    internal interface ILocalDateTime
+    {
+        DateTimeOffset NowOfLocal();
+    }
+}

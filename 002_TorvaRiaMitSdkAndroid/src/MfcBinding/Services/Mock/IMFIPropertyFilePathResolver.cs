@@ -1,0 +1,7 @@
+namespace TorvaRia.MitSdk.Android.MfcBinding.Services.Mock
+{
+    interface IMFIPropertyFilePathResolver
+    {
+        string WalletJsonFilePath { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace TorvaRia.MitSdk.Android.MfcCommon.Interfaces
+{
+    interface ICardInfoWithSpStatus : ICardInfo
+    {
+        int SpStatus { get; }
+    }
+}

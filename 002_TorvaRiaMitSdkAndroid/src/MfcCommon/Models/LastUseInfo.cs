@@ -1,0 +1,9 @@
+namespace TorvaRia.MitSdk.Android.MfcCommon.Models
+{
+    enum eLastUseKind
+    {
+        TicketLog,
+        SFLog,
+        NotUsed
+    }
+}

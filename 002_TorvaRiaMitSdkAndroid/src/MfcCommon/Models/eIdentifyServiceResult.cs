@@ -1,0 +1,10 @@
+namespace TorvaRia.MitSdk.Android.MfcCommon.Models
+{
+    enum eIdentifyServiceResult
+    {
+        Suica,
+        Pasmo,
+        None,
+        Unknown
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+using Android.Content;
+namespace TorvaRia.MitSdk.Android;
+
+public class StartActivityRequestedEventArgs : EventArgs {
+    public Intent Intent { get; }
+
+    public StartActivityRequestedEventArgs(Intent intent) {
+        Intent = intent;
+    }
+}

@@ -1,0 +1,120 @@
+using System;
+using System.Runtime.CompilerServices;
+using Android.Runtime;
+
+namespace Com.Torvaria.Mfc.Mfi;
+
+[Register("com/torvaria/mfc/mfi/UnsupportMfiService1CardDeleteEventCallback", DoNotGenerateAcw = true)]
+internal class IUnsupportMfiService1CardDeleteEventCallbackInvoker : global::Java.Lang.Object, IUnsupportMfiService1CardDeleteEventCallback, IBaseMfiEventCallback, global::Android.Runtime.IJavaObject, global::System.IDisposable, global::Java.Interop.IJavaPeerable
+{
+	private IntPtr class_ref;
+
+	private static Delegate? cb_onError_ILjava_lang_String_;
+
+	private IntPtr id_onError_ILjava_lang_String_;
+
+	private static Delegate? cb_onSuccess;
+
+	private IntPtr id_onSuccess;
+
+	private static nint java_class_ref => _members.JniPeerType.PeerReference.Handle;
+
+	[global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+	[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+	public override global::Java.Interop.JniPeerMembers JniPeerMembers => _members;
+
+	[global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+	[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+	protected override nint ThresholdClass => class_ref;
+
+	[global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+	[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+	protected override global::System.Type ThresholdType => _members.ManagedPeerType;
+
+	public IUnsupportMfiService1CardDeleteEventCallbackInvoker(IntPtr handle, JniHandleOwnership transfer)
+		: base(Validate(handle), transfer)
+	{
+		IntPtr objectClass = global::Android.Runtime.JNIEnv.GetObjectClass(base.Handle);
+		class_ref = global::Android.Runtime.JNIEnv.NewGlobalRef(objectClass);
+		global::Android.Runtime.JNIEnv.DeleteLocalRef(objectClass);
+	}
+
+	public static IUnsupportMfiService1CardDeleteEventCallback? GetObject(IntPtr handle, JniHandleOwnership transfer)
+	{
+		return global::Java.Lang.Object.GetObject<IUnsupportMfiService1CardDeleteEventCallback>(handle, transfer);
+	}
+
+	private static Delegate GetOnError_ILjava_lang_String_Handler()
+	{
+		if (cb_onError_ILjava_lang_String_ == null)
+		{
+			cb_onError_ILjava_lang_String_ = JNINativeWrapper.CreateDelegate((_JniMarshal_PPIL_V)n_OnError_ILjava_lang_String_);
+		}
+		return cb_onError_ILjava_lang_String_;
+	}
+
+	private static void n_OnError_ILjava_lang_String_(IntPtr jnienv, IntPtr native__this, int p0, IntPtr native_p1)
+	{
+		IUnsupportMfiService1CardDeleteEventCallback unsupportMfiService1CardDeleteEventCallback = global::Java.Lang.Object.GetObject<IUnsupportMfiService1CardDeleteEventCallback>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+		string p1 = global::Android.Runtime.JNIEnv.GetString(native_p1, JniHandleOwnership.DoNotTransfer);
+		unsupportMfiService1CardDeleteEventCallback.OnError(p0, p1);
+	}
+
+	public unsafe void OnError(int p0, string p1)
+	{
+		if (id_onError_ILjava_lang_String_ == IntPtr.Zero)
+		{
+			id_onError_ILjava_lang_String_ = global::Android.Runtime.JNIEnv.GetMethodID(class_ref, "onError", "(ILjava/lang/String;)V");
+		}
+		IntPtr native_p1 = global::Android.Runtime.JNIEnv.NewString(p1);
+		JValue* ptr = stackalloc JValue[2];
+		ptr[0] = new JValue(p0);
+		ptr[1] = new JValue(native_p1);
+		global::Android.Runtime.JNIEnv.CallVoidMethod(base.Handle, id_onError_ILjava_lang_String_, ptr);
+		global::Android.Runtime.JNIEnv.DeleteLocalRef(native_p1);
+	}
+
+	private static Delegate GetOnSuccessHandler()
+	{
+		if (cb_onSuccess == null)
+		{
+			cb_onSuccess = JNINativeWrapper.CreateDelegate((_JniMarshal_PP_V)n_OnSuccess);
+		}
+		return cb_onSuccess;
+	}
+
+	private static void n_OnSuccess(IntPtr jnienv, IntPtr native__this)
+	{
+		global::Java.Lang.Object.GetObject<IUnsupportMfiService1CardDeleteEventCallback>(jnienv, native__this, JniHandleOwnership.DoNotTransfer).OnSuccess();
+	}
+
+	public void OnSuccess()
+	{
+		if (id_onSuccess == IntPtr.Zero)
+		{
+			id_onSuccess = global::Android.Runtime.JNIEnv.GetMethodID(class_ref, "onSuccess", "()V");
+		}
+		global::Android.Runtime.JNIEnv.CallVoidMethod(base.Handle, id_onSuccess);
+	}
+
+	private static nint Validate(IntPtr handle)
+	{
+		if (!global::Android.Runtime.JNIEnv.IsInstanceOf(handle, java_class_ref))
+		{
+			throw new InvalidCastException("Unable to convert instance of type '" + global::Android.Runtime.JNIEnv.GetClassNameFromInstance(handle) + "' to type 'com.torvaria.mfc.mfi.UnsupportMfiService1CardDeleteEventCallback'.");
+		}
+		return handle;
+	}
+
+	protected override void Dispose(bool disposing)
+	{
+		if (class_ref != IntPtr.Zero)
+		{
+			global::Android.Runtime.JNIEnv.DeleteGlobalRef(class_ref);
+		}
+		class_ref = IntPtr.Zero;
+		base.Dispose(disposing);
+	}
+
+	private static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers("com/torvaria/mfc/mfi/UnsupportMfiService1CardDeleteEventCallback", typeof(IUnsupportMfiService1CardDeleteEventCallbackInvoker));
+}

@@ -1,0 +1,5 @@
+namespace LANDENIA.Common.Session
+{
+	internal class UserSessionStore : BaseSessionStore, IUserSessionStore {
+	}
+}

@@ -1,0 +1,49 @@
+using System.Diagnostics;
+using LANDENIA.Common.Models.Cscl;
+using LANDENIA.Models.Metadata;
+using Newtonsoft.Json;
+using static System.Net.Mime.MediaTypeNames;
+namespace LANDENIA.Models.Cscl04
+{
+    #region 3.3.15 プリペイドポケット連携アプリ対応
+    /// <summary>
+    /// プリペイドポケット連携アプリ対応モデルクラス
+    /// </summary>
+    public class Cscl040200Service : BaseModelService
+    {
+        #region 3.3.15.3.1 プリペイドポケット情報取得
+        /// <summary>
+        /// プリペイドポケット情報取得
+        /// </summary>
+        /// <returns></returns>
+        public async Task<TorvaRia.MitSdk.GetPocketInfoResult> CallGetPocketInfoAsync()
+        {
+            // SDKのメソッド名
+            var methodName = nameof(CallGetPocketInfoAsync);
+            Debug.WriteLine("SDKメソッド[CallGetPocketInfoAsync]を呼び出しました。", TraceEventType.Information);
+            return await Task.Run(() =>
+            {
+                var result = _accessSdk.CallGetPocketInfo();
+                return result;
+            });
+        }
+        #endregion
+        #region 3.3.15.3.2 プリペイドポケットからの値引き(＝利用)
+        /// <summary>
+        /// プリペイドポケットからの値引き(＝利用)
+        /// </summary>
+        /// <returns></returns>
+        public async Task CallReceivePocketValueAsync()
+        {
+            // SDKのメソッド名
+            var methodName = nameof(CallReceivePocketValueAsync);
+            Debug.WriteLine("SDKメソッド[CallReceivePocketValueAsync]を呼び出しました。", TraceEventType.Information);
+            await Task.Run(() =>
+            {
+                return _accessSdk.CallReceivePocketValue();
+            });
+        }
+        #endregion
+    }
+    #endregion
+}

@@ -1,0 +1,9 @@
+using LANDENIA.Common;
+
+namespace LANDENIA.UICommon.Keyboard
+{
+    public interface IFwKeyboardHelper : ISingletonService
+    {
+        void HideKeyboard();
+    }
+}

@@ -1,0 +1,10 @@
+using System.Windows.Input;
+
+namespace LANDENIA.ViewModels
+{
+    public interface ISplashViewModel : IViewModel
+    {
+        ICommand CmdOnAppLaunch { get; }
+
+    }
+}
