@@ -3,7 +3,6 @@ using LANDENIA.Common.Logging;
 using LANDENIA.Common.Utility;
 using Microsoft.Maui.Devices;
 using Newtonsoft.Json;
-using Realms.Logging;
 using System.Threading.Tasks;
 
 namespace LANDENIA.Common.Config

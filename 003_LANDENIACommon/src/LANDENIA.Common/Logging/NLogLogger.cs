@@ -1,6 +1,9 @@
 using System;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using Microsoft.Maui.Storage;
+using NLog;
+using NLog.Config;
 
 namespace LANDENIA.Common.Logging
 {
@@ -9,11 +12,31 @@ namespace LANDENIA.Common.Logging
 	/// </summary>
 	public class NLogLogger : ILogger {
 		/// <summary>
+		/// 本アセンブリに埋め込んだNLog設定のリソース名
+		/// </summary>
+		private const string ConfigResourceName = "LANDENIA.Common.NLog.config";
+
+		/// <summary>
+		/// 呼び出し元メソッド名を付けたメッセージ
+		/// </summary>
+		private static string Format(string memberName, string msg) => $"[{memberName}] {msg}";
+
+		/// <summary>
 		/// 初期化メソッド
 		/// </summary>
 		/// <param name="assembly">呼び出し元アセンブリ情報</param>
 		public void Initialize(Assembly assembly)
 		{
+			// 呼び出し元アセンブリにNLog.configが埋め込まれていればそれを、なければ本アセンブリのものを使用する
+			var resourceName = assembly.GetManifestResourceNames().FirstOrDefault(name => name.EndsWith("NLog.config"));
+			if (resourceName == null) {
+				assembly = typeof(NLogLogger).Assembly;
+				resourceName = ConfigResourceName;
+			}
+			using var reader = new StreamReader(assembly.GetManifestResourceStream(resourceName));
+			var config = XmlLoggingConfiguration.CreateFromXmlString(reader.ReadToEnd());
+			config.Variables["logDir"] = Path.Combine(FileSystem.AppDataDirectory, "logs");
+			LogManager.Configuration = config;
 		}
 		/// <summary>
 		/// デバッグログ出力
@@ -23,6 +46,7 @@ namespace LANDENIA.Common.Logging
 		/// <param name="memberName">呼び出し元メソッド名</param>
 		public void Debug(string className, string msg, [CallerMemberName] string memberName = "")
 		{
+			LogManager.GetLogger(className).Debug(Format(memberName, msg));
 		}
 		/// <summary>
 		///  インフォログ出力
@@ -32,6 +56,7 @@ namespace LANDENIA.Common.Logging
 		/// <param name="memberName">呼び出し元メソッド名</param>
 		public void Info(string className, string msg, [CallerMemberName] string memberName = "")
 		{
+			LogManager.GetLogger(className).Info(Format(memberName, msg));
 		}
 		/// <summary>
 		/// エラーログ出力
@@ -41,6 +66,7 @@ namespace LANDENIA.Common.Logging
 		/// <param name="memberName">呼び出し元メソッド名</param>
 		public void Error(string className, string msg, [CallerMemberName] string memberName = "")
 		{
+			LogManager.GetLogger(className).Error(Format(memberName, msg));
 		}
 		/// <summary>
 		/// エラーログ出力
@@ -51,6 +77,7 @@ namespace LANDENIA.Common.Logging
 		/// <param name="memberName">呼び出し元メソッド名</param>
 		public void Error(string className, string msg, Exception exception, [CallerMemberName] string memberName = "")
 		{
+			LogManager.GetLogger(className).Error(exception, Format(memberName, msg));
 		}
 		/// <summary>
 		/// 画面コマンドログ出力
@@ -61,6 +88,7 @@ namespace LANDENIA.Common.Logging
 		/// <param name="memberName">呼び出し元メソッド名</param>
 		public void CommandLog(string className, string sid, string commandName, [CallerMemberName] string memberName = "")
 		{
+			LogManager.GetLogger(className).Info(Format(memberName, $"[{sid}][{commandName}]"));
 		}
 		/// <summary>
 		/// WebAPIリクエストログ
@@ -70,6 +98,7 @@ namespace LANDENIA.Common.Logging
 		/// <param name="memberName">呼び出し元メソッド名</param>
 		public void WebAPIRequestLog(string className, string request, [CallerMemberName] string memberName = "")
 		{
+			LogManager.GetLogger(className).Debug(Format(memberName, "WebAPI Request" + Environment.NewLine + request));
 		}
 		/// <summary>
 		/// WebAPIレスポンスログ
@@ -79,6 +108,7 @@ namespace LANDENIA.Common.Logging
 		/// <param name="memberName">呼び出し元メソッド名</param>
 		public void WebAPIResponseLog(string className, string response, [CallerMemberName] string memberName = "")
 		{
+			LogManager.GetLogger(className).Debug(Format(memberName, "WebAPI Response" + Environment.NewLine + response));
 		}
 		/// <summary>
 		/// セッションログ
@@ -87,6 +117,7 @@ namespace LANDENIA.Common.Logging
 		/// <param name="sessionData">セッションデータ</param>
 		public void SessionDataLog(string className, string sessionData, [CallerMemberName] string memberName = "")
 		{
+			LogManager.GetLogger(className).Debug(Format(memberName, "Session" + Environment.NewLine + sessionData));
 		}
 	}
 }

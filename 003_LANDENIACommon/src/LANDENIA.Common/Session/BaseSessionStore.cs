@@ -122,7 +122,7 @@ namespace LANDENIA.Common.Session
 		/// セッション退避
 		/// </summary>
 		public void Backup() {
-			BackupStore = CopyUtility.DeepCopy(Store);
+			BackupStore = Store.ToDictionary(kv => kv.Key, kv => kv.Value == null ? null : JsonConvert.DeserializeObject(JsonConvert.SerializeObject(kv.Value), kv.Value.GetType()));
 		}
 
 		/// <summary>
@@ -138,7 +138,7 @@ namespace LANDENIA.Common.Session
 		/// バックアップからの復元
 		/// </summary>
 		public void RestoreFromBackup() {
-			Store = BackupStore;
+			Store = BackupStore ?? Store;
 		}
 
 		private bool TryGet<T>(string key, out T result) {

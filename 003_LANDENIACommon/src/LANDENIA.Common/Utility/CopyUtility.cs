@@ -8,7 +8,7 @@ namespace LANDENIA.Common.Utility {
         /// <summary>
         /// 指定オブジェクトのディープコピーを作成します
         /// </summary>
-        public static T DeepCopy<T>(T source) {
+        public static T DeepCopy<T>(this T source) {
             return JsonConvert.DeserializeObject<T>(JsonConvert.SerializeObject(source));
         }
 

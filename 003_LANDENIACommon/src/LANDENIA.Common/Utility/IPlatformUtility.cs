@@ -11,7 +11,9 @@ namespace LANDENIA.Common.Utility
         /// <summary>外部ブラウザで表示</summary>
         External,
         /// <summary>アプリ内ブラウザで表示</summary>
-        InAppBrowser
+        InAppBrowser,
+        /// <summary>画面側で使われている別名(外部ブラウザ / アプリ内ブラウザ)</summary>
+        Normal = External, Default = External, UseExternal = External, SystemBrowser = External, RealBrowser = External, One = External, NativeApp = External, ExternalNavigation = External, DeviceDefault = External, System = External, PreferredBrowser = External, NewWindow = External, ExternalBrowser = External, ExternalAppBrowser = External, ApplicationBrowserMode = InAppBrowser
     }
 
     /// <summary>

@@ -140,5 +140,21 @@ namespace LANDENIA.Common.Web {
 
             return await _httpClient.SendAsync(requestMessage, cancellationToken);
         }
+
+        /// <summary>
+        /// 指定したコンテンツをPOST送信する
+        /// </summary>
+        /// <param name="requestUri">送信先URL</param>
+        /// <param name="content">POSTするコンテンツ</param>
+        /// <param name="cancellationToken">キャンセルトークン</param>
+        /// <returns>Httpレスポンスメッセージ</returns>
+        public async Task<HttpResponseMessage> PostAsync(Uri requestUri, HttpContent content, CancellationToken cancellationToken = default) {
+
+            // リクエストメッセージビルド
+            using HttpRequestMessage requestMessage = new HttpRequestMessage(HttpMethod.Post, requestUri);
+            requestMessage.Content = content;
+
+            return await _httpClient.SendAsync(requestMessage, cancellationToken);
+        }
     }
 }

@@ -42,7 +42,7 @@ namespace LANDENIA.Common.Web
             Uri requestUri,
             CancellationToken cancellationToken = default,
             DateTimeOffset? ifModifiedSince = null,
-            IEnumerable<(string fieldName, string fieldValue)>? addtionalHeaders = null
+            IEnumerable<(string Key, string Value)>? addtionalHeaders = null
         );
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace LANDENIA.Common.Web
             Uri requestUri,
             string json,
             CancellationToken cancellationToken = default,
-            IEnumerable<(string fieldName, string fieldValue)>? headers = null,
+            IEnumerable<(string Key, string Value)>? headers = null,
             string? customMediaType = null
         );
 
@@ -75,6 +75,15 @@ namespace LANDENIA.Common.Web
         /// <param name="headers">任意の追加HTTPヘッダ</param>
         /// <exception cref="ArgumentNullException">引数がnullの場合</exception>
         /// <returns>レスポンスメッセージ</returns>
-        Task<HttpResponseMessage> PostFormAsync(Uri requestUri, IEnumerable<(string FormKey, string Value)> formContent, CancellationToken cancellationToken = default, IEnumerable<(string fieldName, string fieldValue)>? headers = null);
+        Task<HttpResponseMessage> PostFormAsync(Uri requestUri, IEnumerable<(string Key, string Value)> formContent, CancellationToken cancellationToken = default, IEnumerable<(string Key, string Value)>? additionalHeaders = null);
+
+        /// <summary>
+        /// 指定したURIに指定したコンテンツをHTTP POSTする
+        /// </summary>
+        /// <param name="requestUri">URI</param>
+        /// <param name="content">POSTするコンテンツ</param>
+        /// <param name="cancellationToken">キャンセルトークン</param>
+        /// <returns>レスポンスメッセージ</returns>
+        Task<HttpResponseMessage> PostAsync(Uri requestUri, HttpContent content, CancellationToken cancellationToken = default);
     }
 }

@@ -1,0 +1,9 @@
+namespace LANDENIA.Common
+{
+	/// <summary>
+	/// DIコンテナにシングルトンとして登録するサービスのマーカーIF
+	/// </summary>
+	public interface ISingletonService
+	{
+	}
+}

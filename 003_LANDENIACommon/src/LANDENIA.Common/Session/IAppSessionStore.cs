@@ -1,0 +1,9 @@
+namespace LANDENIA.Common.Session
+{
+	/// <summary>
+	/// アプリセッションストアIF
+	/// </summary>
+	public interface IAppSessionStore : ISessionStore, ISingletonService
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace LANDENIA.Common.Session
+{
+	/// <summary>
+	/// ユーザーセッションストアIF
+	/// </summary>
+	public interface IUserSessionStore : ISessionStore, ISingletonService
+	{
+	}
+}
