@@ -1,11 +1,8 @@
 using System;
 using Android.Runtime;
 using Java.Interop;
-using Android.Views;
-using Android.Graphics;
 using Android.Content;
 using Android.OS;
-using Android.Widget;
 
 namespace Com.Torvaria.Mfc {
 	/// <summary>

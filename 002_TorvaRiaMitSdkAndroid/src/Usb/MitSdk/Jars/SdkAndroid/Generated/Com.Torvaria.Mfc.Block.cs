@@ -252,7 +252,7 @@ namespace Com.Torvaria.Mfc {
 		}
 		#pragma warning restore 0169
 
-		public virtual int Type {
+		public virtual unsafe int Type {
 			[global::Android.Runtime.Register ("getType", "()I", "GetGetTypeHandler")]
 			get {
 				const string __id = "getType.()I";
@@ -277,7 +277,7 @@ namespace Com.Torvaria.Mfc {
 		#pragma warning restore 0169
 
 		[global::Android.Runtime.Register ("checkFormat", "()V", "GetCheckFormatHandler")]
-		public virtual void CheckFormat ()
+		public virtual unsafe void CheckFormat ()
 		{
 			const string __id = "checkFormat.()V";
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, null);
@@ -302,7 +302,7 @@ namespace Com.Torvaria.Mfc {
 
 		[global::System.Obsolete ("deprecated")]
 		[global::Android.Runtime.Register ("describeContents", "()I", "GetDescribeContentsHandler")]
-		public virtual int DescribeContents ()
+		public virtual unsafe int DescribeContents ()
 		{
 			const string __id = "describeContents.()I";
 			return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);

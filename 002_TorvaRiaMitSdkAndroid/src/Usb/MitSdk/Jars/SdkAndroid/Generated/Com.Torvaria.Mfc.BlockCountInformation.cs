@@ -175,7 +175,7 @@ namespace Com.Torvaria.Mfc {
 
 		[global::System.Obsolete ("deprecated")]
 		[global::Android.Runtime.Register ("describeContents", "()I", "GetDescribeContentsHandler")]
-		public virtual int DescribeContents ()
+		public virtual unsafe int DescribeContents ()
 		{
 			const string __id = "describeContents.()I";
 			return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
