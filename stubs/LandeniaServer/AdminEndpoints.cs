@@ -2,7 +2,7 @@
 namespace LandeniaServer;
 
 /// <summary>A notice as posted to /_stub/notices (icon as base64).</summary>
-public sealed record NoticeInput(string Id, int OrderRow, string? Title, string? Message, string? Url, string? StartDate, string? EndDate, string? IconBase64);
+public sealed record NoticeInput(string Id, int OrderRow, string? Title, string? Message, string? Url, DateTimeOffset? StartDate, DateTimeOffset? EndDate, string? IconBase64);
 
 /// <summary>/_stub/...: switches (forced update, maintenance, result code), data (startup info, campaign image, notices), inspection.</summary>
 public static class AdminEndpoints

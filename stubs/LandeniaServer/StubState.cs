@@ -44,10 +44,10 @@ public sealed class PublicNotice
     public string? Title { get; set; }
     public string? Message { get; set; }
     public string? Url { get; set; }
-    /// <summary>yyyyMMddHHmmss (JST)</summary>
-    public string? StartDate { get; set; }
-    /// <summary>yyyyMMddHHmmss (JST)</summary>
-    public string? EndDate { get; set; }
+    /// <summary>Start of publication (served as ISO 8601 with offset).</summary>
+    public DateTimeOffset? StartDate { get; set; }
+    /// <summary>End of publication (served as ISO 8601 with offset).</summary>
+    public DateTimeOffset? EndDate { get; set; }
     public byte[]? Icon { get; set; }
 }
 
