@@ -36,7 +36,10 @@ public sealed class LandeniaStubServer : IAsyncDisposable
     public static async Task Main(string[] args)
     {
         var app = Build(args, null, new StubState());
-        await app.RunAsync();
+        await app.StartAsync();
+        foreach (string address in app.Urls)
+            Console.WriteLine($"LANDENIA stand-in listening on {address} (Ctrl+C to stop)");
+        await app.WaitForShutdownAsync();
     }
 
     /// <summary>Starts the server in-process (by default on an unused port of 127.0.0.1) and returns once it listens.</summary>
@@ -58,6 +61,12 @@ public sealed class LandeniaStubServer : IAsyncDisposable
     private static WebApplication Build(string[] args, string? url, StubState state)
     {
         var builder = WebApplication.CreateBuilder(new WebApplicationOptions { Args = args, ContentRootPath = AppContext.BaseDirectory });
+        if (url != null)
+        {
+            // in-process: no appsettings / ASPNETCORE_* of the host process (e.g. another stand-in's Kestrel endpoints)
+            builder.Configuration.Sources.Clear();
+            builder.Configuration.AddInMemoryCollection();
+        }
         builder.Logging.SetMinimumLevel(LogLevel.Warning);
         builder.Services.ConfigureHttpJsonOptions(o => o.SerializerOptions.PropertyNamingPolicy = null);
         builder.Services.AddSingleton(state);
