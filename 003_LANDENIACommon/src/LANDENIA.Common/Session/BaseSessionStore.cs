@@ -122,7 +122,7 @@ namespace LANDENIA.Common.Session
 		/// セッション退避
 		/// </summary>
 		public void Backup() {
-			BackupStore = Store.ToDictionary(kv => kv.Key, kv => kv.Value == null ? null : JsonConvert.DeserializeObject(JsonConvert.SerializeObject(kv.Value), kv.Value.GetType()));
+			BackupStore = Store.ToDictionary(kv => kv.Key, kv => kv.Value == null ? null : (object)JToken.FromObject(kv.Value));
 		}
 
 		/// <summary>
@@ -143,7 +143,7 @@ namespace LANDENIA.Common.Session
 
 		private bool TryGet<T>(string key, out T result) {
 			if (Store?.ContainsKey(key) == true) {
-				var value = Store[key] as JObject;
+				var value = Store[key] as JToken;
 				if (value != null) {
 					result = value.ToObject<T>();
 					Store[key] = result;
