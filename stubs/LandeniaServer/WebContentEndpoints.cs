@@ -1,7 +1,9 @@
 // Stand-in for the LANDENIA back end: the web-view pages (/cc/{area}/CSWVnnnn.do) and the public notice list file with its icons.
 using System.Net;
 using System.Text;
+using System.Text.Encodings.Web;
 using System.Text.Json;
+using System.Text.Unicode;
 using System.Text.RegularExpressions;
 using Microsoft.Net.Http.Headers;
 
@@ -22,6 +24,9 @@ public static class WebContentEndpoints
     };
 
     private static readonly TimeSpan Jst = TimeSpan.FromHours(9);
+
+    /// <summary>Japanese kept readable; &lt; &gt; &amp; quotes stay escaped, so the JSON is safe inside a script element.</summary>
+    private static readonly JsonSerializerOptions BridgeJson = new() { Encoder = JavaScriptEncoder.Create(UnicodeRanges.All) };
 
     public static void Map(WebApplication app)
     {
@@ -89,8 +94,7 @@ public static class WebContentEndpoints
             info.Append($"<p><a class=\"landenia-link\" href=\"{WebUtility.HtmlEncode(href)}\">{WebUtility.HtmlEncode(label)}</a></p>");
         for (int i = 0; i < commands.Count; i++)
             info.Append($"<button onclick=\"nativeApp.execute(JSON.stringify(bridge[{i}].request))\">{WebUtility.HtmlEncode(commands[i].Label)}</button>");
-        string bridgeJson = JsonSerializer.Serialize(commands.Select(c => new { label = c.Label, request = c.Request }))
-            .Replace("</", "<\\/");
+        string bridgeJson = JsonSerializer.Serialize(commands.Select(c => new { label = c.Label, request = c.Request }), BridgeJson);
         info.Append($"<script type=\"application/json\" id=\"landenia-bridge\">{bridgeJson}</script>")
             .Append("<script>var bridge = JSON.parse(document.getElementById('landenia-bridge').textContent);</script>");
 
