@@ -2,11 +2,9 @@
 
 namespace Com.Torvaria.Mfc.Mfi {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.torvaria.mfc.mfi']/interface[@name='IMfiFelica']"
-	[global::Android.Runtime.Register ("com/torvaria/mfc/mfi/IMfiFelica", "", "Com.Torvaria.Mfc.Mfi.IMfiFelicaInvoker")]
 	public partial interface IMfiFelica : global::Android.OS.IInterface
 	{
 
-		[global::Android.Runtime.Register ("com/torvaria/mfc/mfi/IMfiFelica$Stub", DoNotGenerateAcw=true)]
 		public abstract partial class Stub : global::Android.OS.Binder, global::Com.Torvaria.Mfc.Mfi.IMfiFelica {
 
 			static nint n_GetNodeInformation_III (nint jnienv, nint native__this, int p0, int p1, int p2)

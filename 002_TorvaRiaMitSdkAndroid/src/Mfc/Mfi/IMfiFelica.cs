@@ -143,7 +143,7 @@ public partial interface IMfiFelica : global::Android.OS.IInterface
 			string? p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			string? p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			global::Com.Torvaria.Mfc.Mfi.ICardAccessEventCallback p2 = global::Java.Lang.Object.GetObject<global::Com.Torvaria.Mfc.Mfi.ICardAccessEventCallback> (native_p2, JniHandleOwnership.DoNotTransfer)!;
-			global::Com.Torvaria.Mfc.IFelicaResult __ret = __this.Access (p0!, p1!, p2);
+			global::Com.Torvaria.Mfc.FelicaResultInfo __ret = __this.Access (p0!, p1!, p2);
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 #pragma warning restore CS0169
@@ -161,7 +161,7 @@ public partial interface IMfiFelica : global::Android.OS.IInterface
 			global::Com.Torvaria.Mfc.Mfi.IMfiFelica.Stub __this = global::Java.Lang.Object.GetObject<global::Com.Torvaria.Mfc.Mfi.IMfiFelica.Stub> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			string? p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			global::Com.Torvaria.Mfc.IFelicaEventListener? p1 = global::Java.Lang.Object.GetObject<global::Com.Torvaria.Mfc.IFelicaEventListener> (native_p1, JniHandleOwnership.DoNotTransfer);
-			global::Com.Torvaria.Mfc.IFelicaResult? __ret = __this.ActivateFelica (p0!, p1);
+			global::Com.Torvaria.Mfc.FelicaResultInfo? __ret = __this.ActivateFelica (p0!, p1);
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 #pragma warning restore CS0169
@@ -177,7 +177,7 @@ public partial interface IMfiFelica : global::Android.OS.IInterface
 		static IntPtr n_CancelCardOperation (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvaria.Mfc.Mfi.IMfiFelica.Stub __this = global::Java.Lang.Object.GetObject<global::Com.Torvaria.Mfc.Mfi.IMfiFelica.Stub> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::Com.Torvaria.Mfc.IFelicaResult __ret = __this.CancelCardOperation ();
+			global::Com.Torvaria.Mfc.FelicaResultInfo __ret = __this.CancelCardOperation ();
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 #pragma warning restore CS0169
@@ -193,7 +193,7 @@ public partial interface IMfiFelica : global::Android.OS.IInterface
 		static IntPtr n_CancelMfiOffline (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvaria.Mfc.Mfi.IMfiFelica.Stub __this = global::Java.Lang.Object.GetObject<global::Com.Torvaria.Mfc.Mfi.IMfiFelica.Stub> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::Com.Torvaria.Mfc.IFelicaResult __ret = __this.CancelMfiOffline ();
+			global::Com.Torvaria.Mfc.FelicaResultInfo __ret = __this.CancelMfiOffline ();
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 #pragma warning restore CS0169
@@ -209,7 +209,7 @@ public partial interface IMfiFelica : global::Android.OS.IInterface
 		static IntPtr n_CancelOffline (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvaria.Mfc.Mfi.IMfiFelica.Stub __this = global::Java.Lang.Object.GetObject<global::Com.Torvaria.Mfc.Mfi.IMfiFelica.Stub> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::Com.Torvaria.Mfc.IFelicaResult __ret = __this.CancelOffline ();
+			global::Com.Torvaria.Mfc.FelicaResultInfo __ret = __this.CancelOffline ();
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 #pragma warning restore CS0169
@@ -225,7 +225,7 @@ public partial interface IMfiFelica : global::Android.OS.IInterface
 		static IntPtr n_CheckChipFormatting (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvaria.Mfc.Mfi.IMfiFelica.Stub __this = global::Java.Lang.Object.GetObject<global::Com.Torvaria.Mfc.Mfi.IMfiFelica.Stub> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::Com.Torvaria.Mfc.IFelicaResult __ret = __this.CheckChipFormatting ();
+			global::Com.Torvaria.Mfc.FelicaResultInfo __ret = __this.CheckChipFormatting ();
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 #pragma warning restore CS0169
@@ -241,7 +241,7 @@ public partial interface IMfiFelica : global::Android.OS.IInterface
 		static IntPtr n_CheckOnlineAccess (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvaria.Mfc.Mfi.IMfiFelica.Stub __this = global::Java.Lang.Object.GetObject<global::Com.Torvaria.Mfc.Mfi.IMfiFelica.Stub> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::Com.Torvaria.Mfc.IFelicaResult __ret = __this.CheckOnlineAccess ();
+			global::Com.Torvaria.Mfc.FelicaResultInfo __ret = __this.CheckOnlineAccess ();
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 #pragma warning restore CS0169
@@ -257,7 +257,7 @@ public partial interface IMfiFelica : global::Android.OS.IInterface
 		static IntPtr n_ClearMfiAccount (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvaria.Mfc.Mfi.IMfiFelica.Stub __this = global::Java.Lang.Object.GetObject<global::Com.Torvaria.Mfc.Mfi.IMfiFelica.Stub> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::Com.Torvaria.Mfc.IFelicaResult __ret = __this.ClearMfiAccount ();
+			global::Com.Torvaria.Mfc.FelicaResultInfo __ret = __this.ClearMfiAccount ();
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 #pragma warning restore CS0169
@@ -273,7 +273,7 @@ public partial interface IMfiFelica : global::Android.OS.IInterface
 		static IntPtr n_Close (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Torvaria.Mfc.Mfi.IMfiFelica.Stub __this = global::Java.Lang.Object.GetObject<global::Com.Torvaria.Mfc.Mfi.IMfiFelica.Stub> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::Com.Torvaria.Mfc.IFelicaResult __ret = __this.Close ();
+			global::Com.Torvaria.Mfc.FelicaResultInfo __ret = __this.Close ();
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 #pragma warning restore CS0169
@@ -292,7 +292,7 @@ public partial interface IMfiFelica : global::Android.OS.IInterface
 			global::Com.Torvaria.Mfc.Mfi.CardInfo? p0 = global::Java.Lang.Object.GetObject<global::Com.Torvaria.Mfc.Mfi.CardInfo> (native_p0, JniHandleOwnership.DoNotTransfer);
 			string? p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			global::Com.Torvaria.Mfc.Mfi.ICardDeleteEventCallback p2 = global::Java.Lang.Object.GetObject<global::Com.Torvaria.Mfc.Mfi.ICardDeleteEventCallback> (native_p2, JniHandleOwnership.DoNotTransfer)!;
-			global::Com.Torvaria.Mfc.IFelicaResult __ret = __this.Delete (p0!, p1!, p2);
+			global::Com.Torvaria.Mfc.FelicaResultInfo __ret = __this.Delete (p0!, p1!, p2);
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 #pragma warning restore CS0169
@@ -310,7 +310,7 @@ public partial interface IMfiFelica : global::Android.OS.IInterface
 			global::Com.Torvaria.Mfc.Mfi.IMfiFelica.Stub __this = global::Java.Lang.Object.GetObject<global::Com.Torvaria.Mfc.Mfi.IMfiFelica.Stub> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			string? p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			global::Com.Torvaria.Mfc.Mfi.IUnsupportMfiService1CardDeleteEventCallback p1 = global::Java.Lang.Object.GetObject<global::Com.Torvaria.Mfc.Mfi.IUnsupportMfiService1CardDeleteEventCallback> (native_p1, JniHandleOwnership.DoNotTransfer)!;
-			global::Com.Torvaria.Mfc.IFelicaResult __ret = __this.DeleteUnsupportMfiService1Card (p0!, p1);
+			global::Com.Torvaria.Mfc.FelicaResultInfo __ret = __this.DeleteUnsupportMfiService1Card (p0!, p1);
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 #pragma warning restore CS0169
@@ -329,7 +329,7 @@ public partial interface IMfiFelica : global::Android.OS.IInterface
 			string? p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			string? p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 			global::Com.Torvaria.Mfc.Mfi.ICardDeleteV2EventCallback p2 = global::Java.Lang.Object.GetObject<global::Com.Torvaria.Mfc.Mfi.ICardDeleteV2EventCallback> (native_p2, JniHandleOwnership.DoNotTransfer)!;
-			global::Com.Torvaria.Mfc.IFelicaResult __ret = __this.DeleteV2 (p0!, p1!, p2);
+			global::Com.Torvaria.Mfc.FelicaResultInfo __ret = __this.DeleteV2 (p0!, p1!, p2);
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 #pragma warning restore CS0169
@@ -347,7 +347,7 @@ public partial interface IMfiFelica : global::Android.OS.IInterface
 			global::Com.Torvaria.Mfc.Mfi.IMfiFelica.Stub __this = global::Java.Lang.Object.GetObject<global::Com.Torvaria.Mfc.Mfi.IMfiFelica.Stub> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			global::Com.Torvaria.Mfc.Mfi.CardInfo? p0 = global::Java.Lang.Object.GetObject<global::Com.Torvaria.Mfc.Mfi.CardInfo> (native_p0, JniHandleOwnership.DoNotTransfer);
 			global::Com.Torvaria.Mfc.Mfi.ICardDisableEventCallback p1 = global::Java.Lang.Object.GetObject<global::Com.Torvaria.Mfc.Mfi.ICardDisableEventCallback> (native_p1, JniHandleOwnership.DoNotTransfer)!;
-			global::Com.Torvaria.Mfc.IFelicaResult __ret = __this.Disable (p0!, p1);
+			global::Com.Torvaria.Mfc.FelicaResultInfo __ret = __this.Disable (p0!, p1);
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 #pragma warning restore CS0169
@@ -365,7 +365,7 @@ public partial interface IMfiFelica : global::Android.OS.IInterface
 			global::Com.Torvaria.Mfc.Mfi.IMfiFelica.Stub __this = global::Java.Lang.Object.GetObject<global::Com.Torvaria.Mfc.Mfi.IMfiFelica.Stub> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			string? p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			global::Com.Torvaria.Mfc.Mfi.ICardDisableV2EventCallback p1 = global::Java.Lang.Object.GetObject<global::Com.Torvaria.Mfc.Mfi.ICardDisableV2EventCallback> (native_p1, JniHandleOwnership.DoNotTransfer)!;
-			global::Com.Torvaria.Mfc.IFelicaResult __ret = __this.DisableV2 (p0!, p1);
+			global::Com.Torvaria.Mfc.FelicaResultInfo __ret = __this.DisableV2 (p0!, p1);
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 #pragma warning restore CS0169
@@ -383,7 +383,7 @@ public partial interface IMfiFelica : global::Android.OS.IInterface
 			global::Com.Torvaria.Mfc.Mfi.IMfiFelica.Stub __this = global::Java.Lang.Object.GetObject<global::Com.Torvaria.Mfc.Mfi.IMfiFelica.Stub> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			global::Com.Torvaria.Mfc.Mfi.CardInfo? p0 = global::Java.Lang.Object.GetObject<global::Com.Torvaria.Mfc.Mfi.CardInfo> (native_p0, JniHandleOwnership.DoNotTransfer);
 			global::Com.Torvaria.Mfc.Mfi.ICardEnableEventCallback p1 = global::Java.Lang.Object.GetObject<global::Com.Torvaria.Mfc.Mfi.ICardEnableEventCallback> (native_p1, JniHandleOwnership.DoNotTransfer)!;
-			global::Com.Torvaria.Mfc.IFelicaResult __ret = __this.Enable (p0!, p1);
+			global::Com.Torvaria.Mfc.FelicaResultInfo __ret = __this.Enable (p0!, p1);
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 #pragma warning restore CS0169
@@ -401,7 +401,7 @@ public partial interface IMfiFelica : global::Android.OS.IInterface
 			global::Com.Torvaria.Mfc.Mfi.IMfiFelica.Stub __this = global::Java.Lang.Object.GetObject<global::Com.Torvaria.Mfc.Mfi.IMfiFelica.Stub> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			string? p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			global::Com.Torvaria.Mfc.Mfi.ICachedCardEnableEventCallback p1 = global::Java.Lang.Object.GetObject<global::Com.Torvaria.Mfc.Mfi.ICachedCardEnableEventCallback> (native_p1, JniHandleOwnership.DoNotTransfer)!;
-			global::Com.Torvaria.Mfc.IFelicaResult __ret = __this.EnableCachedCard (p0!, p1);
+			global::Com.Torvaria.Mfc.FelicaResultInfo __ret = __this.EnableCachedCard (p0!, p1);
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 #pragma warning restore CS0169
@@ -419,7 +419,7 @@ public partial interface IMfiFelica : global::Android.OS.IInterface
 			global::Com.Torvaria.Mfc.Mfi.IMfiFelica.Stub __this = global::Java.Lang.Object.GetObject<global::Com.Torvaria.Mfc.Mfi.IMfiFelica.Stub> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			string? p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			global::Com.Torvaria.Mfc.Mfi.ICardEnableV2EventCallback p1 = global::Java.Lang.Object.GetObject<global::Com.Torvaria.Mfc.Mfi.ICardEnableV2EventCallback> (native_p1, JniHandleOwnership.DoNotTransfer)!;
-			global::Com.Torvaria.Mfc.IFelicaResult __ret = __this.EnableV2 (p0!, p1);
+			global::Com.Torvaria.Mfc.FelicaResultInfo __ret = __this.EnableV2 (p0!, p1);
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 #pragma warning restore CS0169

@@ -4,7 +4,6 @@ using Android.Runtime;
 namespace Com.Torvaria.Mfc.Mfi
 {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.torvaria.mfc.mfi']/interface[@name='IMfiFelica']"
-	[Register ("com/torvaria/mfc/mfi/IMfiFelica", DoNotGenerateAcw=true)]
 	internal partial class IMfiFelicaInvoker : global::Java.Lang.Object, global::Com.Torvaria.Mfc.Mfi.IMfiFelica {
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.torvaria.mfc.mfi']/interface[@name='IMfiFelica']/method[@name='getCardAdditionalInfoListV3' and count(parameter)=2 and parameter[1][@type='java.lang.String[]'] and parameter[2][@type='com.torvaria.mfc.mfi.IDataListEventCallback']]"
 		public unsafe global::Com.Torvaria.Mfc.FelicaResultInfo GetCardAdditionalInfoListV3 (string[] p0, global::Com.Torvaria.Mfc.Mfi.IDataListEventCallback p1)

@@ -314,7 +314,7 @@ namespace Com.Torvaria.Mfc.Mfi {
 				get { return _members.ManagedPeerType; }
 			}
 
-			public override global::Com.Torvaria.Mfc.Mfi.FelicaResultInfoString CurrentAccountHash {
+			public override unsafe global::Com.Torvaria.Mfc.Mfi.FelicaResultInfoString CurrentAccountHash {
 				[global::Android.Runtime.Register ("getCurrentAccountHash", "()Lcom/torvaria/mfc/mfi/FelicaResultInfoString;", "GetGetCurrentAccountHashHandler")]
 				get {
 					const string __id = "getCurrentAccountHash.()Lcom/torvaria/mfc/mfi/FelicaResultInfoString;";
@@ -323,7 +323,7 @@ namespace Com.Torvaria.Mfc.Mfi {
 				}
 			}
 
-			public override global::Com.Torvaria.Mfc.FelicaResultInfoByteArray ICCode {
+			public override unsafe global::Com.Torvaria.Mfc.FelicaResultInfoByteArray ICCode {
 				[global::Android.Runtime.Register ("getICCode", "()Lcom/torvaria/mfc/FelicaResultInfoByteArray;", "GetGetICCodeHandler")]
 				get {
 					const string __id = "getICCode.()Lcom/torvaria/mfc/FelicaResultInfoByteArray;";
@@ -332,7 +332,7 @@ namespace Com.Torvaria.Mfc.Mfi {
 				}
 			}
 
-			public override global::Com.Torvaria.Mfc.FelicaResultInfoByteArray IDm {
+			public override unsafe global::Com.Torvaria.Mfc.FelicaResultInfoByteArray IDm {
 				[global::Android.Runtime.Register ("getIDm", "()Lcom/torvaria/mfc/FelicaResultInfoByteArray;", "GetGetIDmHandler")]
 				get {
 					const string __id = "getIDm.()Lcom/torvaria/mfc/FelicaResultInfoByteArray;";
@@ -341,7 +341,7 @@ namespace Com.Torvaria.Mfc.Mfi {
 				}
 			}
 
-			public override global::Com.Torvaria.Mfc.FelicaResultInfoInt Interface {
+			public override unsafe global::Com.Torvaria.Mfc.FelicaResultInfoInt Interface {
 				[global::Android.Runtime.Register ("getInterface", "()Lcom/torvaria/mfc/FelicaResultInfoInt;", "GetGetInterfaceHandler")]
 				get {
 					const string __id = "getInterface.()Lcom/torvaria/mfc/FelicaResultInfoInt;";
@@ -350,7 +350,7 @@ namespace Com.Torvaria.Mfc.Mfi {
 				}
 			}
 
-			public override global::Com.Torvaria.Mfc.Mfi.FelicaResultInfoStringArray LocalCidList {
+			public override unsafe global::Com.Torvaria.Mfc.Mfi.FelicaResultInfoStringArray LocalCidList {
 				[global::Android.Runtime.Register ("getLocalCidList", "()Lcom/torvaria/mfc/mfi/FelicaResultInfoStringArray;", "GetGetLocalCidListHandler")]
 				get {
 					const string __id = "getLocalCidList.()Lcom/torvaria/mfc/mfi/FelicaResultInfoStringArray;";
@@ -359,7 +359,7 @@ namespace Com.Torvaria.Mfc.Mfi {
 				}
 			}
 
-			public override global::Com.Torvaria.Mfc.Mfi.FelicaResultInfoStringArray LocalCidListV2 {
+			public override unsafe global::Com.Torvaria.Mfc.Mfi.FelicaResultInfoStringArray LocalCidListV2 {
 				[global::Android.Runtime.Register ("getLocalCidListV2", "()Lcom/torvaria/mfc/mfi/FelicaResultInfoStringArray;", "GetGetLocalCidListV2Handler")]
 				get {
 					const string __id = "getLocalCidListV2.()Lcom/torvaria/mfc/mfi/FelicaResultInfoStringArray;";
@@ -368,7 +368,7 @@ namespace Com.Torvaria.Mfc.Mfi {
 				}
 			}
 
-			public override global::Com.Torvaria.Mfc.FelicaResultInfoBoolean RFSState {
+			public override unsafe global::Com.Torvaria.Mfc.FelicaResultInfoBoolean RFSState {
 				[global::Android.Runtime.Register ("getRFSState", "()Lcom/torvaria/mfc/FelicaResultInfoBoolean;", "GetGetRFSStateHandler")]
 				get {
 					const string __id = "getRFSState.()Lcom/torvaria/mfc/FelicaResultInfoBoolean;";
@@ -377,7 +377,7 @@ namespace Com.Torvaria.Mfc.Mfi {
 				}
 			}
 
-			public override global::Com.Torvaria.Mfc.Mfi.FelicaResultInfoSeInfo SeInfomation {
+			public override unsafe global::Com.Torvaria.Mfc.Mfi.FelicaResultInfoSeInfo SeInfomation {
 				[global::Android.Runtime.Register ("getSeInfomation", "()Lcom/torvaria/mfc/mfi/FelicaResultInfoSeInfo;", "GetGetSeInfomationHandler")]
 				get {
 					const string __id = "getSeInfomation.()Lcom/torvaria/mfc/mfi/FelicaResultInfoSeInfo;";
@@ -386,7 +386,7 @@ namespace Com.Torvaria.Mfc.Mfi {
 				}
 			}
 
-			public override global::Com.Torvaria.Mfc.FelicaResultInfoInt SelectTimeout {
+			public override unsafe global::Com.Torvaria.Mfc.FelicaResultInfoInt SelectTimeout {
 				[global::Android.Runtime.Register ("getSelectTimeout", "()Lcom/torvaria/mfc/FelicaResultInfoInt;", "GetGetSelectTimeoutHandler")]
 				get {
 					const string __id = "getSelectTimeout.()Lcom/torvaria/mfc/FelicaResultInfoInt;";
@@ -395,7 +395,7 @@ namespace Com.Torvaria.Mfc.Mfi {
 				}
 			}
 
-			public override global::Com.Torvaria.Mfc.FelicaResultInfoInt SystemCode {
+			public override unsafe global::Com.Torvaria.Mfc.FelicaResultInfoInt SystemCode {
 				[global::Android.Runtime.Register ("getSystemCode", "()Lcom/torvaria/mfc/FelicaResultInfoInt;", "GetGetSystemCodeHandler")]
 				get {
 					const string __id = "getSystemCode.()Lcom/torvaria/mfc/FelicaResultInfoInt;";
@@ -404,7 +404,7 @@ namespace Com.Torvaria.Mfc.Mfi {
 				}
 			}
 
-			public override global::Com.Torvaria.Mfc.FelicaResultInfoInt UnsupportMfiService1CardPosition {
+			public override unsafe global::Com.Torvaria.Mfc.FelicaResultInfoInt UnsupportMfiService1CardPosition {
 				[global::Android.Runtime.Register ("getUnsupportMfiService1CardPosition", "()Lcom/torvaria/mfc/FelicaResultInfoInt;", "GetGetUnsupportMfiService1CardPositionHandler")]
 				get {
 					const string __id = "getUnsupportMfiService1CardPosition.()Lcom/torvaria/mfc/FelicaResultInfoInt;";

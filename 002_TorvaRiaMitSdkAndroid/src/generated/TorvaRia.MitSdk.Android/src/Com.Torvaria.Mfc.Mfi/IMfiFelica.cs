@@ -5,7 +5,6 @@ using Java.Interop;
 
 namespace Com.Torvaria.Mfc.Mfi {
 	/// <include file="../Docs/Com.Torvaria.Mfc.Mfi/IMfiFelica.xml" path="/api/package[@name='com.torvaria.mfc.mfi']/interface[@name='IMfiFelica']/doc/altmember[@cref='com.torvaria.mfc.mfi.IMfiFelica']"/>
-	[global::Android.Runtime.Register ("com/torvaria/mfc/mfi/IMfiFelica", DoNotGenerateAcw=true)]
 	internal partial class IMfiFelicaInvoker : global::Java.Lang.Object, global::Com.Torvaria.Mfc.Mfi.IMfiFelica {
 
 		static Delegate? cb_getLinkageDataList_IarrayLjava_lang_String_Lcom_torvaria_mfc_mfi_ILinkageDataListEventCallback_;
