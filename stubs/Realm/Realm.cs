@@ -24,14 +24,20 @@ namespace Realms
     {
         public RealmConfiguration(string databasePath = null)
         {
-            DatabasePath = Path.GetFullPath(databasePath ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "default.realm"));
+            DatabasePath = Path.GetFullPath(databasePath ?? Path.Combine(Microsoft.Maui.EssentialsHost.DataFolder, "default.realm"));
         }
 
         /// <summary>Full path of the database file.</summary>
         public string DatabasePath { get; }
 
-        /// <summary>Configuration used by Realm.GetInstance().</summary>
-        public static RealmConfiguration DefaultConfiguration { get; set; } = new RealmConfiguration();
+        private static RealmConfiguration _defaultConfiguration;
+
+        /// <summary>Configuration used by Realm.GetInstance(); unless set, default.realm in the app's data folder (as on the phone).</summary>
+        public static RealmConfiguration DefaultConfiguration
+        {
+            get => _defaultConfiguration ?? new RealmConfiguration();
+            set => _defaultConfiguration = value;
+        }
     }
 
     /// <summary>A write transaction; disposing it uncommitted rolls it back.</summary>

@@ -1,6 +1,5 @@
 using LANDENIA.Common;
 using Microsoft.Maui;
-using Realms;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -18,7 +17,6 @@ internal static class TestHost
         EssentialsHost.DataFolder = DataFolder;
         EssentialsHost.AppPackageFolder = Path.Combine(AppContext.BaseDirectory, "TestData");
         EssentialsHost.Platform = "Android";
-        RealmConfiguration.DefaultConfiguration = new RealmConfiguration(Path.Combine(DataFolder, "default.realm"));
         ServiceContainer.InitializeContainer(ServiceRegistration.RegisterCommonServices);
     }
 
