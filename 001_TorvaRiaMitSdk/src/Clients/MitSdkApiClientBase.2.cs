@@ -1,7 +1,7 @@
 using TorvaRia.MitSdk.Internals;
 using TorvaRia.MitSdk.Logging;
 using TorvaRia.MitSdk.MpfWebApi.API.NAKAQT;
-using TorvaRia.MitSdk.MpfWebApi.Client.WebAPI;
+using static TorvaRia.MitSdk.MpfWebApi.Client.WebAPI;
 using System;
 using System.Linq;
 using System.Net.Http;
@@ -377,7 +377,7 @@ namespace TorvaRia.MitSdk.Clients
             reqMess.AddCard(
                 idm: idm,
                 cid: cid,
-                userNumberCounter: userNumber
+                userNumber: userNumber, transitionTreatFlag: null
             );
 
             // Send a query process message
@@ -516,8 +516,8 @@ namespace TorvaRia.MitSdk.Clients
             reqMess.AddCard(
                 idm: idm,
                 cid: cid,
-                userNumberCounter: userNumber,
-                nonSpecificUserFlag: null,
+                userNumber: userNumber,
+                transitionTreatFlag: null,
                 refundInfo: new RequestQuitRefundInfoUploadRequest.RefundInfo
                 {
                     SfRefundAmount = parameters?.CardList?.RefundInfo?.Sf?.Contents?.RefundAmount,

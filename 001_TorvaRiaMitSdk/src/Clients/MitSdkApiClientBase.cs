@@ -1,6 +1,4 @@
-using TorvaRia.MitSdk.Client;
 using TorvaRia.MitSdk.Internals;
-using TorvaRia.MitSdk.Internals.Extensions;
 using TorvaRia.MitSdk.Logging;
 using TorvaRia.MitSdk.MpfWebApi.API.NAIQCI;
 using TorvaRia.MitSdk.MpfWebApi.API.NAKAEN;
@@ -60,8 +58,8 @@ namespace TorvaRia.MitSdk.Clients
             };
             request100.AddCard(personal: personal100);
             request100.SetConfirmCode(
-                confirmCode: parameters?.Authentication?.ConfirmCode?.OneTimeCode,
-                mailAddressChangingCode: parameters?.Authentication?.ConfirmCode?.ConfirmCode
+                oneTimeCode: parameters?.Authentication?.ConfirmCode?.OneTimeCode,
+                confirmCode: parameters?.Authentication?.ConfirmCode?.ConfirmCode
             );
 
             // 通信
@@ -148,8 +146,8 @@ namespace TorvaRia.MitSdk.Clients
             GetIdmCid(parameters?.CardList?.MitCardIdentifier, out var idm, out var cid);
             request100.AddCard(idm: idm, cid: cid);
             request100.SetConfirmCode(
-                confirmCode: parameters?.Authentication?.ConfirmCode?.OneTimeCode,
-                mailAddressChangingCode: parameters?.Authentication?.ConfirmCode?.ConfirmCode
+                oneTimeCode: parameters?.Authentication?.ConfirmCode?.OneTimeCode,
+                confirmCode: parameters?.Authentication?.ConfirmCode?.ConfirmCode
             );
             request100.Header.BusinessType = "05";
 
@@ -287,7 +285,7 @@ namespace TorvaRia.MitSdk.Clients
             request.AddCard(
                 idm: idm,
                 cid: cid,
-                otherCardNumber: parameters?.CardList?.UserInfo?.OtherCreditCardList?.CardUserNumber,
+                cardUserNumber: parameters?.CardList?.UserInfo?.OtherCreditCardList?.CardUserNumber,
                 creditCardRegisterNumber: parameters?.CreditCardRegisterInfo?.CreditCardRegisterNumber
             );
 

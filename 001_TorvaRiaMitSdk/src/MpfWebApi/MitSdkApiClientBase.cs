@@ -1,5 +1,5 @@
 using TorvaRia.MitSdk.Logging;
-using TorvaRia.MitSdk.MpfWebApi.Client.WebAPI;
+using static TorvaRia.MitSdk.MpfWebApi.Client.WebAPI;
 using TorvaRia.MitSdk.MpfWebApi.API.NAKHTK;
 
 namespace TorvaRia.MitSdk.Clients;

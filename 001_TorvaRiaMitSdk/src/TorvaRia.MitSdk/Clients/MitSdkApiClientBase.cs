@@ -112,7 +112,7 @@ namespace TorvaRia.MitSdk.Clients
             BeginInvokeOnMainThread(() =>
             {
                 _mitSdkLogger.Debug("RefreshTokenUpdated event will invoke.");
-                RefreshTokenUpdated?.Invoke(this, new RefreshTokenUpdatedEventArgs(token: token));
+                RefreshTokenUpdated?.Invoke(this, new RefreshTokenUpdatedEventArgs(refreshToken: token));
             });
         }
 

@@ -9,7 +9,7 @@ namespace TorvaRia.MitSdk.Clients
     using NAKAMD = MpfWebApi.API.NAKAMD;
     using NAKHTK = MpfWebApi.API.NAKHTK;
     using NASPPR = MpfWebApi.API.NASPPR;
-    using MpfWebApi.Client.WebAPI;
+    using static TorvaRia.MitSdk.MpfWebApi.Client.WebAPI;
 
     internal abstract partial class MitSdkApiClientBase : IUpdateRefreshToken
     {
@@ -112,7 +112,7 @@ namespace TorvaRia.MitSdk.Clients
         /// <param name="parameters"></param>
         /// <returns></returns>
         /// <exception cref="ServerSystemException"></exception>
-        public async Task ConfirmEmailAddressChangingCodeAsync(ConfirmEmailAddressChangingCodeParameters parameters)
+        public async Task ConfirmEmailAddressChangingCodeAsync_Inner(ConfirmEmailAddressChangingCodeParameters parameters)
         {
             var req = new NAKAMD.CheckConfirmCodeRequest();
 
@@ -152,7 +152,7 @@ namespace TorvaRia.MitSdk.Clients
         /// <param name="parameters"></param>
         /// <returns></returns>
         /// <exception cref="ServerSystemException"></exception>
-        private async Task<GetPocketInfoResult> GetPocketInfoAsync(GetPocketInfoParameters parameters)
+        private async Task<GetPocketInfoResult> GetPocketInfoAsync_Inner(GetPocketInfoParameters parameters)
         {
             var req = new NASPPR.GetSuicaPocketInfoRequest();
             GetIdmCid(parameters?.CardList?.MitCardIdentifier, out string idm, out string cid);

@@ -1,7 +1,7 @@
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using TorvaRia.MitSdk.MpfWebApi.API.Common;
-using TorvaRia.MitSdk.MpfWebApi.Platform.Device;
+using static TorvaRia.MitSdk.MpfWebApi.Platform.Device;
 
 namespace TorvaRia.MitSdk.MpfWebApi.API.NAKAMD
 {
@@ -38,7 +38,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NAKAMD
         private List<object> _cardList = new List<object>();
         private object _authentication;
 
-        public void AddCard(string idm, string cid, Personal personal)
+        public void AddCard(string idm = null, string cid = null, Personal personal = null)
         {
             _cardList.Add(new
             {

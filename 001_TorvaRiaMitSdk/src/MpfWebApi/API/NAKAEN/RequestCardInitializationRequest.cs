@@ -2,7 +2,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using System.Collections.Generic;
 using TorvaRia.MitSdk.MpfWebApi.API.Common;
-using TorvaRia.MitSdk.MpfWebApi.Platform.Device;
+using static TorvaRia.MitSdk.MpfWebApi.Platform.Device;
 
 namespace TorvaRia.MitSdk.MpfWebApi.API.NAKAEN
 {

@@ -1,7 +1,7 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using TorvaRia.MitSdk.MpfWebApi.API.Common;
-using TorvaRia.MitSdk.MpfWebApi.Platform.Device;
+using static TorvaRia.MitSdk.MpfWebApi.Platform.Device;
 using System.Collections.Generic;
 
 namespace TorvaRia.MitSdk.MpfWebApi.API.NAKALG

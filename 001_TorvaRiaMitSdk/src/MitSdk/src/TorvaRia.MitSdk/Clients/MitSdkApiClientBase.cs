@@ -15,8 +15,7 @@ using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
-using TorvaRia.MitSdk.MpfWebApi.API.NAKAAX;
-using TorvaRia.MitSdk.MpfWebApi.Client.WebAPI;
+using static TorvaRia.MitSdk.MpfWebApi.Client.WebAPI;
 using System.Linq;
 using TorvaRia.MitSdk.MpfWebApi.API.NAKALG;
 using TorvaRia.MitSdk.MpfWebApi.API.NAKAQT;
@@ -25,7 +24,7 @@ namespace TorvaRia.MitSdk.Clients
 {
     internal abstract partial class MitSdkApiClientBase : IUpdateRefreshToken
     {
-        public async Task<GetRefundInfoResult> GetRefundInfoAsync(GetRefundInfoParameters parameters)
+        public async Task<GetRefundInfoResult> GetRefundInfoAsync_Inner(GetRefundInfoParameters parameters)
         {
             this.GetIdmCid(parameters?.CardList?.MitCardIdentifier, out string idm, out string cid);
 
@@ -35,11 +34,11 @@ namespace TorvaRia.MitSdk.Clients
 
             if (felicaInfo == null)
             {
-                throw new ArgumentException(nameof(CardListItem.MitCardIdentifier));
+                throw new ArgumentException(nameof(GetRefundInfoParameters.CardListItem.MitCardIdentifier));
             }
 
             GetQuitRefundInfoRequest webApiParameters = new();
-            webApiParameters.Header.BusinessType = GetQuitRefundInfoRequest.HeaderInfo.BUSINESS_TYPE_01_GET_QUIT_REFUND_INFO;
+            webApiParameters.Header.BusinessType = "01";
             webApiParameters.AddCard(idm, cid, null, new GetQuitRefundInfoRequest.IcChipInfo { SFBalance = felicaInfo.Balance, InOut = felicaInfo.IsInStation, ShinkansenInOut = felicaInfo.IsInShinkansenStation });
 
             this._mitSdkLogger.TraceBeginWebApi();
@@ -146,7 +145,7 @@ namespace TorvaRia.MitSdk.Clients
         }
 
 
-        public async Task<LoginAsLinkedUserResult> LoginAsLinkedUserAsync(LoginAsLinkedUserParameters parameters)
+        public async Task<LoginAsLinkedUserResult> LoginAsLinkedUserAsync_Inner(LoginAsLinkedUserParameters parameters)
         {
             LoginRequest webApiParameters = new();
             webApiParameters.Header.BusinessType = parameters?.BusinessType;
@@ -182,7 +181,7 @@ namespace TorvaRia.MitSdk.Clients
         }
 
 
-        public async Task<LoginResult> LoginAsync(LoginParameters parameters)
+        public async Task<LoginResult> LoginAsync_Inner(LoginParameters parameters)
         {
             LoginRequest webApiParameters = new();
             webApiParameters.Header.BusinessType = parameters?.BusinessType;
@@ -226,10 +225,10 @@ namespace TorvaRia.MitSdk.Clients
         }
 
 
-        public async Task RefreshAccessTokenAsLinkedUserAsync(RefreshAccessTokenAsLinkedUserParameters parameters)
+        public async Task RefreshAccessTokenAsLinkedUserAsync_Inner(RefreshAccessTokenAsLinkedUserParameters parameters)
         {
             GetAccessTokenRequest webApiParameters = new();
-            webApiParameters.Header.BusinessType = GetAccessTokenRequest.HeaderInfo.BUSINESS_TYPE_01_REFRESH_ACCESS_TOKEN_AS_LINKED_USER;
+            webApiParameters.Header.BusinessType = GetAccessTokenRequest.BusinessType_01;
 
             parameters?.CardList?.Select(card => { this.GetIdmCid(card?.MitCardIdentifier, out string idm, out _); return idm; })?.ToList().ForEach
             (
@@ -259,10 +258,10 @@ namespace TorvaRia.MitSdk.Clients
         }
 
 
-        public async Task RefreshAccessTokenAsync(RefreshAccessTokenParameters parameters)
+        public async Task RefreshAccessTokenAsync_Inner(RefreshAccessTokenParameters parameters)
         {
             GetAccessTokenRequest webApiParameters = new();
-            webApiParameters.Header.BusinessType = GetAccessTokenRequest.HeaderInfo.BUSINESS_TYPE_01_REFRESH_ACCESS_TOKEN_AS_LINKED_USER;
+            webApiParameters.Header.BusinessType = GetAccessTokenRequest.BusinessType_01;
 
             parameters?.CardList?.Select(card => { this.GetIdmCid(card?.MitCardIdentifier, out string idm, out _); return idm; })?.ToList().ForEach
             (

@@ -1,6 +1,6 @@
 using TorvaRia.MitSdk.MpfWebApi.API.Common;
 using TorvaRia.MitSdk.MpfWebApi.Platform;
-using TorvaRia.MitSdk.MpfWebApi.Platform.Device;
+using static TorvaRia.MitSdk.MpfWebApi.Platform.Device;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 

@@ -1,4 +1,4 @@
-using TorvaRia.MitSdk.MpfWebApi.Platform.Device;
+using static TorvaRia.MitSdk.MpfWebApi.Platform.Device;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using TorvaRia.MitSdk.MpfWebApi.API.Common;
-using TorvaRia.MitSdk.MpfWebApi.Platform.Device;
+using static TorvaRia.MitSdk.MpfWebApi.Platform.Device;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 namespace TorvaRia.MitSdk.MpfWebApi.API.NAKAQT

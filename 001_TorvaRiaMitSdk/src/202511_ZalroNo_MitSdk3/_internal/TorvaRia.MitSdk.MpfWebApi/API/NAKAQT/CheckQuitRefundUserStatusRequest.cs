@@ -4,7 +4,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NAKAQT
     using TorvaRia.MitSdk.MpfWebApi.API.Common;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Serialization;
-    using TorvaRia.MitSdk.MpfWebApi.Platform.Device;
+    using static TorvaRia.MitSdk.MpfWebApi.Platform.Device;
 
     /// <summary>
     /// 退会・返金可能ユーザ状態チェック要求

@@ -4,7 +4,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NAKASI
     using TorvaRia.MitSdk.MpfWebApi.API.Common;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Serialization;
-    using TorvaRia.MitSdk.MpfWebApi.Platform.Device;
+    using static TorvaRia.MitSdk.MpfWebApi.Platform.Device;
 
     /// <summary>
     /// ユーザ設定情報変更要求

@@ -4,7 +4,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NAKHTK
     using TorvaRia.MitSdk.MpfWebApi.API.Common;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Serialization;
-    using TorvaRia.MitSdk.MpfWebApi.Platform.Device;
+    using static TorvaRia.MitSdk.MpfWebApi.Platform.Device;
 
     /// <summary>
     /// 定期券購入要求

@@ -4,7 +4,7 @@ using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using TorvaRia.MitSdk.MpfWebApi.API.Common;
-using TorvaRia.MitSdk.MpfWebApi.Platform.Device;
+using static TorvaRia.MitSdk.MpfWebApi.Platform.Device;
 
 namespace TorvaRia.MitSdk.MpfWebApi.API.NACMSB
 {
