@@ -8,9 +8,7 @@ using System.Threading.Tasks;
 using FM = TorvaRia.MitSdk;
 using FON = Newtonsoft.Json.JsonConvert;
 using ZCH = LANDENIA.Common.Logger.Logger;
-using LANDENIA.Common.Const;
 using LANDENIA.Common.Session;
-using LANDENIA.Common.FelicaResponse;
 using LANDENIA.Models.DataModel.DataClass;
 
 public class Cscl030100Service : BaseModelService
@@ -23,15 +21,12 @@ public class Cscl030100Service : BaseModelService
 		// SDKから定期券メニュー表示を呼び出す
 		FM.GetCommuterPassMenuParameters getCommuterPassMenuParameters = ItemTransfer6();
 
-		BusinessManager.CheckQrCodeValid();
 
 		// パラメータをログ出力
 		ZCH.Info("FM.MoveMitSdk.GetCommuterPassMenuAsync,Call(GetCommuterPassMenuParameters)");
 		ZCH.Info(FON.SerializeObject(getCommuterPassMenuParameters));
 
-		FM.GetCommuterPassMenuResult getCommuterPassMenuResult = await Common.FeliCaSdkCallAsync(() =>
-				FM.MoveMitSdk.GetCommuterPassMenuAsync(getCommuterPassMenuParameters),
-			BusinessManager.HandleApiExceptionsWithAlertDialogSdk);
+		FM.GetCommuterPassMenuResult getCommuterPassMenuResult = await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.GetCommuterPassMenuAsync, getCommuterPassMenuParameters);
 
 		// 結果をログ出力
 		ZCH.Info("FM.MoveMitSdk.GetCommuterPassMenuAsync,Result(GetCommuterPassMenuResult)");
@@ -41,7 +36,7 @@ public class Cscl030100Service : BaseModelService
 		BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>().NewCardNumber = null;
 
 		// API結果をセッションに格納する
-		BusinessManager.Session.Get<IBusinessSessionStore, FM.GetCommuterPassMenuResult>(getCommuterPassMenuResult);
+		BusinessManager.Session.Put<IBusinessSessionStore, FM.GetCommuterPassMenuResult>(getCommuterPassMenuResult);
 	}
 
 	/// <summary>
@@ -50,11 +45,7 @@ public class Cscl030100Service : BaseModelService
 	public async Task EndOfBusinessProcessAsync(Cscl030100Entity entity)
 	{
 		ZCH.Info("MasterHistoryCreate CALL : Cscl030100Service_EndOfBusinessProcess");
-		MasterHistory history = Common.GetMasterHistoryCreate(EventConst.Cscl030100Service_EndOfBusinessProcess);
-		Common.MasterDataRead(history);
 
-		TransactionCreate transaction = Common.GetTransactionCreate(TrType.SERVER_ACCESS, new LogDTO1(){Param1 = "1"});
-		DbLogger.GetInstance()!.TransactionCreate(transaction);
 
 		// 共通処理Gに対してセッションに保持している、利用者のICOCAのMiTカード識別IDを渡して
 		// 対象のICOCAのICOCAIDを取得する
@@ -62,7 +53,7 @@ public class Cscl030100Service : BaseModelService
 															 ?.Find(s => s.MitCardIdentifier.Equals(entity.MitCardIdentifier))
 														?? throw new ApplicationException("モデル層で例外発生！");
 
-		ZCH.Info($"landenia_id:{cardInfo.LandeniaId}");
+		ZCH.Info($"landenia_id:{cardInfo.MitCardIdentifier}");
 
 		// 定期券メニュー表示
 		await GetCommuterPassMenuAsync();
@@ -77,21 +68,18 @@ public class Cscl030100Service : BaseModelService
 	{
 		// SDKから定期券認証トークン生成を呼び出す
 		FM.GenerateCommuterPassTokenParameters generateCommuterPassTokenParameters = ItemTransfer8();
-		generateCommuterPassTokenParameters.MitCommuterPassIdentifylssuerCode = CommonConst.MIT_COMMUTER_PASS_IDENTIfY_ISSUER_CODE;
 
 		// パラメータをログ出力
 		ZCH.Info("FM.MoveMitSdk.GenerateCommuterPassTokenAsync,Call(GenerateCommuterPassTokenParameters)");
 		ZCH.Info(FON.SerializeObject(generateCommuterPassTokenParameters));
 
-		FM.GenerateCommuterPassTokenResult generateCommuterPassTokenResult = await Common.FeliCaSdkCallAsync(() =>
-				FM.MoveMitSdk.GenerateCommuterPassTokenAsync(generateCommuterPassTokenParameters),
-			BusinessManager.HandleApiExceptionsWithAlertDialogSdk);
+		FM.GenerateCommuterPassTokenResult generateCommuterPassTokenResult = await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.GenerateCommuterPassTokenAsync, generateCommuterPassTokenParameters);
 
 		// 結果をログ出力
 		ZCH.Info("FM.MoveMitSdk.GenerateCommuterPassTokenAsync,Result(GenerateCommuterPassTokenResult)");
 
 		// API結果をセッションに格納する
-		BusinessManager.Session.Get<IBusinessSessionStore, FM.GenerateCommuterPassTokenResult>(generateCommuterPassTokenResult);
+		BusinessManager.Session.Put<IBusinessSessionStore, FM.GenerateCommuterPassTokenResult>(generateCommuterPassTokenResult);
 	}
 
 	/// <summary>
@@ -101,26 +89,19 @@ public class Cscl030100Service : BaseModelService
 	{
 		// SDKから定期券認証トークン生成を呼び出す
 		FM.GenerateCommuterPassTokenParameters generateCommuterPassTokenParameters = ItemTransfer8();
-		generateCommuterPassTokenParameters.MitCommuterPassIdentifylssuerCode = CommonConst.MIT_COMMUTER_PASS_IDENTIfY_ISSUER_CODE;
 
 		// パラメータをログ出力
 		ZCH.Info("FM.MoveMitSdk.GenerateCommuterPassTokenAsync,Call(GenerateCommuterPassTokenParameters)");
 		ZCH.Info(FON.SerializeObject(generateCommuterPassTokenParameters));
 
-		FM.GenerateCommuterPassTokenResult generateCommuterPassTokenResult = await Common.FeliCaSdkCallAsync(() =>
-				FM.MoveMitSdk.GenerateCommuterPassTokenAsync(generateCommuterPassTokenParameters),
-			BusinessManager.HandleApiExceptionsWithAlertDialogSdk);
+		FM.GenerateCommuterPassTokenResult generateCommuterPassTokenResult = await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.GenerateCommuterPassTokenAsync, generateCommuterPassTokenParameters);
 
 		// 結果をログ出力
 		ZCH.Info("FM.MoveMitSdk.GenerateCommuterPassTokenAsync,Result(GenerateCommuterPassTokenResult)");
-		BusinessManager.Session.Get<IBusinessSessionStore, FM.GenerateCommuterPassTokenResult>(generateCommuterPassTokenResult);
+		BusinessManager.Session.Put<IBusinessSessionStore, FM.GenerateCommuterPassTokenResult>(generateCommuterPassTokenResult);
 
 		await GetCardList2Async(new Cscl030100Entity());
 
-		BusinessManager.CheckQrCodeValid();
-		BusinessManager.HasCardInformationChanged(
-			BusinessManager.Session.Get<IBusinessSessionStore, FM.CardListResult>().CardList
-		);
 	}
 
 	/// <summary>
@@ -132,22 +113,18 @@ public class Cscl030100Service : BaseModelService
 		// SDKから手持ち端末情報表示API(定期券メニュー用)を呼び出す
 		FM.CardListRequestParameters paramsItem = ItemTransfer23();
 
-		BusinessManager.CheckQrCodeValid();
 		// パラメータをログ出力
 		ZCH.Info("FM.MoveMitSdk.GetCardListAsync,Call(CardListRequestParameters)");
 		ZCH.Info(FON.SerializeObject(paramsItem));
 
-		FM.CardListResult cardListResult = await Common.FeliCaSdkCallAsync(() =>
-				FM.MoveMitSdk.GetCardListAsync(paramsItem),
-			BusinessManager.HandleApiExceptionsWithAlertDialogSdk);
+		FM.CardListResult cardListResult = await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.GetCardListAsync, paramsItem);
 
-		BusinessManager.HasCardInformationChanged(cardListResult.CardList);
 
 		// 結果をログ出力
 		ZCH.Info($"FM.MoveMitSdk.GetCardListAsync,Result(CardListResult)");
 		ZCH.Info(FON.SerializeObject(cardListResult));
 
-		BusinessManager.Session.Get<IBusinessSessionStore, FM.CardListResult>(cardListResult);
+		BusinessManager.Session.Put<IBusinessSessionStore, FM.CardListResult>(cardListResult);
 
 		ItemTransfer10();
 	}

@@ -13,19 +13,26 @@ using LANDENIA.Common.Session;
 public class Cscl030200Service : BaseModelService
 {
 	/// <summary>
+	/// 選択中ICカードのMiTカード識別子
+	/// </summary>
+	private string SelectedMitCardIdentifier => BusinessManager.Session.Get<IUserSessionStore, UserInfo>().SelectedIcCardInfo.CardInfo.MitCardIdentifier;
+
+	/// <summary>
 	/// 定期券購入結果画面
 	/// </summary>
 	public async Task GetCommuterPassInfoOfNewRouteAsync()
 	{
 		// SDKから定期券情報取得（新規購入用）を呼び出す
 		FM.GetCommuterPassInfoOfNewRouteResult getCommuterPassInfoOfNewRouteResult =
-			await Common.FeliCaSdkCallAsync(() =>
-					FM.MoveMitSdk.GetCommuterPassInfoOfNewRouteAsync(),
-				BusinessManager.HandleApiExceptionsWithAlertDialogSdk);
+			await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.GetCommuterPassInfoOfNewRouteAsync, new FM.GetCommuterPassInfoOfNewRouteParameters
+			{
+				BusinessType = FM.GetCommuterPassInfoOfNewRouteParameters.BusinessTypes.NEW_PURCHASE,
+				CardList = new() { MitCardIdentifier = SelectedMitCardIdentifier, TokenInfo = new() { Token = BusinessManager.Session.Get<IBusinessSessionStore, FM.GenerateCommuterPassTokenResult>()?.CardList?.Find(c => c.MitCardIdentifier == SelectedMitCardIdentifier)?.TokenInfo?.Token } }
+			});
 		// 結果をログ出力
-		Common.ResultLog("FM.MoveMitSdk.GetCommuterPassInfoOfNewRouteAsync(定期券情報取得（新規購入用API）)");
+		ZCH.Info("FM.MoveMitSdk.GetCommuterPassInfoOfNewRouteAsync(定期券情報取得（新規購入用API）)");
 		// API結果をセッションに格納する
-		BusinessManager.Session.Get<IBusinessSessionStore, FM.GetCommuterPassInfoOfNewRouteResult>(getCommuterPassInfoOfNewRouteResult);
+		BusinessManager.Session.Put<IBusinessSessionStore, FM.GetCommuterPassInfoOfNewRouteResult>(getCommuterPassInfoOfNewRouteResult);
 	}
 
 	/// <summary>
@@ -35,12 +42,14 @@ public class Cscl030200Service : BaseModelService
 	{
 		// SDKから定期券情報取得を呼び出す
 		FM.GetCommuterPassInfoOfKnownRouteResult getCommuterPassInfoOfKnownRouteResult =
-			await Common.FeliCaSdkCallAsync(() =>
-					FM.MoveMitSdk.GetCommuterPassInfoOfKnownRouteAsync(),
-				BusinessManager.HandleApiExceptionsWithAlertDialogSdk);
+			await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.GetCommuterPassInfoOfKnownRouteAsync, new FM.GetCommuterPassInfoOfKnownRouteParameters
+			{
+				BusinessType = FM.GetCommuterPassInfoOfKnownRouteParameters.BusinessTypes.CONTINUE_PASS_PURCHASE,
+				CardList = new() { MitCardIdentifier = SelectedMitCardIdentifier }
+			});
 		// 結果をログ出力
 		ZCH.Info($"FM.MoveMitSdk.GetCommuterPassListAsync,Result(GetCommuterPassListResult)");
 		ZCH.Info(FON.SerializeObject(getCommuterPassInfoOfKnownRouteResult));
-		BusinessManager.Session.Get<IBusinessSessionStore, FM.GetCommuterPassInfoOfKnownRouteResult>(getCommuterPassInfoOfKnownRouteResult);
+		BusinessManager.Session.Put<IBusinessSessionStore, FM.GetCommuterPassInfoOfKnownRouteResult>(getCommuterPassInfoOfKnownRouteResult);
 	}
 }

@@ -14,7 +14,6 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
-using static LANDENIA.Models.DataModel.LocalDb.LANDENIADbConstants;
 using static LANDENIA.Models.DataModel.ResourceData.ResourceDataEnums;
 
 namespace LANDENIA.Models.BusinessCommon
@@ -400,7 +399,7 @@ namespace LANDENIA.Models.BusinessCommon
             }
 
             //Exceptionが発生したら再起動画面に遷移する
-            throw new RestartException("MECL000050002", "9100");
+            throw new Exceptions.RestartException("MECL000050002", "9100");
         }
 
         /// <summary>

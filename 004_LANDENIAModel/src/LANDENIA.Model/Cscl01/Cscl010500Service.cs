@@ -1,11 +1,8 @@
 using System;
 using TorvaRia.MitSdk;
-using LANDENIA.BizFw.Business;
-using LANDENIA.Logging;
 using LANDENIA.Models;
 using LANDENIA.Models.DataModel;
 using LANDENIA.Models.DataModel.DataClass;
-using LANDENIA.NewFeliCaBottomLayer;
 using System.Globalization;
 using System.Threading.Tasks;
 using static LANDENIA.Models.DataModel.DataClass.BizSessionInfo;

@@ -1,25 +1,32 @@
 using LANDENIA.Common;
 using LANDENIA.Common.LocalDb;
+using LANDENIA.Common.Session;
 using LANDENIA.Common.Utility;
 using LANDENIA.Models;
 using LANDENIA.Models.BusinessCommon;
-using LANDENIA.Models.DataModel.BusinessDbX;
 using LANDENIA.Models.DataModel.DataClass;
 using LANDENIA.Models.DataModel.LocalDb;
-using LANDENIA.Models.DataModel.Session;
-using LANDENIA.Models.Xamarin;
 using System;
 using System.Threading.Tasks;
 using TorvaRia.MitSdk;
-using LANDENIA.Common.Attribute;
-using LANDENIA.Models.DataModel.Session.RealmMap;
-using LANDENIA.Common.Localized;
-using LANDENIA.Common.Exception;
 
 namespace LANDENIA.Models.Cscl06
 {
     public class Cscl060100Service : BaseModelService
     {
+        /// <summary>
+        /// 選択中ICカードのMiTカード識別子
+        /// </summary>
+        private string SelectedMitCardIdentifier => BusinessManager.Session.Get<IUserSessionStore, UserInfo>().SelectedIcCardInfo.CardInfo.MitCardIdentifier;
+
+        /// <summary>
+        /// 重要なお知らせの対象ICカードのMiTカード識別子（取扱注意案内情報にない場合は選択中ICカード）
+        /// </summary>
+        /// <param name="selectedItem">国重要表示API情報</param>
+        private string NoticeMitCardIdentifier(Cscl060100Entity.CriticalNoticeInfo selectedItem)
+            => BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>().CriticalNoticeInfoList?.CriticalNoticeInfo?
+                .FirstOrDefault(info => info.MessageID == selectedItem.NotificationId)?.MitCardIdentifier ?? SelectedMitCardIdentifier;
+
         /// <summary>
         /// 回復処理実行
         /// IC系国重要お知らせの回復処理を実行する。
@@ -28,10 +35,7 @@ namespace LANDENIA.Models.Cscl06
         public async Task RecoverICCardAsync()
         {
             // LANDENIA_N_P066:回復処理サービス
-            RecoverICCardResult result = await SdkService.RecoverICCCardAsync().ConfigureAwait(false);
-
-            // BaseModelServiceのAPI共通処理
-            AfterApiRequestProcess(result, System.Reflection.MethodBase.GetCurrentMethod().Module.Name);
+            RecoverICCardResult result = await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.RecoverICCardAsync, new RecoverICCardParameters { CardList = new() { MitCardIdentifier = SelectedMitCardIdentifier } });
         }
 
         /// <summary>
@@ -42,10 +46,7 @@ namespace LANDENIA.Models.Cscl06
         public async Task ApplyNextDayRechargingAsync()
         {
             // LANDENIA_N_P097:翌日チャージ予約申込
-            ApplyNextDayRechargingResult result = await SdkService.ApplyNextDayRechargingAsync().ConfigureAwait(false);
-
-            // BaseModelServiceのAPI共通処理
-            AfterApiRequestProcess(result, System.Reflection.MethodBase.GetCurrentMethod().Module.Name);
+            ApplyNextDayRechargingResult result = await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.ApplyNextDayRechargingAsync, new ApplyNextDayRechargingParameters { CardList = new() { MitCardIdentifier = SelectedMitCardIdentifier } });
         }
 
         /// <summary>
@@ -57,10 +58,7 @@ namespace LANDENIA.Models.Cscl06
         public async Task RecoverICCardAsync(Cscl060100Entity.CriticalNoticeInfo selectedItem)
         {
             // LANDENIA_N_P066:回復処理サービス
-            RecoverICCardResult result = await SdkService.RecoverICCCardAsync(contentsInfo: selectedItem.ContentsInfo).ConfigureAwait(false);
-
-            // BaseModelServiceのAPI共通処理
-            AfterApiRequestProcess(result, System.Reflection.MethodBase.GetCurrentMethod().Module.Name);
+            RecoverICCardResult result = await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.RecoverICCardAsync, new RecoverICCardParameters { CardList = new() { MitCardIdentifier = NoticeMitCardIdentifier(selectedItem) } });
         }
 
         /// <summary>
@@ -72,10 +70,7 @@ namespace LANDENIA.Models.Cscl06
         public async Task ApplyNextDayRechargingAsync(Cscl060100Entity.CriticalNoticeInfo selectedItem)
         {
             // LANDENIA_N_P097:翌日チャージ予約申込
-            ApplyNextDayRechargingResult result = await SdkService.ApplyNextDayRechargingAsync(contentsInfo: selectedItem.ContentsInfo).ConfigureAwait(false);
-
-            // BaseModelServiceのAPI共通処理
-            AfterApiRequestProcess(result, System.Reflection.MethodBase.GetCurrentMethod().Module.Name);
+            ApplyNextDayRechargingResult result = await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.ApplyNextDayRechargingAsync, new ApplyNextDayRechargingParameters { CardList = new() { MitCardIdentifier = NoticeMitCardIdentifier(selectedItem) } });
         }
 
         /// <summary>
@@ -86,10 +81,13 @@ namespace LANDENIA.Models.Cscl06
         public async Task GetCardListAsync()
         {
             // FNCCL09800:カード情報取得API
-            CardListResult result = await SdkService.GetCardListAsync().ConfigureAwait(false);
-
-            // BaseModelServiceのAPI共通処理
-            AfterApiRequestProcess(result, System.Reflection.MethodBase.GetCurrentMethod().Module.Name);
+            CardListResult result = await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.GetCardListAsync, new CardListRequestParameters
+            {
+                BusinessType = CardListRequestParameters.BusinessTypes.AS_REGISTERED_USER,
+                CardList = BusinessManager.Session.Get<IAppSessionStore, AppInfo>().DeviceCardList?.Select(item => new CardListRequestParameters.CardListItem { MitCardIdentifier = item.MitCardIdentifier }).ToList(),
+                Target = [CardListRequestParameters.Targets.ALL],
+                IsChipInfoResponse = true
+            });
         }
 
         /// <summary>

@@ -4,15 +4,11 @@ using LANDENIA.Common.Session;
 using LANDENIA.Common.Utility;
 using LANDENIA.Models;
 using LANDENIA.Models.BusinessCommon;
-using LANDENIA.Models.DataModel.BusinessDbX;
 using LANDENIA.Models.DataModel.DataClass;
 using LANDENIA.Models.DataModel.LocalDb;
-using LANDENIA.Models.DataModel.Session;
-using LANDENIA.Models.Xamarin;
 using System;
 using System.Threading.Tasks;
 using TorvaRia.MitSdk;
-using LANDENIA.Common.Attribute;
 
 namespace LANDENIA.Models.Cscl06
 {

@@ -27,7 +27,7 @@ namespace LANDENIA.Models.Cscl06
         public async Task<bool> OnFrontNavigatingInitialize(Cscl060300Entity entity, Func<string, string, string, Task> dialogFunc)
         {
             // 業務共通IF(データクラス委譲)
-            BusinessManager.ValidateDataClass(nameof(Cscl0603), BusinessManager.EventFrontNavigate);
+            BusinessManager.ValidateDataClass("Cscl0603", BusinessManager.EventFrontNavigate);
 
             // FNCCL09840:パブリックお知らせURL取得
             await GetPublicNotificationUrl();
@@ -218,12 +218,7 @@ namespace LANDENIA.Models.Cscl06
         /// <returns></returns>
         private async Task<TorvaRia.MitSdk.GetPublicNotificationUrlResult> GetPublicNotificationUrl()
         {
-            // 特定口座Id
-            string specificAccountId = BusinessManager.AppMasterInfo.SpecificAccountId;
-
-            TorvaRia.MitSdk.GetPublicNotificationUrlResult result = await SdkService.GetPublicNotificationUrl(specificAccountId, includeNotificationToken: true).ConfigureAwait(false);
-
-            AfterApiRequestProcess(result, System.Reflection.MethodBase.GetCurrentMethod().Module.Name);
+            TorvaRia.MitSdk.GetPublicNotificationUrlResult result = await BusinessManager.CallSdkApi(BusinessManager.MitSdkApiClient.GetPublicNotificationUrl);
 
             return result;
         }

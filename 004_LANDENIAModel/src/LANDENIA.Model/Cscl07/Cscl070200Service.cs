@@ -1,14 +1,9 @@
 using System;
 using System.Threading.Tasks;
 using TorvaRia.MitSdk;
-using TorvaRia.MitSdk.Extensions;
-using LANDENIA.Common.PublicLogics.SystemMessages;
-using LANDENIA.Common.Utils;
-using LANDENIA.Common.Utils.SecurityUtils;
-using LANDENIA.Models.ModelAbstractions;
-using LANDENIA.Models.Storages.FirstSettingStorages;
+using LANDENIA.Common.Session;
+using LANDENIA.Models.DataModel.DataClass;
 using LANDENIA.Common.Logging.LogClient.Abstractions;
-using LcLogLevel = LANDENIA.Common.Logging.LogClient.Abstractions.LogLevel;
 
 namespace LANDENIA.Models.Cscl07
 {
@@ -26,37 +21,19 @@ namespace LANDENIA.Models.Cscl07
             LogClient.WriteInfoLog("------------------------------START------------------------------");
             LogClient.WriteDebugLog("Get3DSecureAuthenticationInfoAsync called.");
 
-            var res = await Task.Run(() =>
+            var reqParam = new Get3DSecureAuthenticationInfoParameters
             {
-                LogClient.WriteInfoLog($"1. Request parameter:{jsReqParam.SerializeToJsonForStorageEntity()}");
+                BusinessType = IsNewIssue ? Get3DSecureAuthenticationInfoParameters.BusinessTypes.MEMBER_REGISTRATION
+                    : BizSessionInfo.BusinessKbn == BusinessKbn.AddIssue ? Get3DSecureAuthenticationInfoParameters.BusinessTypes.CARD_ADDITION
+                    : Get3DSecureAuthenticationInfoParameters.BusinessTypes.CREDIT_CARD_UPDATE,
+                CardList = new() { MitCardIdentifier = SelectedMitCardIdentifier },
+                CreditCardRegisterInfo = new() { OneTimeToken = jsReqParam.Data.CardNumber }
+            };
 
-                var cardNumber = AESDecrypt.GetMasterKeyDecrypt(jsReqParam.Data.CardNumber);
-                var securityCode = AESDecrypt.GetMasterKeyDecrypt(jsReqParam.Data.SecurityCode);
+            LogClient.WriteInfoLog("2. reqParam created.");
 
-                var reqParam = new Get3DSecureAureqParam(cardNumber, jsReqParam.Data.ExpirationDate, securityCode);
+            var res = await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.Get3DSecureAuthenticationInfoAsync, reqParam);
 
-                LogClient.WriteInfoLog(StorageSystemMessage.MessageOutputService.GetSystemInfoLogMessage(StorageAppId.Cscl0702, "対象", "施設クレジットお支払方法選択ページ", "処理", "3Dセキュア認証要求を行う処理", ""));
-
-                LogClient.WriteInfoLog("2. reqParam created.");
-
-                var res = FeliCaCloudMitSdk.SdkClient.Get3DSecureAuthenticationInfo(reqParam);
-
-                LogClient.WriteInfoLog($"3. res:{res.SerializeToJsonForStorageEntity()}");
-
-                if (!(res.ResultCode.IsOkOrAccepted()))
-                {
-                    LogClient.WriteInfoLog(StorageSystemMessage.MessageOutputService.GetSystemInfoLogMessage(StorageAppId.Cscl0702, "対象", "施設クレジットお支払方法選択ページ", "処理", "3Dセキュア認証を行う処理", "失敗"));
-                    LogClient.WriteInfoLog($"3. res.ResultCode:{res.ResultCode}, res.ReforMitErrorCode:{res.ReforMitErrorCode}");
-
-                }
-                else
-                {
-                    LogClient.WriteInfoLog(StorageSystemMessage.MessageOutputService.GetSystemInfoLogMessage(StorageAppId.Cscl0702, "対象", "施設クレジットお支払方法選択ページ", "処理", "3Dセキュア認証を行う処理", "成功"));
-                    LogClient.WriteInfoLog($"3. res.ResultCode:{res.ResultCode}");
-                }
-
-                return res;
-            });
             LogClient.WriteInfoLog("------------------------------END------------------------------");
 
             return res;
@@ -70,28 +47,15 @@ namespace LANDENIA.Models.Cscl07
             LogClient.WriteInfoLog("------------------------------START------------------------------");
             LogClient.WriteDebugLog("CheckCreditCardInfoAsync called.");
 
-            var res = await Task.Run(() =>
+            var res = await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.CheckCreditCardInfoAsync, new CheckCreditCardInfoParameters
             {
-                LogClient.WriteInfoLog(StorageSystemMessage.MessageOutputService.GetSystemInfoLogMessage(StorageAppId.Cscl0702, "対象", "施設クレジットお支払方法選択ページ", "処理", "クレジットカードチェック要求を行う処理", ""));
-
-                var res = FeliCaCloudMitSdk.SdkClient.CheckCreditCardInfo();
-
-                LogClient.WriteInfoLog($"1. res:{res.SerializeToJsonForStorageEntity()}");
-
-                if (!(res.ResultCode.IsOkOrAccepted()))
-                {
-                    LogClient.WriteInfoLog(StorageSystemMessage.MessageOutputService.GetSystemInfoLogMessage(StorageAppId.Cscl0702, "対象", "施設クレジットお支払方法選択ページ", "処理", "クレジットカードチェック要求", "失敗"));
-                    LogClient.WriteInfoLog($"2. res.ResultCode:{res.ResultCode}, res.ReforMitErrorCode:{res.ReforMitErrorCode}");
-                }
-                else
-                {
-                    LogClient.WriteInfoLog(StorageSystemMessage.MessageOutputService.GetSystemInfoLogMessage(StorageAppId.Cscl0702, "対象", "施設クレジットお支払方法選択ページ", "処理", "クレジットカードチェック要求", "成功"));
-                    LogClient.WriteInfoLog($"2. res.ResultCode:{res.ResultCode}");
-
-                }
-
-                return res;
+                BusinessType = IsNewIssue ? CheckCreditCardInfoParameters.BusinessTypes.TOKEN_CHECK_FOR_MEMBER_REGISTRATION
+                    : BizSessionInfo.BusinessKbn == BusinessKbn.AddIssue ? CheckCreditCardInfoParameters.BusinessTypes.TOKEN_CHECK_FOR_CARD_ADDITION
+                    : CheckCreditCardInfoParameters.BusinessTypes.TOKEN_CHECK_FOR_CREDIT_CARD_UPDATE,
+                CardList = new() { MitCardIdentifier = SelectedMitCardIdentifier },
+                CreditCardRegisterInfo = new() { CreditCardRegisterNumber = CreditCardRegisterNumber }
             });
+
             LogClient.WriteInfoLog("------------------------------END------------------------------");
 
             return res;
@@ -100,35 +64,41 @@ namespace LANDENIA.Models.Cscl07
         /// <summary>
         /// クレジットカードの情報を登録
         /// </summary>
-        public async Task RegisterCreditCardInfoAsync()
+        public async Task<RegisterCreditCardInfoResult> RegisterCreditCardInfoAsync()
         {
             LogClient.WriteInfoLog("------------------------------START------------------------------");
             LogClient.WriteDebugLog("RegisterCreditCardInfoAsync called.");
 
-            await Task.Run(()=>
+            var res = await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.RegisterCreditCardInfoAsync, new RegisterCreditCardInfoParameters
             {
-                LogClient.WriteInfoLog(StorageSystemMessage.MessageOutputService.GetSystemInfoLogMessage(StorageAppId.Cscl0702, "対象", "施設クレジットお支払方法選択ページ", "処理", "クレジットカード情報を登録・更新する処理", ""));
-
-                var res = FeliCaCloudMitSdk.SdkClient.RegisterCreditCardInfo();
-
-                LogClient.WriteInfoLog($"1. res:{res.ResultCode}");
-
-                if (!(res.ResultCode.IsOkOrAccepted()))
-                {
-                    LogClient.WriteInfoLog(StorageSystemMessage.MessageOutputService.GetSystemInfoLogMessage(StorageAppId.Cscl0702, "対象", "施設クレジットお支払方法選択ページ", "処理", "クレジットカード情報を登録・更新する処理", "失敗"));
-                    LogClient.WriteInfoLog($"1. res.ResultCode:{res.ResultCode}, res.ReforMitErrorCode:{res.ReforMitErrorCode}");
-                }
-                else
-                {
-                    LogClient.WriteInfoLog(StorageSystemMessage.MessageOutputService.GetSystemInfoLogMessage(StorageAppId.Cscl0702, "対象", "施設クレジットお支払方法選択ページ", "処理", "クレジットカード情報を登録・更新する処理", "成功"));
-                    LogClient.WriteInfoLog($"1. res.ResultCode:{res.ResultCode}");
-                }
-
-                return res;
+                BusinessType = RegisterCreditCardInfoParameters.BusinessTypes.REGISTER_NEWLY,
+                CardList = new() { MitCardIdentifier = SelectedMitCardIdentifier },
+                CreditCardRegisterInfo = new() { CreditCardRegisterNumber = CreditCardRegisterNumber }
             });
 
             LogClient.WriteInfoLog("------------------------------END------------------------------");
 
+            return res;
         }
+
+        /// <summary>
+        /// 業務セッション情報
+        /// </summary>
+        private BizSessionInfo BizSessionInfo => BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>();
+
+        /// <summary>
+        /// 新規発行中であるか
+        /// </summary>
+        private bool IsNewIssue => BizSessionInfo.BusinessKbn == BusinessKbn.MobileLANDENIANewIssue || BizSessionInfo.BusinessKbn == BusinessKbn.MerchandiseNewIssue;
+
+        /// <summary>
+        /// 選択中ICカードのMiTカード識別子
+        /// </summary>
+        private string SelectedMitCardIdentifier => BusinessManager.Session.Get<IUserSessionStore, UserInfo>()?.SelectedIcCardInfo?.CardInfo?.MitCardIdentifier;
+
+        /// <summary>
+        /// 3Dセキュア認証準備で払い出されたクレジットカード登録番号
+        /// </summary>
+        private string CreditCardRegisterNumber => BusinessManager.Session.Get<IBusinessSessionStore, Get3DSecureAuthenticationInfoResult>()?.CreditCardRegisterInfo?.CreditCardRegisterNumber;
     }
 }

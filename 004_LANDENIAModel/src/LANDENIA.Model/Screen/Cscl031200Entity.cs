@@ -1,10 +1,4 @@
-using LANDENIA.common;
-using LANDENIA.Common.Cscl031200;
-using LANDENIA.Common.Utils;
-using LANDENIA.DataModelUtil;
-using LANDENIA.Framework.Tools;
 using LANDENIA.Models.DataModel.DataClass;
-using LANDENIA.RequestModel.Model;
 
 namespace LANDENIA.Models.Cscl03
 {

@@ -1,4 +1,3 @@
-using LANDENIA.Common.Utils;
 
 namespace LANDENIA.Models.Cscl03
 {

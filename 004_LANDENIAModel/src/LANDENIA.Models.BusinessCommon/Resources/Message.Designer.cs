@@ -8,7 +8,7 @@ namespace LANDENIA.Models.BusinessCommon.Resources {
     // を実行し直すか、または VS プロジェクトをビルドし直します。
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    public class Message {
+    public partial class Message {
         
         private static global::System.Resources.ResourceManager resourceMan;
         

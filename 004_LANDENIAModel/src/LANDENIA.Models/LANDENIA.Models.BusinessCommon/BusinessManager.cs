@@ -70,7 +70,7 @@ namespace LANDENIA.Models.BusinessCommon
             catch (Exception e) when (IsMitException(e))
 #pragma warning restore CA1031
             {
-                _logger.Error(this.GetType().FullName, "MIT SDK Exception is Thrown.", e, methodName: "CallAsyncSdkApi");
+                _logger.Error(this.GetType().FullName, "MIT SDK Exception is Thrown.", e, memberName: "CallAsyncSdkApi");
                 if (errorHandler == null)
                 {
                     throw;
@@ -229,7 +229,7 @@ namespace LANDENIA.Models.BusinessCommon
         /// OIDC通信を用いてログインを行います
         /// </summary>
         /// <param name="screenId"></param>
-        public async Task<(string authResult, UserInfo userInfo, string memberAttribute)> LoginAsnyc(string screenId, bool canUsedBiometric = false)
+        public async Task<(string error, UserInfo userInfo, string memberAttribute)> LoginAsnyc(string screenId, bool canUsedBiometric = false)
         {
             Session.InitializeSession<IUserSessionStore>();
             var userInfo = new UserInfo();
@@ -356,7 +356,7 @@ namespace LANDENIA.Models.BusinessCommon
         /// <returns></returns>
         public async Task SyncTokenExpirationDate()
         {
-            var userInfo = Session.Get<IUserSessionStore, UserInfo>(default);
+            var userInfo = Session.Get<IUserSessionStore, UserInfo>();
             var appInfo = Session.Get<IAppSessionStore, AppInfo>();
 
             if (string.IsNullOrEmpty(userInfo?.LandeniaTokenUpdatedDateTime)

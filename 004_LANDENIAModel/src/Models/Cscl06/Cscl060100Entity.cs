@@ -1,4 +1,3 @@
-using LANDENIA.Common.Utils;
 using System.Collections.ObjectModel;
 
 namespace LANDENIA.Models.Cscl06

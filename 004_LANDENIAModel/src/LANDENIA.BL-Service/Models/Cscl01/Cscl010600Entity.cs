@@ -1,6 +1,4 @@
 using System.Collections.ObjectModel;
-using LANDENIA.BizFw.Business;
-using LANDENIA.BizFw.Entity;
 using LANDENIA.Common;
 
 namespace LANDENIA.Models.Cscl01

@@ -1,4 +1,3 @@
-using LANDENIA.BizFw.Entity;
 using LANDENIA.Common;
 
 namespace LANDENIA.Models.Cscl01

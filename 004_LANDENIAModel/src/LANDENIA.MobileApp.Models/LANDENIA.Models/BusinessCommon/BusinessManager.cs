@@ -92,7 +92,8 @@ namespace LANDENIA.Models.BusinessCommon
         public MessageManager Message { get; }
 
         public delegate IMitSdkApiClient CreateSdkInstanceDelegate();
-        public CreateSdkInstanceDelegate CreateSdkInstance { get; set; }
+        public CreateSdkInstanceDelegate CreateSdkInstance { get => () => this.MitSdkApiClient = _createSdkInstance(); set => _createSdkInstance = value; }
+        private CreateSdkInstanceDelegate _createSdkInstance;
 
         public IMitSdkApiClient MitSdkApiClient { get; set; }
 
@@ -670,7 +671,7 @@ namespace LANDENIA.Models.BusinessCommon
         /// </summary>
         /// <param name="isYmd">「yyyyMMdd」で抽出時はtrue、「yyyyMMddHHmmss」の場合はfalse</param>
         /// <returns>業務日付</returns>
-        public string GetBusinessDateString([DisallowNull] bool isYmd)
+        public string GetBusinessDateString(bool isYmd = false)
         {
             string businessDate = null;
             string businessTime = null;

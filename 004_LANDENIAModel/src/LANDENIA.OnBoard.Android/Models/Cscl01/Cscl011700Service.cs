@@ -1,5 +1,4 @@
 using TorvaRia.MitSdk;
-using LANDENIA.Common.Log;
 using LANDENIA.Models.BusinessCommon;
 using LANDENIA.Models.DataModel.DataClass;
 using System;
@@ -34,7 +33,7 @@ namespace LANDENIA.Models.Cscl01
 
             // リターンコードを判断し、画面表示方法を分別する
             // リターンコードが「0」でない場合は、【1.エラーの場合】を実行する
-            if (resultTaple.Item1.ResultCode != "0")
+            if (resultTaple.Item2 != null)
             {
                 switch (resultTaple.Item2)
                 {

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using TorvaRia.MitSdk;
-using LANDENIA.Common.Log;
 using LANDENIA.Models.BusinessCommon;
 using LANDENIA.Models.DataModel.DataClass;
 

@@ -1,10 +1,10 @@
 using LANDENIA.Common;
-using LANDENIA.Common.ExceptionEx;
+using LANDENIA.Common.Session;
 using LANDENIA.Models.DataModel;
 using LANDENIA.Models.DataModel.DataClass;
 using System;
 using System.Threading.Tasks;
-using static LANDENIA.Common.SymbolConfig;
+using TorvaRia.MitSdk;
 
 namespace LANDENIA.Models.Cscl01
 {
@@ -12,21 +12,15 @@ namespace LANDENIA.Models.Cscl01
     {
         public async Task GetCardListAsync()
         {
-            UserInfo user = UserInfo.GetInstance();
+            AppInfo appInfo = BusinessManager.Session.Get<IAppSessionStore, AppInfo>();
 
-            var listResult = await CardReadLogic.GetCardListAsync();
-
-            if (StaticConstants.ErrorKinds.NotError != listResult)
+            await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.GetCardListAsync, new CardListRequestParameters
             {
-                //エラー
-                LastErrorId = ApiServiceId;
-                LastErrorCanceled = true;
-                throw (YRExceptionBase)listResult;
-            }
-            else
-            {
-                //処理無し
-            }
+                BusinessType = CardListRequestParameters.BusinessTypes.AS_REGISTERED_USER,
+                CardList = appInfo.DeviceCardList?.Select(item => new CardListRequestParameters.CardListItem { MitCardIdentifier = item.MitCardIdentifier }).ToList(),
+                Target = [CardListRequestParameters.Targets.ALL],
+                IsChipInfoResponse = true
+            });
         }
     }
 }

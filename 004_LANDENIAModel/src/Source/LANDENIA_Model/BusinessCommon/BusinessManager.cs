@@ -9,12 +9,9 @@ using LANDENIA.Common.Logging;
 using LANDENIA.Common.Session;
 using LANDENIA.Common.Web;
 using LANDENIA.Models.BusinessCommon.Exceptions;
-using LANDENIA.Models.BusinessCommon.Manager;
 using LANDENIA.Models.BusinessCommon.Web;
 using LANDENIA.Models.DataModel.DataClass;
-using LANDENIA.Models.DataModel.DataClass.Common;
 using LANDENIA.Models.DataModel.LocalDb;
-using LANDENIA.Common.Utils;
 using System.Diagnostics;
 
 namespace LANDENIA.Models.BusinessCommon

@@ -4,7 +4,7 @@ namespace LANDENIA.Models.Cscl00
     using LANDENIA.Common.Config;
     using LANDENIA.Common.Logger;
     using LANDENIA.Models.BusinessCommon;
-    using LANDENIA.Models.BusinessCommon.BusinessManager;
+    using static LANDENIA.Models.BusinessCommon.BusinessManager;
     using LANDENIA.Models.BusinessCommon.Exceptions;
     using LANDENIA.Models.DataModel;
     using LANDENIA.Models.DataModel.DataClass;
@@ -41,7 +41,7 @@ namespace LANDENIA.Models.Cscl00
                     "/cc/api/LandeniaAppSetupInfo", getLandeniaAppStartupInfo);
             }
             catch (AppBusinessException abe) {
-                if (abe.GetType() == typeof(BusinessAbortException) || abe.GetType() == typeof(RestartException))
+                if (abe.GetType() == typeof(BusinessAbortException) || abe.GetType() == typeof(BusinessCommon.Exceptions.RestartException))
                 {
                     throw new AppAbortException(abe.MessageId, abe.ErrorCode);
                 }
@@ -92,21 +92,13 @@ namespace LANDENIA.Models.Cscl00
         /// <summary>
         /// アプリ起動時情報を取得する
         /// </summary>
-        public async Task<(StartupResult, bool)> CallGetStartupInfoAsync()
+        public async Task<(StartupResult, bool)> CallGetStartupInfoAsync(StartupParameters.StartupInfoItem startupInfo = null)
         {
             (StartupResult?, bool?) executeResult =
-                await this.BusinessManager.CallIcCardServerInterface<StartupResult, bool?>(
-                    true,
-                    Facility.MIGI_KEY_IC_CARD_SERVER_INTERFACE_STARTUP,
-                    processAsync: async () => {
-                        (StartupResult result, bool _) = await this.BusinessManager.MitSdkProxy.GetStartupInfoAsync();
-
-                        // エラーハンドリングは実施しない
-
-                        return (result, false);
-                    },
-                    isApiErrHandling: false,
-                    customErrorHandling: (SdkApiErrorArgs errorArgs) => {
+                await this.BusinessManager.CallAsyncSdkApi<StartupParameters, StartupResult, bool?>(
+                    this.BusinessManager.MitSdkApiClient.GetStartupInfoAsync,
+                    new StartupParameters { StartupInfo = startupInfo },
+                    (SdkApiErrorArgs errorArgs) => {
                         if (errorArgs.Exception is ICCardFeliCaException ||
                             errorArgs.Exception is ICCardMfiClientException ||
                             errorArgs.Exception is ICCardBaseMfiEventException)

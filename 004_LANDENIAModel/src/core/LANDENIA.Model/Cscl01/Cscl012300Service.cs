@@ -12,13 +12,16 @@ namespace LANDENIA.Models.Cscl01
     using System.Reflection;
     using LANDENIA.Models.DataModel.DataClass;
     using LANDENIA.Models.BusinessCommon;
-    using LANDENIA.Models.BusinessCommon.BusinessManager;
+    using static LANDENIA.Models.BusinessCommon.BusinessManager;
 
     public class Cscl012300Service : BaseModelService {
         public async Task CallReadDeviceICCardIdentifiersAsync() {
             try {
                 ReadDeviceICCardIdentifiersResult result =
-                    await this.BusinessManager.MitSdkProxy.ReadDeviceICCardIdentifiersAsync();
+                    await this.BusinessManager.CallAsyncSdkApi(this.BusinessManager.MitSdkApiClient.ReadDeviceICCardIdentifiersAsync);
+
+                // 端末内ICカード識別情報をアプリセッションに保持する
+                Session.Get<IAppSessionStore, AppInfo>().DeviceCardList = result?.CardList?.ToArray() ?? [];
             }
             catch (FeliCaException ex) when (ex.Type == FeliCaException.FeliCaExceptionType.ReadDeviceICCardIdentifiersError) {
                 throw new AppBusinessException("1352");
@@ -29,39 +32,18 @@ namespace LANDENIA.Models.Cscl01
             // IC-CARD API実行
             CardListResult cardListResult;
             try {
-                cardListResult = await this.BusinessManager.MitSdkProxy.GetCardListAsync();
+                AppInfo appInfo = Session.Get<IAppSessionStore, AppInfo>();
+                cardListResult = await this.BusinessManager.CallAsyncSdkApi(this.BusinessManager.MitSdkApiClient.GetCardListAsync, new CardListRequestParameters {
+                    BusinessType = CardListRequestParameters.BusinessTypes.AS_REGISTERED_USER,
+                    CardList = appInfo.DeviceCardList?.Select(item => new CardListRequestParameters.CardListItem { MitCardIdentifier = item.MitCardIdentifier }).ToList(),
+                    Target = [CardListRequestParameters.Targets.ALL],
+                    IsChipInfoResponse = true
+                });
             }
             catch(Exception ex) {
                 LogError("IC-CARDからの個体情報の読み込みに失敗しました。", ex);
-                BusinessManager.CallAndroidPluginErrorMessageSet(ex);
                 // アプリ中止扱い
                 throw new AppAbortException();
-            }
-            
-            // ビジネスロジックエラーハンドリング
-            this.BusinessManager.CallBusinessLogicErrorHandling(cardListResult.ServerBusinessException);
-
-            // 以下、カード情報移送・保持
-            try {
-                AppInfo appInfo = Session.Get<IAppSessionStore, AppInfo>();
-
-                // 取得情報設定
-                List<(string, object, PropertyInfo)> propInfoLst =
-                    CopyUtility.GetAllPropertyInfos(appInfo.DeviceCardInfo);
-
-                foreach (var (key, valueObj, propInfo) in propInfoLst) {
-                    string value = cardListResult.CardInfoList[0][key];
-                    if (string.IsNullOrEmpty(value)) {
-                        throw new ArgumentException("nullおよび空文字は許容しません。");
-                    }
-                    var convertedObj = System.ComponentModel.TypeDescriptor.GetConverter(propInfo.PropertyType)
-                        .ConvertFrom(value);
-                    propInfo.SetValue(valueObj, convertedObj);
-                }
-            }
-            catch (Exception ex) {
-                // アプリ終了
-                throw new AppAbortException("9000");
             }
         }
 
@@ -69,11 +51,16 @@ namespace LANDENIA.Models.Cscl01
             bool isException = false;
 
             // IC-CARD API実行
-            await this.BusinessManager.CallIcCardServerInterface<GetUploadedICCardInfoListResult, ServerBusinessException>(
-                true,
-                Facility.MIGI_KEY_LANDENIA_SERVER_INTERFACE_GET_UPLOADED_IC_CARD_INFO_LIST,
-                processAsync: this.BusinessManager.MitSdkProxy.GetUploadedICCardInfoListAsync,
-                customErrorHandling: (SdkApiErrorArgs errArgs) => {
+            var groupUserNumber = Session.Get<IBusinessSessionStore, LoginAsLinkedUserResult>()?.Authentication?.Login?.GroupUserNumber ?? 0;
+            await this.BusinessManager.CallAsyncSdkApi<GetUploadedICCardInfoListParameters, GetUploadedICCardInfoListResult, ServerBusinessException>(
+                this.BusinessManager.MitSdkApiClient.GetUploadedICCardInfoListAsync,
+                new GetUploadedICCardInfoListParameters {
+                    CardList = Session.Get<IAppSessionStore, AppInfo>().DeviceCardList?.Select(item => new GetUploadedICCardInfoListParameters.CardListItem {
+                        MitCardIdentifier = item.MitCardIdentifier,
+                        UserInfo = new() { Group = new() { GroupUserNumber = groupUserNumber } }
+                    }).ToList()
+                },
+                (SdkApiErrorArgs errArgs) => {
                     if (errArgs.Exception is ServerBusinessException serverBusinessEx &&
                         serverBusinessEx.ResultCode == "3302") {
                         errArgs.Handled = true;
@@ -90,34 +77,31 @@ namespace LANDENIA.Models.Cscl01
         public async Task CallEndOfBusinessProcess() {
 
             // IC-CARD 対象業務プロセス終了APIを実行
-            TargetBusinessProcessEndResult? targetBusinessProcessEndResult = null;
             try {
-                targetBusinessProcessEndResult = await this.BusinessManager.MitSdkProxy.EndOfBusinessProcess();
+                await this.BusinessManager.CallSdkApi(this.BusinessManager.MitSdkApiClient.EndOfBusinessProcess);
             }
             catch (System.Exception ex) {
                 LogError("定期券追加処理中断に失敗しました。", ex, "CallEndOfBusinessProcess");
                 throw new AppAbortException();
             }
-            
-            // ビジネスロジックエラーハンドリング
-            this.BusinessManager.CallBusinessLogicErrorHandling(targetBusinessProcessEndResult.ServerBusinessException);
         }
 
         public async Task CallReissueUploadedICCardAsync(Cscl012300Entity entity) {
 
             // IC-CARD 個体情報再発行依頼APIを実行
-            ReIssueUploadedICCardResult? reIssueUploadedICCardResult = null;
             try {
-                reIssueUploadedICCardResult =
-                    await this.BusinessManager.MitSdkProxy.ReissueUploadedICCardAsync(entity.ProgressStatus);
+                var groupUserNumber = Session.Get<IBusinessSessionStore, LoginAsLinkedUserResult>()?.Authentication?.Login?.GroupUserNumber ?? 0;
+                await this.BusinessManager.CallAsyncSdkApi(this.BusinessManager.MitSdkApiClient.ReissueUploadedICCardAsync, new ReissueUploadedICCardParameters {
+                    CardList = new() {
+                        MitCardIdentifier = entity.UnreceivedLandeniaSelectedItem?.CardIdentification,
+                        UserInfo = new() { UserNumber = entity.UnreceivedLandeniaSelectedItem?.MembershipNumber ?? 0, Group = new() { GroupUserNumber = groupUserNumber } }
+                    }
+                });
             }
             catch (System.Exception ex) {
                 LogError("定期券追加処理中断に失敗しました。", ex, "CallReissueUploadedICCardAsync");
                 throw new AppAbortException();
             }
-            
-            // ビジネスロジックエラーハンドリング
-            this.BusinessManager.CallBusinessLogicErrorHandling(reIssueUploadedICCardResult.ServerBusinessException);
         }
 
     }

@@ -9,8 +9,6 @@ namespace LANDENIA.Models.Cscl01
     using LANDENIA.Models.DataModel.DataClass;
     using LANDENIA.Models.BusinessCommon.Exceptions;
 
-    using LANDENIA.Models.DataModel.Dao;
-    using CommonConfigKey = LANDENIA.Common.Config.Application.CommonConfig.ConfigKeyDefinition;
 
     public class Cscl012800Entity : BindableBase {
 

@@ -6,13 +6,9 @@ namespace LANDENIA.Models.Cscl01
     using LANDENIA.Models.BusinessCommon;
     using LANDENIA.Models.DataModel;
     using LANDENIA.Models.DataModel.DataClass;
-    using LANDENIA.Models.ViewValidate.ViewBean;
     using LANDENIA.Common.Logger;
     using LANDENIA.Models.BusinessCommon.Exceptions;
-    using LANDENIA.Common.Application;
 
-    using LANDENIA.Models.DataModel.Dao;
-    using CommonConfigKey = LANDENIA.Common.Config.Application.CommonConfig.ConfigKeyDefinition;
 
     public class Cscl013100Entity : BindableBase
     {

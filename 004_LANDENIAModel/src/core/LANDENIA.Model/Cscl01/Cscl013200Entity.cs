@@ -2,14 +2,11 @@ namespace LANDENIA.Models.Cscl01
 {
     using LANDENIA.Common;
     using LANDENIA.Common.Session;
-    using LANDENIA.Common.Android;
     using LANDENIA.Common.Config;
     using LANDENIA.Models.BusinessCommon;
     using LANDENIA.Common.Logger;
     using LANDENIA.Models.DataModel;
     using LANDENIA.Models.DataModel.DataClass;
-    using CommonConfigKey = LANDENIA.Common.Config.Application.CommonConfig.ConfigKeyDefinition;
-    using LANDENIA.Common.Iphone;
     using LANDENIA.Models.BusinessCommon.Exceptions;
 
     public class Cscl013200Entity : BindableBase

@@ -126,7 +126,7 @@ public class OidcProvider : IOidcProvider, ISingletonService
             {
                 ResultType = browserResult.ResultType,
                 Response = queryCollection?.AllKeys.ToDictionary(key => key, key => queryCollection[key]),
-                Nonce = state.Nonce,
+                Nonce = null,
                 CodeVerifier = state.CodeVerifier
             };
 

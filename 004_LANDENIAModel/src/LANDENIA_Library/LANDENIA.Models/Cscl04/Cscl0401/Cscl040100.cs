@@ -2,7 +2,7 @@ using System;
 using System.Text.Json;
 using System.Threading.Tasks;
 using System.Web;
-using LANDENIA.Common.Resource;
+using LANDENIA.Common.Session;
 using LANDENIA.Common.Utility;
 using LANDENIA.Models.BusinessCommon;
 using LANDENIA.Models.DataModel.DataClass;
@@ -662,27 +662,21 @@ namespace LANDENIA.Models.Cscl04
         /// <returns>処理結果</returns>
         public async Task GetCardListAsync()
         {
-            var result = await BusinessManager.ApiAccess.GetCardList();
+            var userInfo = BusinessManager.Session.Get<IUserSessionStore, UserInfo>();
 
-            var userInfo = BusinessManager.User.GetUserInfo();
-
-            var card = result.Data.CardList.Find(x => x.MitCardIdentifier == userInfo.SelectedIcCardInfo.CardInfo.MitCardIdentifier);
-
-            if (card?.StoredFareInformations != null)
+            var result = await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.GetCardListAsync, new CardListRequestParameters
             {
-                userInfo.SelectedIcCardInfo.CardInfo.SfLimitValue = card.StoredFareInformations[0].SfLimitValue;
-                userInfo.SelectedIcCardInfo.CardInfo.SfUnitValue = card.StoredFareInformations[0].SfUnitValue;
-                userInfo.SelectedIcCardInfo.CardInfo.SfMinValue = card.StoredFareInformations[0].SfMinValue;
-                userInfo.SelectedIcCardInfo.CardInfo.SfMaxValue = card.StoredFareInformations[0].SfMaxValue;
-                userInfo.SelectedIcCardInfo.CardInfo.SfAvailability = card.StoredFareInformations[0].Availability;
-            }
-            else
+                BusinessType = CardListRequestParameters.BusinessTypes.AS_REGISTERED_USER,
+                CardList = [new CardListRequestParameters.CardListItem { MitCardIdentifier = userInfo.SelectedIcCardInfo.CardInfo.MitCardIdentifier }],
+                Target = [CardListRequestParameters.Targets.ALL],
+                IsChipInfoResponse = true
+            });
+
+            var card = result.CardList.Find(x => x.MitCardIdentifier == userInfo.SelectedIcCardInfo.CardInfo.MitCardIdentifier);
+
+            if (card != null)
             {
-                userInfo.SelectedIcCardInfo.CardInfo.SfLimitValue = null;
-                userInfo.SelectedIcCardInfo.CardInfo.SfUnitValue = null;
-                userInfo.SelectedIcCardInfo.CardInfo.SfMinValue = null;
-                userInfo.SelectedIcCardInfo.CardInfo.SfMaxValue = null;
-                userInfo.SelectedIcCardInfo.CardInfo.SfAvailability = 2;
+                userInfo.SelectedIcCardInfo.CardInfo = card;
             }
         }
 
@@ -693,9 +687,18 @@ namespace LANDENIA.Models.Cscl04
         /// <returns>処理結果</returns>
         public async Task RechargeStoredFareAsync(Cscl040100Entity entity)
         {
-            var userInfo = BusinessManager.User.GetUserInfo();
+            var userInfo = BusinessManager.Session.Get<IUserSessionStore, UserInfo>();
+            var settlementInfo = BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>().SettlementInfo;
 
-            await BusinessManager.ApiAccess.RechargeStoredFare(entity.ApplePayParams.ApplicationData, entity.ApplePayParams.Orderid, entity.ApplePayParams.SendPoint, entity.ApplePayParams.SendId, entity.ApplePayParams.SendDate, entity.ApplePayParams.Signature, entity.ApplePayParams.Header, entity.ApplePayParams.Trailer);
+            await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.RechargeStoredFareAsync, new RechargeStoredFareParameters
+            {
+                CardList = new()
+                {
+                    MitCardIdentifier = userInfo.SelectedIcCardInfo.CardInfo.MitCardIdentifier,
+                    SfInfo = new() { ChargedAmount = int.Parse(entity.ChargeAmount) },
+                    SettlementInfo = new() { Mode = settlementInfo.SettlementMode, Token = settlementInfo.SettlementToken }
+                }
+            });
         }
     }
 }

@@ -1,5 +1,4 @@
 using System.Text.Json;
-using LANDENIA.Common.Resource;
 using LANDENIA.Common.Utility;
 using LANDENIA.Models.BusinessCommon;
 using LANDENIA.Models.DataModel.LocalDb;

@@ -3,7 +3,7 @@ using System.Collections.ObjectModel;
 using System.Text.Json;
 using System.Threading.Tasks;
 using TorvaRia.MitSdk;
-using LANDENIA.Common.Resource;
+using LANDENIA.Common.Session;
 using LANDENIA.Common.Utility;
 using LANDENIA.Models.BusinessCommon;
 using LANDENIA.Models.DataModel.DataClass;
@@ -310,9 +310,13 @@ namespace LANDENIA.Models.Cscl05
         {
             var isTransitionWV = false;
 
-            Util.LogDebug("SF履歴(オンライン)更新開始");
-            Util.LogDebug("SF履歴(オンライン)更新：SDK-API：getStoredFareHistory");
-            var result = await BusinessManager.CallSdkApis(GetStoredFareHistoryAsync(), errArgs =>
+            LogDebug("SF履歴(オンライン)更新開始");
+            LogDebug("SF履歴(オンライン)更新：SDK-API：getStoredFareHistory");
+            var parameters = new GetStoredFareHistoryParameters
+            {
+                CardList = new() { MitCardIdentifier = BusinessManager.Session.Get<IUserSessionStore, UserInfo>().SelectedIcCardInfo.CardInfo.MitCardIdentifier }
+            };
+            var result = await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.GetStoredFareHistoryAsync, parameters, errArgs =>
             {
                 var ex = errArgs.Exception as ServerUnavailableException;
                 if (ex != null && ex.ResultCode == "3303")

@@ -94,9 +94,18 @@ namespace LANDENIA.Models.Cscl06
         {
             if (!string.IsNullOrEmpty(BusinessManager.AppMasterInfo.PnsToken))
             {
-                var result = await BusinessManager.ApiAccess.GetCardList();
-                var cardList = result.Data.CardList;
-                await BusinessManager.ApiAccess.RegisterPnsToken(BusinessManager.AppMasterInfo.PnsToken, cardList.ConvertAll(item => new CardListRequestParameters.CardListItem { MitCardIdentifier = item.MitCardIdentifier }), BusinessManager.Config.MasterInfo.SdkApiRegisterPnsToken);
+                var result = await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.GetCardListAsync, new CardListRequestParameters
+                {
+                    BusinessType = CardListRequestParameters.BusinessTypes.AS_REGISTERED_USER,
+                    CardList = BusinessManager.Session.Get<IAppSessionStore, AppInfo>().DeviceCardList?.Select(item => new CardListRequestParameters.CardListItem { MitCardIdentifier = item.MitCardIdentifier }).ToList(),
+                    Target = [CardListRequestParameters.Targets.ALL],
+                    IsChipInfoResponse = false
+                });
+                var cardList = result.CardList;
+                foreach (var item in cardList)
+                {
+                    await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.UpdatePnsIdAsync, new UpdatePnsIdParameters { CardList = new() { MitCardIdentifier = item.MitCardIdentifier }, DeviceInfo = new() { Pnsid = BusinessManager.AppMasterInfo.PnsToken } });
+                }
             }
         }
 

@@ -1,24 +1,9 @@
-using Xamarin.Forms;
-using Plugin.OcaEsA2DeviceChecker.Models;
 using LANDENIA.Common;
 using LANDENIA.Common.Session;
-using LANDENIA.Common.Property;
-using LANDENIA.Resx;
-using LANDENIA.Common.Style;
-using LANDENIA.Common.Extension;
-using LANDENIA.Common.Session.Extension;
-using LANDENIA.Common.Navigation;
-using LANDENIA.Common.Navigation.Extension;
-using LANDENIA.Models.DataModel.PreferenceModel;
-using LANDENIA.Models.Repository.UserDataSetting.Cscl010100;
 using LANDENIA.Models.DataModel.DataClass;
 using TorvaRia.MitSdk;
-using LANDENIA.Models.DataModel.SuicaApiModel;
 using Newtonsoft.Json;
-using Plugin.OcaEsB.OcaEsBTransfer;
-using Plugin.OcaEsB.Models;
 using LANDENIA.Models.Cscl05;
-using LANDENIA.Common.Application;
 
 namespace LANDENIA.Models.Cscl03
 {

@@ -1,6 +1,6 @@
 using System.Diagnostics;
-using LANDENIA.Common.Models.Cscl;
-using LANDENIA.Models.Metadata;
+using LANDENIA.Common.Session;
+using LANDENIA.Models.DataModel.DataClass;
 using Newtonsoft.Json;
 using static System.Net.Mime.MediaTypeNames;
 namespace LANDENIA.Models.Cscl04
@@ -11,6 +11,11 @@ namespace LANDENIA.Models.Cscl04
     /// </summary>
     public class Cscl040200Service : BaseModelService
     {
+        /// <summary>
+        /// 選択中ICカードのMiTカード識別子
+        /// </summary>
+        private string SelectedMitCardIdentifier => BusinessManager.Session.Get<IUserSessionStore, UserInfo>().SelectedIcCardInfo.CardInfo.MitCardIdentifier;
+
         #region 3.3.15.3.1 プリペイドポケット情報取得
         /// <summary>
         /// プリペイドポケット情報取得
@@ -21,11 +26,12 @@ namespace LANDENIA.Models.Cscl04
             // SDKのメソッド名
             var methodName = nameof(CallGetPocketInfoAsync);
             Debug.WriteLine("SDKメソッド[CallGetPocketInfoAsync]を呼び出しました。", TraceEventType.Information);
-            return await Task.Run(() =>
+            var result = await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.GetPocketInfoAsync, new TorvaRia.MitSdk.GetPocketInfoParameters
             {
-                var result = _accessSdk.CallGetPocketInfo();
-                return result;
+                Target = [TorvaRia.MitSdk.GetPocketInfoParameters.Targets.ALL],
+                CardList = new() { MitCardIdentifier = SelectedMitCardIdentifier }
             });
+            return result;
         }
         #endregion
         #region 3.3.15.3.2 プリペイドポケットからの値引き(＝利用)
@@ -38,9 +44,9 @@ namespace LANDENIA.Models.Cscl04
             // SDKのメソッド名
             var methodName = nameof(CallReceivePocketValueAsync);
             Debug.WriteLine("SDKメソッド[CallReceivePocketValueAsync]を呼び出しました。", TraceEventType.Information);
-            await Task.Run(() =>
+            await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.ReceivePocketValueAsync, new TorvaRia.MitSdk.ReceivePocketValueParameters
             {
-                return _accessSdk.CallReceivePocketValue();
+                CardList = new() { MitCardIdentifier = SelectedMitCardIdentifier }
             });
         }
         #endregion

@@ -11,14 +11,12 @@ using System.Threading.Tasks;
 using LANDENIA.Common;
 using LANDENIA.Common.Logging;
 using LANDENIA.Common.Web;
-using LANDENIA.Models.BusinessCommon.Data;
 using LANDENIA.Models.BusinessCommon.Exceptions;
 using LANDENIA.Models.BusinessCommon.Web;
 using LANDENIA.Models.BusinessCommon.Web.Jws;
 using LANDENIA.Models.DataModel.DataClass;
 using TorvaRia.MitSdk;
 using Newtonsoft.Json;
-using MessageId = LANDENIA.Models.BusinessCommon.Data.MessageId;
 using RestartException = LANDENIA.Models.BusinessCommon.Exceptions.RestartException;
 using System.Net.Http.Headers;
 using LANDENIA.Common.Session;
@@ -36,7 +34,7 @@ namespace LANDENIA.Models.BusinessCommon
         /// </summary>
         /// <param name="exception">例外</param>
         /// <returns>ハンドリングのタイプとメッセージID</returns>
-        public (Type handlingType, string message, string messageId) GetHandlingTypeAndMessageId(Exception exception)
+        public (Type HandlingType, string MessageId, string TransactionId) GetHandlingTypeAndMessageId(Exception exception)
         {
             // 分類（業務コードの例外、MITのハンドル外の例外、MITのメッセージID固定の例外、MITのメッセージIDマップの例外、MITのサーバ応答エラーパターンの例外）で分ける
             (Type? handlingType, string? messageId) = exception switch

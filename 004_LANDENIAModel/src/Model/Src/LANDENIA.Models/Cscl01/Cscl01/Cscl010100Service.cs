@@ -9,7 +9,6 @@ namespace LANDENIA.Models.Cscl01
 
     using TorvaRia.MitSdk;
     using LANDENIA.Common.LocalDb;
-    using LANDENIA.Common.Log;
     using LANDENIA.Common.Session;
     using LANDENIA.Common.Utility;
     using LANDENIA.Models.DataModel.DataClass;
@@ -179,7 +178,7 @@ namespace LANDENIA.Models.Cscl01
 
                 cardFace.Name = card.UserInfo?.Group.ICCardName;
                 cardFace.ICCardType = card.UserInfo?.Group.ICCardType;
-                cardFace.IsAvailableCommuterPass = card.UserInfo?.Group.ICCardType is CardListResult.CardListItem.UserInfoResponse.GroupResponse.ICCardTypes.COMMUTER_PASS1 or CardListResult.CardListItem.UserInfoResponse.GroupResponse.ICCardTypes.COMMUTER_PASS2 && card.CommuterPassInfo != null;
+                cardFace.IsAvailableCommuterPass = card.UserInfo?.Group.ICCardType is var icCardType && (icCardType == CardListResult.CardListItem.UserInfoResponse.GroupResponse.ICCardTypes.COMMUTER_PASS1 || icCardType == CardListResult.CardListItem.UserInfoResponse.GroupResponse.ICCardTypes.COMMUTER_PASS2) && card.CommuterPassInfo != null;
 
                 if (cardFace.IsAvailableCommuterPass)
                 {
@@ -291,7 +290,7 @@ namespace LANDENIA.Models.Cscl01
                 cardFace.IsAppleWatch = apiLocalIccItem.IsRemortPass ?? false;
 
                 int seqNo = 2;
-                if (card.UserInfo?.Group.ICCardType is CardListResult.CardListItem.UserInfoResponse.GroupResponse.ICCardTypes.COMMUTER_PASS1 or CardListResult.CardListItem.UserInfoResponse.GroupResponse.ICCardTypes.COMMUTER_PASS2)
+                if (card.UserInfo?.Group.ICCardType == CardListResult.CardListItem.UserInfoResponse.GroupResponse.ICCardTypes.COMMUTER_PASS1 || card.UserInfo?.Group.ICCardType == CardListResult.CardListItem.UserInfoResponse.GroupResponse.ICCardTypes.COMMUTER_PASS2)
                 {
                     if (card.CommuterPassInfo != null)
                     {

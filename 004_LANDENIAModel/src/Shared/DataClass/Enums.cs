@@ -1,0 +1,413 @@
+namespace LANDENIA.Models.DataModel.DataClass
+{
+    /// <summary>
+    /// 業務区分
+    /// </summary>
+    public enum BusinessKbn
+    {
+        None = 0,
+        AccountSuccession = 100,
+        AddIssue = 101,
+        Application = 102,
+        ApplyChangeSectionConfirm = 103,
+        ApplyChangeSectionNoPayGuide = 104,
+        ApplyNewNoPayGuide = 105,
+        BiometricSetting = 106,
+        BusinessKbn06 = 6,
+        BusinessKbn09 = 9,
+        BusinessKbn40 = 40,
+        CARD_AND_PASS_INFO_NFC_TO_SERVER = 107,
+        CardAdd = 108,
+        CardNameSetting = 109,
+        CardRefund = 110,
+        CardReissue = 111,
+        CashChange = 112,
+        Change = 113,
+        ChangeOrCancellationProcess = 114,
+        ChgCardName = 115,
+        ChgCrd = 116,
+        Commute = 117,
+        CommuterPass = 118,
+        CommuterPassContinuePurchace = 119,
+        CommuterPassHistoryPurchace = 120,
+        CommuterPassIssue = 121,
+        CommuterPassRefund = 122,
+        CommuterPassReissue = 123,
+        CommuterPassSectionChange = 124,
+        Correction = 125,
+        CreditCardSetting = 126,
+        CsApplyContinuingPurchaseConfirm = 127,
+        CsApplyContinuingPurchaseNoPayConfirm = 128,
+        CsApplyPurchaseConfirm = 129,
+        Cscl_01_23 = 130,
+        Cscl_02_14 = 131,
+        Cscl_02_18 = 132,
+        Cscl_02_19 = 133,
+        DetailOfLandeniaCard = 134,
+        Edit = 135,
+        InformationList = 136,
+        InformationMessageDetail = 137,
+        KaisuTushoKaishiDoubleJudgeRefund = 138,
+        KaisuTushoKaishiJudgeRefund = 139,
+        LANDENIANewIssue = 140,
+        LANDENIAPointCharge = 141,
+        LANDENIAReIssue = 142,
+        LANDENIARemittanceReception = 143,
+        LOST_COMMUTER_PASS_RENEWAL = 30,
+        Landenia5 = 144,
+        LisenceInfo = 145,
+        MITEIKI_KONYU_GAMEN = 146,
+        MOBILE_LANDENIA_USAGE_RECEIVED_AND_BORNED_OR_REGISTERED = 147,
+        ManageAccountBalanceRefundProcedure = 148,
+        MemberIdShareSettings = 149,
+        MenuCommuterPass = 150,
+        MenuLANDENIAList = 151,
+        MenuLANDENIAManage = 152,
+        MenuMemberManage = 153,
+        MenuUploadedICCard = 154,
+        MerchandiseNewIssue = 155,
+        MobileLANDENIANewIssue = 156,
+        MobileLandeniaInquiry = 157,
+        MobileLandeniaUpgrade = 13,
+        ModOrder = 158,
+        ModelChangeAndReissue = 159,
+        ModelChangeAndReissueLogin = 160,
+        ModelChangeProcedureUnreceivedGuidance = 161,
+        NORMAL_NEW = 162,
+        NewCommuterPassPurchace = 163,
+        NewIssue = 164,
+        NightContinuedPurchase = 165,
+        NoFeesRefund = 166,
+        Nsmb = 167,
+        PersonalInfoSettings = 168,
+        PersonalNotice = 169,
+        PointCharge = 170,
+        PostpaymentCorrect = 171,
+        PublicNotice = 172,
+        PublicNoticePush = 173,
+        PurchaceCanceled = 174,
+        PurchaseHistory = 175,
+        REISSUE_CREDIT = 176,
+        ReDelivery_CancelRegistration = 177,
+        Refund = 178,
+        RefundById = 179,
+        RegistrationCompleted = 180,
+        Renew = 181,
+        ReservationRefund = 182,
+        ReservedCommuterPassRefund = 183,
+        ReservedCommuterPassSectionChange = 184,
+        ReservedNewCommuterPassPurchace = 185,
+        SECTION_CHANGE_NON_COMMUTER_PASS = 34,
+        SF_NYUKIN = 186,
+        STUDENT_NEW = 187,
+        SalesOfCommuterPassUpdate_010000 = 188,
+        SalesOfCommuterPassUpdate_020000 = 189,
+        SchoolCommuterPassContinuePurchace = 190,
+        SchoolCommuterPassHistoryPurchace = 191,
+        ServiceInfoSetting = 192,
+        SfCharge = 193,
+        SfHistory = 194,
+        TAISHUTSUGAKU_SEISAN = 195,
+        TicketTypeIndefiniteHistoryPurchace = 196,
+        UROAfterRegist5YearsApply = 197,
+        USE_GUIDE = 198,
+        UnreceivedPoint = 199,
+        UpdatesChargeReceipt = 200,
+        UploadedCardRefund = 201,
+        UserRegist = 202,
+        UserUpgrade = 203,
+        _22 = 22,
+        _23 = 23,
+        _24 = 24,
+        _30 = 30,
+        _34 = 34,
+        _36 = 36,
+        _37 = 37,
+        定期券支払_利用開始日前 = 204,
+        定期券支払_券種判定前 = 205,
+        定期券支払区間延長_利用開始日後 = 206,
+        機器保持CSV作成 = 207,
+        機器保持在高照会 = 208,
+        通学定期券再購入_予約内容変更 = 209,
+        通学定期券支払_利用開始日前 = 210,
+        通学定期券支払区間延長_利用開始日後 = 211,
+        通学定期券購入 = 212,
+        SFCharge = SfCharge,
+        SFHistory = SfHistory,
+    }
+
+    /// <summary>
+    /// ICカード一覧連携コード
+    /// </summary>
+    public enum LandeniaListCode
+    {
+        Default = 0,
+        None = 1,
+        AfterProcess = 2,
+        BTYPE_Y = 3,
+        Back = 4,
+        COMMUTER_REFUND_UNDER_PROCCESSING = 5,
+        Completion = 6,
+        Cscl0201Normal = 7,
+        CscoSuccess = 8,
+        EDIT_CONFIRMATION = 9,
+        Finance = 10,
+        HUKKI_KANNRYO_MESSAGE = 11,
+        ICList = 12,
+        INTERRUPTED_CPISSUE = 13,
+        LandeniaListCode00 = 14,
+        LandeniaListCode01 = 15,
+        MenuToInformation = 16,
+        ModLandeniaChange = 17,
+        Normal = 18,
+        NormalOperation = 19,
+        ReGetDeviceListInfo = 20,
+        Reissue = 21,
+        SalesOfCommuterPassUpdate = 22,
+        Startup = 23,
+        StartupNotAvailable = 24,
+        Success = 25,
+        TopkMenuReturn = 26,
+        Unknown = 27,
+        VStudentCardSCApprove = 28,
+        _0 = 29,
+        払戻し完了後に遷移 = 30,
+        正常終了 = 31,
+        異常終了 = 32,
+        NONE = None,
+        NORMAL = Normal,
+    }
+
+    /// <summary>
+    /// 画面連携コード
+    /// </summary>
+    public enum ViewsListCode
+    {
+        Default = 0,
+        Call = 1,
+        ChangeCardName = 2,
+        Completion = 3,
+        DataConversionCompleted = 4,
+        Interruption = 5,
+        ListCode1 = 6,
+        Normal = 7,
+        Tickets = 8,
+        ViewsListCode00 = 9,
+        ViewsListCode01 = 10,
+        WebViewFinish = 11,
+    }
+
+    /// <summary>
+    /// クレジットカード利用可否コード
+    /// </summary>
+    public enum AvailableCreditCardCode
+    {
+        None = 0,
+        Available = 1,
+        SoonExiredCard = 2,
+        ExiredCard = 3,
+        NOT_SUPPORT_CRSTOF = 4,
+        NotMatch = 5,
+        Parent = 6,
+        SchoolPass = 7,
+        After = SoonExiredCard,
+        Expired = ExiredCard,
+        ExpiredCard = ExiredCard,
+        INVALID_CREDIT_CARD = ExiredCard,
+        NearExpiration = SoonExiredCard,
+        NoCreditCardInformation = None,
+        NotEntered = Available,
+        Registered = Available,
+        Unregistered = None,
+        VALID_CREDIT_CARD_A = SoonExiredCard,
+        VALID_CREDIT_CARD_B = Available,
+    }
+
+    /// <summary>
+    /// 利用可能ICカードコード
+    /// </summary>
+    public enum AvailableICCardCode
+    {
+        NoneData = 0,
+        ActiveCardExist = 1,
+        ActiveCardExistNoAgreed = 2,
+        ExistsAvailableIC = 3,
+        ExistsAvailableICMultiple = 4,
+        InProcess = 5,
+        NoneActiveCard = 6,
+        NoneActiveCardQuit = 7,
+    }
+
+    /// <summary>
+    /// ICカード一覧表示カードコード
+    /// </summary>
+    public enum LANDENIADispCardCode
+    {
+        IndexAddedCard = 0,
+        IndexFirstCard = 1,
+        IndexInterruptedCard = 2,
+        IndexProcessedCard = 3,
+        IndexSelectedCard = 4,
+        IndexTappedCard = 5,
+    }
+
+    /// <summary>
+    /// ICカード一覧取得コード
+    /// </summary>
+    public enum ICCardListAcquisitionCode
+    {
+        AcquireCards = 0,
+        ICRegister = 1,
+        MembershopTopics = 2,
+        UnAcquireCards = 3,
+    }
+
+    /// <summary>
+    /// クレジットカード登録情報
+    /// </summary>
+    public enum CreditCardRegistInfomation
+    {
+        None = 0,
+        Deversion = 1,
+        NewRegist = 2,
+    }
+
+    /// <summary>
+    /// 券面画像種別
+    /// </summary>
+    public enum TicketImageType
+    {
+        Hide = 0,
+        BUY_COMMUTERPASS_USAGE = 1,
+        BUY_TWO_ZONES_COMMUTERPASS_USAGE = 2,
+        CommuterPass = 3,
+        NormalImgChange = 4,
+        SpecificSectionImgChange = 5,
+        StudentPass = 6,
+        TYPE_D = 7,
+        TYPE_E = 8,
+        Tokkyu = 9,
+        education = 10,
+        クレカ = 11,
+        学生 = 12,
+        決められた２箇所を通過しないと落下しない定期券 = 13,
+        片道１０km通過で落下する定期券 = 14,
+        片道１０km通過で落下する定期運賃区間 = 15,
+        通勤 = 16,
+    }
+
+    /// <summary>
+    /// 券種
+    /// </summary>
+    public enum TicketType
+    {
+        None = 0,
+        Affiliate = 1,
+        Charged = 2,
+        LANDENIA = 3,
+        Other = 4,
+        TermPass = 5,
+        Uncharged = 6,
+        UnregisterdRegisterd = 7,
+    }
+
+    /// <summary>
+    /// 定期券有効期限コード
+    /// </summary>
+    public enum CommuterPassExirationCode
+    {
+        なし = 0,
+        有効 = 1,
+        有効初期 = 2,
+        期限切れ = 3,
+        通常 = 4,
+    }
+
+    /// <summary>
+    /// アプリエラー種別
+    /// </summary>
+    public enum AppErrorType
+    {
+        AppAbort = 0,
+        BusinessAbort = 1,
+        FirstStart = 2,
+        GoogleAccountUpdate = 3,
+        MasterUpdate = 4,
+        NeedBus = 5,
+        Normal = 6,
+        Reboot = 7,
+        RequiredAppVersion = 8,
+        Update = 9,
+        Update2 = 10,
+    }
+
+    /// <summary>
+    /// アプリ起動区分
+    /// </summary>
+    public enum AppStartupKbn
+    {
+        MailLaunch = 0,
+        MitSdkLinkStartUp = 1,
+        Normal = 2,
+        OSLinkStartUp = 3,
+        Restart = 4,
+        TimeOut = 5,
+    }
+
+    /// <summary>
+    /// 案内対象区分
+    /// </summary>
+    public enum GuideTargetKbn
+    {
+        MIHARIMAE_SERVICE = 0,
+        WELCOME_SERVICE = 1,
+        APP_SETTINGS = 2,
+    }
+
+    /// <summary>
+    /// 口座種別
+    /// </summary>
+    public enum AccountType
+    {
+        CURRENT_ACCOUNT = 2,
+        Founnal = 2,
+        ORDINARY_SAVINGS_ACCOUNT = 1,
+        Sogo = 1,
+        Type_Ordinary = 1,
+        _1 = 1,
+        _2 = 2,
+    }
+
+    /// <summary>
+    /// 定期券払戻先区分
+    /// </summary>
+    public enum PassRefundDestinationKbn
+    {
+        ApplePay = 0,
+        BankAccount = 1,
+        CreditCard = 2,
+        None = 3,
+    }
+
+    /// <summary>
+    /// 遷移先画面番号
+    /// </summary>
+    public enum ToViewNumber
+    {
+        ToView5 = 0,
+        ToView6 = 1,
+    }
+
+    /// <summary>
+    /// おサイフケータイ（GP）対応端末判定
+    /// </summary>
+    public enum IsFeliCaSupported
+    {
+        /// <summary>未判定</summary>
+        Unknown = 0,
+        /// <summary>対応</summary>
+        Supported = 1,
+        /// <summary>非対応</summary>
+        NotSupported = 2,
+    }
+}

@@ -1,0 +1,111 @@
+namespace LANDENIA.Models.Cscl01
+{
+    /// <summary>
+    /// Cscl012300（未受取ICOCA選択）の一覧項目
+    /// </summary>
+    public class UnreceivedLandeniaListItem : BindableBase
+    {
+        private string _cardIdentification;
+
+        /// <summary>
+        /// MiTカード識別子
+        /// </summary>
+        public string CardIdentification
+        {
+            get => _cardIdentification;
+            set => SetProperty(ref _cardIdentification, value);
+        }
+        private int _membershipNumber;
+
+        /// <summary>
+        /// 利用者通番
+        /// </summary>
+        public int MembershipNumber
+        {
+            get => _membershipNumber;
+            set => SetProperty(ref _membershipNumber, value);
+        }
+        private string _landeniaNameText;
+
+        /// <summary>
+        /// カード名称
+        /// </summary>
+        public string LandeniaNameText
+        {
+            get => _landeniaNameText;
+            set => SetProperty(ref _landeniaNameText, value);
+        }
+        private string _cardStatusCode;
+
+        /// <summary>
+        /// カード状態コード
+        /// </summary>
+        public string CardStatusCode
+        {
+            get => _cardStatusCode;
+            set => SetProperty(ref _cardStatusCode, value);
+        }
+        private string _walletLinkStatus;
+
+        /// <summary>
+        /// ウォレット連携状態
+        /// </summary>
+        public string WalletLinkStatus
+        {
+            get => _walletLinkStatus;
+            set => SetProperty(ref _walletLinkStatus, value);
+        }
+        private CommuterPassClass _commuterPassExistence;
+
+        /// <summary>
+        /// 定期券の有無
+        /// </summary>
+        public CommuterPassClass CommuterPassExistence
+        {
+            get => _commuterPassExistence;
+            set => SetProperty(ref _commuterPassExistence, value);
+        }
+        private string _balanceText;
+
+        /// <summary>
+        /// 残額
+        /// </summary>
+        public string BalanceText
+        {
+            get => _balanceText;
+            set => SetProperty(ref _balanceText, value);
+        }
+        private bool _undeterminedBalanceFlg;
+
+        /// <summary>
+        /// 残額未確定
+        /// </summary>
+        public bool UndeterminedBalanceFlg
+        {
+            get => _undeterminedBalanceFlg;
+            set => SetProperty(ref _undeterminedBalanceFlg, value);
+        }
+        private bool _isSelected;
+
+        /// <summary>
+        /// 選択中
+        /// </summary>
+        public bool IsSelected
+        {
+            get => _isSelected;
+            set => SetProperty(ref _isSelected, value);
+        }
+
+        /// <summary>
+        /// 定期券の有無
+        /// </summary>
+        public enum CommuterPassClass
+        {
+            /// <summary>定期券なし</summary>
+            NoCommuterPass,
+
+            /// <summary>定期券あり</summary>
+            CommuterPass,
+        }
+    }
+}
