@@ -35,7 +35,6 @@ namespace Android.Content
     [Flags]
     public enum Bind
     {
-        None = 0,
         AutoCreate = 1,
     }
 

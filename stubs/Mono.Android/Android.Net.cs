@@ -27,7 +27,5 @@ namespace Android.Net
                 return System.Uri.UnescapeDataString(raw);
             }
         }
-
-        public override string ToString() => _text;
     }
 }

@@ -6,10 +6,6 @@ namespace Android.OS
 {
     public enum BuildVersionCodes
     {
-        Q = 29,
-        R = 30,
-        S = 31,
-        Tiramisu = 33,
         UpsideDownCake = 34,
     }
 
@@ -51,7 +47,6 @@ namespace Android.OS
     public enum ParcelableWriteFlags
     {
         None = 0,
-        ReturnValue = 1,
     }
 
     public sealed class Parcel : Java.Lang.Object

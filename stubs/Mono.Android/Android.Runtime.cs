@@ -39,8 +39,6 @@ namespace Android.Runtime
         public string Connector { get; set; }
 
         public bool DoNotGenerateAcw { get; set; }
-
-        public int ApiSince { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Parameter | AttributeTargets.ReturnValue, AllowMultiple = false)]
@@ -53,22 +51,14 @@ namespace Android.Runtime
     {
         [FieldOffset(0)] private readonly bool _z;
         [FieldOffset(0)] private readonly sbyte _b;
-        [FieldOffset(0)] private readonly char _c;
-        [FieldOffset(0)] private readonly short _s;
         [FieldOffset(0)] private readonly int _i;
         [FieldOffset(0)] private readonly long _j;
-        [FieldOffset(0)] private readonly float _f;
-        [FieldOffset(0)] private readonly double _d;
         [FieldOffset(0)] private readonly IntPtr _l;
 
         public JValue(bool value) : this() { _z = value; }
         public JValue(sbyte value) : this() { _b = value; }
-        public JValue(char value) : this() { _c = value; }
-        public JValue(short value) : this() { _s = value; }
         public JValue(int value) : this() { _i = value; }
         public JValue(long value) : this() { _j = value; }
-        public JValue(float value) : this() { _f = value; }
-        public JValue(double value) : this() { _d = value; }
         public JValue(IntPtr value) : this() { _l = value; }
         public JValue(IJavaObject value) : this() { _l = value?.Handle ?? IntPtr.Zero; }
     }
@@ -128,7 +118,6 @@ namespace Android.Runtime
 
     public class JavaList<T>
     {
-        public static IList<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => throw JNINativeWrapper.NoJvmError();
         public static IntPtr ToLocalJniHandle(IList<T> value) => throw JNINativeWrapper.NoJvmError();
     }
 

@@ -24,8 +24,6 @@ namespace Java.Interop
         }
 
         public IntPtr Handle { get; }
-
-        public bool IsValid => Handle != IntPtr.Zero;
     }
 
     [StructLayout(LayoutKind.Explicit)]
@@ -33,46 +31,27 @@ namespace Java.Interop
     {
         [FieldOffset(0)] private readonly bool _z;
         [FieldOffset(0)] private readonly sbyte _b;
-        [FieldOffset(0)] private readonly char _c;
-        [FieldOffset(0)] private readonly short _s;
         [FieldOffset(0)] private readonly int _i;
         [FieldOffset(0)] private readonly long _j;
-        [FieldOffset(0)] private readonly float _f;
-        [FieldOffset(0)] private readonly double _d;
         [FieldOffset(0)] private readonly IntPtr _l;
 
         public JniArgumentValue(bool value) : this() { _z = value; }
         public JniArgumentValue(sbyte value) : this() { _b = value; }
-        public JniArgumentValue(char value) : this() { _c = value; }
-        public JniArgumentValue(short value) : this() { _s = value; }
         public JniArgumentValue(int value) : this() { _i = value; }
         public JniArgumentValue(long value) : this() { _j = value; }
-        public JniArgumentValue(float value) : this() { _f = value; }
-        public JniArgumentValue(double value) : this() { _d = value; }
         public JniArgumentValue(IntPtr value) : this() { _l = value; }
-        public JniArgumentValue(JniObjectReference value) : this() { _l = value.Handle; }
         public JniArgumentValue(IJavaPeerable value) : this() { _l = value?.PeerReference.Handle ?? IntPtr.Zero; }
     }
 
     public sealed class JniType
     {
-        internal JniType(string name)
-        {
-            Name = name;
-        }
-
-        public string Name { get; }
-
         public JniObjectReference PeerReference => throw NoJvm.Error();
     }
 
     public class JniPeerMembers
     {
-        private readonly string _jniPeerTypeName;
-
         public JniPeerMembers(string jniPeerTypeName, Type managedPeerType)
         {
-            _jniPeerTypeName = jniPeerTypeName;
             ManagedPeerType = managedPeerType;
             InstanceMethods = new JniInstanceMethods();
             StaticMethods = new JniStaticMethods();
@@ -80,7 +59,7 @@ namespace Java.Interop
             StaticFields = new JniStaticFields();
         }
 
-        public JniType JniPeerType => new JniType(_jniPeerTypeName);
+        public JniType JniPeerType => new JniType();
 
         public Type ManagedPeerType { get; }
 

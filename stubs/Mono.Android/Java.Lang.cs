@@ -60,10 +60,6 @@ namespace Java.Lang
 
     public class Throwable : System.Exception, IJavaObject, IJavaPeerable
     {
-        public Throwable()
-        {
-        }
-
         public Throwable(string message)
             : base(message)
         {
@@ -107,10 +103,6 @@ namespace Java.Lang
 
     public class Exception : Throwable
     {
-        public Exception()
-        {
-        }
-
         public Exception(string message)
             : base(message)
         {

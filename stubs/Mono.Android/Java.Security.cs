@@ -6,7 +6,6 @@ namespace Java.Security
 {
     public interface IKey
     {
-        string Algorithm { get; }
     }
 
     public interface IPublicKey : IKey
@@ -25,8 +24,6 @@ namespace Java.Security
         }
 
         internal RSA Rsa { get; }
-
-        public string Algorithm => "RSA";
     }
 
     /// <summary>java.security.KeyFactory for "RSA": X.509 SubjectPublicKeyInfo and PKCS#8 DER keys.</summary>

@@ -17,7 +17,5 @@ namespace Java.Util
         public long MostSignificantBits => BinaryPrimitives.ReadInt64BigEndian(_bytes.AsSpan(0, 8));
 
         public long LeastSignificantBits => BinaryPrimitives.ReadInt64BigEndian(_bytes.AsSpan(8, 8));
-
-        public override string ToString() => new Guid(_bytes, bigEndian: true).ToString();
     }
 }
