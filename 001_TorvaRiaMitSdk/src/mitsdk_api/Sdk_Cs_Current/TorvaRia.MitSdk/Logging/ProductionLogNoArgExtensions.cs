@@ -24,6 +24,7 @@ namespace TorvaRia.MitSdk.Logging
         /// <summary>
         /// 呼び出し元のSDK API名（async メソッドの場合はステートマシンの元のメソッド名）を返す
         /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private static string CallerName()
         {
             var method = new StackFrame(2).GetMethod();
