@@ -1,0 +1,72 @@
+using LANDENIA.Common.Session;
+using LANDENIA.Models.DataModel.DataClass;
+using TorvaRia.MitSdk;
+
+namespace LANDENIA.Models.Cscl01
+{
+    /// <summary>
+    /// CSCL0103(ICOCA発行情報入力)のサービス
+    /// </summary>
+    public class Cscl010300Service : BaseModelService
+    {
+        /// <summary>
+        /// 発行するICカードの名称で仮会員を登録し、仮会員番号を業務引継情報に保存します。
+        /// </summary>
+        public async Task GetRegisteredTempMenberInfoAsync()
+        {
+            var bizSessionInfo = this.Session.Get<IBusinessSessionStore, BizSessionInfo>();
+            var result = await this.BusinessManager.CallAsyncSdkApi(this.BusinessManager.MitSdkApiClient.RegisterTemporaryUserInfoAsync, new RegisterTemporaryUserInfoParameters
+            {
+                CardList = new RegisterTemporaryUserInfoParameters.CardListItem
+                {
+                    UserInfo = new RegisterTemporaryUserInfoParameters.CardListItem.UserDetailsInfo
+                    {
+                        Group = new RegisterTemporaryUserInfoParameters.CardListItem.UserDetailsInfo.GroupInfo { ICCardName = bizSessionInfo.NewIssue?.CardName }
+                    }
+                }
+            });
+            bizSessionInfo.NewIssue ??= new BizSessionInfo.NewIssueInnerClass();
+            bizSessionInfo.NewIssue.CardUserNum = result?.UserInfoTemp?.UserNumberTemp.ToString();
+        }
+
+        /// <summary>
+        /// 画面の入力内容(カード名称入力有無)を業務引継情報に転記します。
+        /// </summary>
+        public void ItemTransferToMobileLandeniaToken(Cscl010300Entity entity)
+        {
+            var bizSessionInfo = this.Session.Get<IBusinessSessionStore, BizSessionInfo>();
+            bizSessionInfo.NewIssue ??= new BizSessionInfo.NewIssueInnerClass();
+            bizSessionInfo.NewIssue.LANDENIANameInputFlag = entity.LANDENIANameInputFlag;
+        }
+
+        /// <summary>
+        /// 新しいクレジットカードの登録可否を確認します(結果は業務セッションに保存されます)。
+        /// </summary>
+        /// <returns>クレジットカード確認結果</returns>
+        public async Task<CheckCreditCardInfoResult> CheckCreditCardInfoAsync()
+        {
+            var bizSessionInfo = this.Session.Get<IBusinessSessionStore, BizSessionInfo>();
+            return await this.BusinessManager.CallAsyncSdkApi(this.BusinessManager.MitSdkApiClient.CheckCreditCardInfoAsync, new CheckCreditCardInfoParameters
+            {
+                CardList = new CheckCreditCardInfoParameters.CardListItem { MitCardIdentifier = this.BusinessManager.SelectedMitCardIdentifier() },
+                UserInfoTemp = new CheckCreditCardInfoParameters.UserInfoTemporary
+                {
+                    UserNumberTemp = int.TryParse(bizSessionInfo.NewIssue?.CardUserNum, out var number) ? number : 0
+                }
+            });
+        }
+
+        /// <summary>
+        /// 発行・登録を中止し、ICOCA一覧へ通常の処理結果を連携します。
+        /// </summary>
+        public void ItemTransferToCheckCreditCardInfoAsync()
+        {
+            this.Session.Get<IUserSessionStore, UserInfo>().LandeniaListInfo = new UserInfo.LandeniaListInfoInnerClass
+            {
+                LandeniaListCode = LandeniaListCode.NormalOperation,
+                ViewId = "CSCL0103",
+                ResultMessage = null
+            };
+        }
+    }
+}

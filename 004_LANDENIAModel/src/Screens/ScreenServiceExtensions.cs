@@ -1,0 +1,39 @@
+using LANDENIA.Common.Session;
+using LANDENIA.Models.BusinessCommon;
+using LANDENIA.Models.DataModel.DataClass;
+using TorvaRia.MitSdk;
+
+namespace LANDENIA.Models
+{
+    /// <summary>
+    /// 画面サービスが共通で使うICカード一覧取得処理です。
+    /// </summary>
+    internal static class ScreenServiceExtensions
+    {
+        /// <summary>
+        /// 選択中ICカードのMIT カード識別子を返します。
+        /// </summary>
+        internal static string SelectedMitCardIdentifier(this BusinessManager businessManager)
+        {
+            return businessManager.Session.Get<IUserSessionStore, UserInfo>().SelectedIcCardInfo?.CardInfo?.MitCardIdentifier;
+        }
+
+        /// <summary>
+        /// 端末内ICカードを会員として一覧取得します(結果は業務セッションに保存されます)。
+        /// </summary>
+        internal static async Task<CardListResult> GetDeviceCardListAsync(this BusinessManager businessManager, params string[] targets)
+        {
+            var appInfo = businessManager.Session.Get<IAppSessionStore, AppInfo>();
+            var parameters = new CardListRequestParameters
+            {
+                BusinessType = CardListRequestParameters.BusinessTypes.AS_REGISTERED_USER,
+                CardList = (appInfo.DeviceCardList ?? new ReadDeviceICCardIdentifiersResult.CardListItem[0])
+                    .Select(card => new CardListRequestParameters.CardListItem { MitCardIdentifier = card.MitCardIdentifier })
+                    .ToList(),
+                Target = targets.Length == 0 ? [CardListRequestParameters.Targets.ALL] : targets,
+                IsChipInfoResponse = true
+            };
+            return await businessManager.CallAsyncSdkApi(businessManager.MitSdkApiClient.GetCardListAsync, parameters);
+        }
+    }
+}
