@@ -226,16 +226,21 @@ namespace MpfServer
                     var key = a.S("confirmCode.oneTimeKey");
                     var e = _st.Confirms.Values.FirstOrDefault(x => x.Verified && key != null && x.OneTimeKey == key) ?? throw req.Error("3301", 2, "unknown oneTimeKey");
                     if (a.S("confirmCode.mailAddress") is { } m && m != e.MailAddress) throw req.Error("3301", 3, "the mail address does not match");
-                    u = req.Bt == "60" ? MemberByMail(e.MailAddress) ?? throw req.Error("3301", 4, "no member has this mail address")
-                        : e.UserNumberTemp is { } n ? _st.UserOf(n) : throw req.Error("3301", 5, "no user was registered with this code");
-                    if (req.Bt == "50" && !cards.Any(c => c.Owner == u)) throw req.Error("2101", 12, "the card registration is not finished yet");
-                    foreach (var c in cards.Where(c => c.Owner == null || c.Owner == u)) { c.Owner = u; c.SuicaCardName ??= u.SuicaCardName; }
+                    var reset = e.Bt is "03" or "04";
+                    u = (reset ? MemberByMail(e.MailAddress) : e.UserNumberTemp is { } n ? _st.UserOf(n) : null)
+                        ?? throw req.Error("3301", 5, "no user was registered with this code");
+                    if (reset)
+                    {
+                        if (req.Bt == "50" && cards.Any(c => c.Owner != u)) throw req.Error("3301", 4, "the card is not the member's card");
+                        u.Password = null;
+                    }
+                    else if (req.Bt == "50" && !cards.Any(c => c.Owner == u)) throw req.Error("2101", 12, "the card registration is not finished yet");
+                    if (!reset) foreach (var c in cards.Where(c => c.Owner == null || c.Owner == u)) { c.Owner = u; c.SuicaCardName ??= u.SuicaCardName; }
                     u.Temp = false;
                     break;
                 case "80" or "90":
                     var sub = LinkedSubject(req.Payload.At("linkauthentication")) ?? throw req.Error("3301", 6, "linkauthentication.code is required");
                     u = _st.Users.Values.FirstOrDefault(x => x.LinkedSubject == sub) ?? throw req.Error("3301", 7, "no user is linked to this account");
-                    foreach (var c in cards.Where(c => c.Owner == null)) c.Owner = u;
                     u.Temp = false;
                     break;
                 default:
@@ -243,7 +248,6 @@ namespace MpfServer
                     var password = a.S("confirm.password") ?? a.S("login.password");
                     u = (mail != null ? MemberByMail(mail) : cards.FirstOrDefault()?.Owner) ?? throw req.Error("3301", 1, "the mail address or password is wrong");
                     if (u.Password == null || u.Password != password) throw req.Error("3301", 1, "the mail address or password is wrong");
-                    foreach (var c in cards.Where(c => c.Owner == null)) c.Owner = u;
                     break;
             }
             return LoginResult(u);

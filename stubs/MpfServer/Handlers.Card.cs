@@ -126,7 +126,9 @@ namespace MpfServer
         object GetAppStartUpInfo(MpfRequest req)
         {
             var cards = Items(req).Where(i => i.S("idm") != null).Select(i => CardOf(req, i)).ToList();
-            var info = req.Payload.Arr("startupInfoList").ToDictionary(x => x.S("type") ?? x.S("key") ?? "", x => x.S("param") ?? x.S("value"));
+            // startupInfoList: AddStartupInfo(key, value) serialises each pair as {"type": key ("TYPE"/"PARAM"), "param": value}
+            var info = new Dictionary<string, string?>();
+            foreach (var x in req.Payload.Arr("startupInfoList")) info[x.S("type") ?? ""] = x.S("param");
             var versionUp = Version.TryParse(req.SdkVersion, out var v) && v < Version.Parse(MinimumSdkVersion);
             info.TryGetValue("TYPE", out var type);
             info.TryGetValue("PARAM", out var param);
@@ -234,10 +236,11 @@ namespace MpfServer
             var item = Items(req).FirstOrDefault();
             var c = CardOf(req, item);
             var amount = item.I("ticketInfo.chargedAmount") ?? throw req.Error("3301", 1, "chargedAmount is required");
-            var after = item.I("after.singleInfo.sfBalance");
+            // after.singleInfo.sfBalance: the SDK (002 RechargeStoredFareAsync) sends the chip's balance read before the charge
+            var chip = item.I("after.singleInfo.sfBalance");
             if (amount <= 0 || amount % 10 != 0) throw req.Error("3301", 2, "chargedAmount is invalid");
             if (!c.SfUsable) throw req.Error("3301", 3, "SF is not usable on this card");
-            if (after != null) c.SfBalance = after.Value - amount;
+            if (chip != null) c.SfBalance = chip.Value;
             if (c.SfBalance + amount > MpfState.MaxBalance) throw req.Error("3301", 4, "the balance would exceed the limit");
             if (item.S("settlementInfo.mode") == "creditCard" && c.CreditCard == null) throw req.Error("3301", 5, "no credit card is registered");
             return StartChipOp(req, c, "sfCharge", () => c.SfBalance += amount, amount: amount, after: new JsonObject { ["Balance"] = c.SfBalance + amount });

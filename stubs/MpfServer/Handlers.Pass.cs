@@ -26,7 +26,7 @@ namespace MpfServer
         {
             departureStationName1 = p.From, arrivalStationName1 = p.To, departureStationName2 = (string?)null, arrivalStationName2 = (string?)null,
             passType = p.PassType, termOfValidity = p.Term, startDate = Date(p.Start), endDate = Date(p.End), validDate = Date(p.End),
-            adjustmentDayCount = 0, fare = p.Fare, originalDate = Date(p.Start), continuedPassFlag = c.Pass != null && p != c.Pass && p.From == c.Pass.From && p.To == c.Pass.To,
+            adjustmentDayCount = 0, expired = DateTime.Today > p.End ? 1 : 0, passNumber = $"{c.CardUserNumber:000000}{p.Start:MMdd}", fare = p.Fare, originalDate = Date(p.Start), continuedPassFlag = c.Pass != null && p != c.Pass && p.From == c.Pass.From && p.To == c.Pass.To,
             lastNameKana = c.Owner?.Personal.S("lastNameKana"), firstNameKana = c.Owner?.Personal.S("firstNameKana"),
             routedStationSummaryDisplay = p.Via == null ? $"{p.From}～{p.To}" : $"{p.From}～{p.To}（{p.Via}経由）",
             routeDisplayInformation1 = p.Via == null ? null : $"経由：{p.Via}", routeDisplayInformation2 = (string?)null,

@@ -83,9 +83,12 @@ namespace MpfServer
         {
             var item = Items(req).FirstOrDefault();
             var c = CardOf(req, item);
+            if (item.B("icChipAccess.inOutInfo.inOut") == true || item.B("icChipAccess.inOutInfo.shinkansenInOut") == true) throw req.Error("3301", 2, "the card is inside a station");
             if (item.I("icChipAccess.icChipInfo.sfBalance") is { } b) c.SfBalance = b;
             var account = BankAccount(req, c, item.At("refundInfo.bankAccount"));
             int sf = SfRefund(c), pass = c.Pass == null ? 0 : PassRefund(c.Pass);
+            if ((item.I("refundInfo.sf.contents.refundAmount") ?? sf) != sf || (item.I("refundInfo.pass.contents.refundAmount") ?? pass) != pass)
+                throw req.Error("3301", 8, "the refund amounts do not match");
             return StartChipOp(req, c, "quitRefund", () =>
             {
                 c.Refunds.Add(new JsonObject { ["sf"] = sf, ["pass"] = pass, ["bankAccount"] = account });
