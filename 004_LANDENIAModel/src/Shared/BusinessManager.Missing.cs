@@ -14,11 +14,6 @@ namespace LANDENIA.Models.BusinessCommon
     public partial class BusinessManager : ISingletonService
     {
         /// <summary>
-        /// 公開お知らせ日時の書式
-        /// </summary>
-        private const string PUBLIC_NOTICE_DATE_FORMAT = "yyyyMMddHHmmss";
-
-        /// <summary>
         /// 学生証ダミー画像（1x1 PNG）
         /// </summary>
         private const string DUMMY_STUDENT_CARD_IMAGE_BASE64 = "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8/5+hHgAHggJ/PchI7wAAAABJRU5ErkJggg==";
@@ -215,8 +210,8 @@ namespace LANDENIA.Models.BusinessCommon
                         Title = n.Title,
                         Message = n.Message,
                         Url = n.Url,
-                        StartDate = DateTimeUtility.ParseDateTimeOffset(n.StartDate, PUBLIC_NOTICE_DATE_FORMAT),
-                        EndDate = DateTimeUtility.ParseDateTimeOffset(n.EndDate, PUBLIC_NOTICE_DATE_FORMAT)
+                        StartDate = n.StartDate,
+                        EndDate = n.EndDate
                     }).ToList());
                     crudProvider.InsertRange(icons);
 
@@ -396,11 +391,11 @@ namespace LANDENIA.Models.BusinessCommon
                 /// <summary>リンクURL</summary>
                 public string Url { get; set; }
 
-                /// <summary>掲載開始日時（yyyyMMddHHmmss）</summary>
-                public string StartDate { get; set; }
+                /// <summary>掲載開始日時（ISO 8601、オフセット付き）</summary>
+                public DateTimeOffset StartDate { get; set; }
 
-                /// <summary>掲載終了日時（yyyyMMddHHmmss）</summary>
-                public string EndDate { get; set; }
+                /// <summary>掲載終了日時（ISO 8601、オフセット付き）</summary>
+                public DateTimeOffset EndDate { get; set; }
 
                 /// <summary>アイコン画像URL</summary>
                 public string IconUrl { get; set; }

@@ -8,7 +8,10 @@ namespace LANDENIA.Models.Cscl06
         {
             All = 0,
             UnRead = 1,
-            Read = 2
+            Read = 2,
+            AllNotices = All,
+            UnreadNotices = UnRead,
+            ReadNotices = Read
         }
 
         private ObservableCollection<Cscl060300ListItem> _notices = new ObservableCollection<Cscl060300ListItem>();
