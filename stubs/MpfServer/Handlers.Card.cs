@@ -176,13 +176,14 @@ namespace MpfServer
             return new { issueData = new { linkageData = Convert.ToBase64String(Encoding.UTF8.GetBytes($"{{\"delete\":\"{c.Idm}\"}}")) } };
         }
 
+        /// <summary>機種変更の対象カード（再発行の申込み済みなら Z100：関連カードあり）。</summary>
         object ModelChangeItem(Card c) => new
         {
             idm = c.Idm, cid = c.Cid,
             userInfo = new { userNumber = c.CardUserNumber, group = new { suicaCardName = c.SuicaCardName, optimist = c.Version.ToString() } },
             modelChangeInfo = new
             {
-                firstTimeFlg = true, cardStatusCode = c.Pockets.Any(p => p.Status == "unreceived") ? "Z100" : "0000", walletLinkStatus = "0",
+                firstTimeFlg = !_st.Users.Values.Any(u => u.ReplacesCard == c), cardStatusCode = _st.Users.Values.Any(u => u.ReplacesCard == c) ? "Z100" : "0000", walletLinkStatus = "0",
                 appDisplayMessage = (string?)null, suicaType = "member", sfBalance = c.SfBalance, sfBalanceFlg = true,
             },
         };

@@ -20,7 +20,8 @@ namespace MpfServer
         }
 
         static DateTime? ParseDate(string? s) =>
-            DateTime.TryParseExact(s?.Replace("-", "").Replace("/", ""), "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var d) ? d : null;
+            s != null && new string(s.Where(char.IsDigit).ToArray()) is { Length: >= 8 } digits
+                && DateTime.TryParseExact(digits[..8], "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var d) ? d : null;
 
         static object TicketFace(Card c, Pass p) => new
         {

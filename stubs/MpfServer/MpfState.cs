@@ -154,7 +154,7 @@ namespace MpfServer
         public Dictionary<string, (string Idm, string? From, string? To, string? Via)> RouteTokens { get; } = new();
         public List<PendingIssue> PendingIssues { get; } = [];
         /// <summary>チップ書込みの結果が確定するまでの時間（それまで CMSB10 は 9800）。</summary>
-        public TimeSpan CommitDelay { get; set; } = TimeSpan.FromMilliseconds(500);
+        public TimeSpan CommitDelay { get; set; } = TimeSpan.Zero;
         int _seq = 1000;
 
         public int Next() => ++_seq;

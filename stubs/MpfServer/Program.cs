@@ -1,5 +1,11 @@
 // Stand-in for the card platform's MPF Web API (map 001 §4): host, routing, JWS body decoding, response envelope and
 // the stand-in's own inspection endpoints (/_stub/...). Run: dotnet run --project stubs/MpfServer -- --urls http://127.0.0.1:PORT
+// Wire: POST /{site}/{L}/{S}/{platform}/{seid}/{sdkVer}/{osVer}/{apiName} (EndpointTable), body = compact JWS whose payload
+// {"userpayload":"<request JSON>"} is read without checking the signature (no device public key here); raw JSON is accepted too.
+// Answer: always HTTP 200 {"header":{resultCode,messageID,message,optimist},"payload":{…}}; errors are resultCode ≠ 0000 with an
+// empty payload. "Authorization: Bearer" is optional; an unknown one answers 4108 (not on login/getAccessToken).
+// Chip writes answer icChipAccess{businessID, linkageData = card state after the write, wallet-mock property names};
+// NACMSB10 commits the pending write once MpfState.CommitDelay has passed and answers 9800 before that.
 using System.Text;
 using System.Text.Json;
 using System.Text.Json.Nodes;
