@@ -275,7 +275,7 @@ namespace LANDENIA.Models.BusinessCommon
         /// <returns>msgid</returns>
         /// <param name="selectedItem">選択値</param>
         /// <param name="errorMessageArg">メッセージ引数</param>
-        public string CheckListSelection(object selectedItem, string errorMessageArg)
+        public string CheckListSelection(object selectedItem, string errorMessageArg = "")
         {
             if (errorMessageArg == null)
             {

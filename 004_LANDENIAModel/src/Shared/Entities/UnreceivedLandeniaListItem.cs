@@ -96,6 +96,72 @@ namespace LANDENIA.Models.Cscl01
             set => SetProperty(ref _isSelected, value);
         }
 
+        private bool _balanceIsVisible;
+
+        /// <summary>
+        /// 残額表示
+        /// </summary>
+        public bool BalanceIsVisible
+        {
+            get => _balanceIsVisible;
+            set => SetProperty(ref _balanceIsVisible, value);
+        }
+
+        private bool _balanceUndecidedIsVisible;
+
+        /// <summary>
+        /// 残額未確定表示
+        /// </summary>
+        public bool BalanceUndecidedIsVisible
+        {
+            get => _balanceUndecidedIsVisible;
+            set => SetProperty(ref _balanceUndecidedIsVisible, value);
+        }
+
+        private string _guidance4Text;
+
+        /// <summary>
+        /// 案内4
+        /// </summary>
+        public string Guidance4Text
+        {
+            get => _guidance4Text;
+            set => SetProperty(ref _guidance4Text, value);
+        }
+
+        private bool _guidance4TextIsVisible;
+
+        /// <summary>
+        /// 案内4表示
+        /// </summary>
+        public bool Guidance4TextIsVisible
+        {
+            get => _guidance4TextIsVisible;
+            set => SetProperty(ref _guidance4TextIsVisible, value);
+        }
+
+        private string _guidance5Text;
+
+        /// <summary>
+        /// 案内5
+        /// </summary>
+        public string Guidance5Text
+        {
+            get => _guidance5Text;
+            set => SetProperty(ref _guidance5Text, value);
+        }
+
+        private bool _guidance5TextIsVisible;
+
+        /// <summary>
+        /// 案内5表示
+        /// </summary>
+        public bool Guidance5TextIsVisible
+        {
+            get => _guidance5TextIsVisible;
+            set => SetProperty(ref _guidance5TextIsVisible, value);
+        }
+
         /// <summary>
         /// 定期券の有無
         /// </summary>
