@@ -175,6 +175,11 @@ namespace MpfServer
             var amount = FindInt(item, "chargedAmount");
             if (amount is < 0 or > MpfState.MaxBalance) throw req.Error("3301", 3, "chargedAmount is out of range");
             u.InitialCharge = amount;
+            if (item.Arr("cardUser.cardUserList").Select(x => x.I("userNumber")).FirstOrDefault(n => n != null) is { } shared)
+            {
+                u.SharedCreditCard = _st.Cards.Values.FirstOrDefault(c => c.CardUserNumber == shared && c.Owner != null && c.Owner == (u.MemberOf ?? req.Session?.User))?.CreditCard
+                    ?? throw req.Error("3301", 5, "no credit card on the card to share");
+            }
             var ccNumber = req.Payload.S("creditCardRegister.creditCardRegisterNumber") ?? req.Payload.S("creditCardRegisterInfo.creditCardRegisterNumber");
             if (ccNumber != null)
             {

@@ -22,6 +22,7 @@ namespace MpfServer
         public bool PassExpiredMail { get; set; } = true;
         public int? InitialCharge { get; set; }
         public string? CreditCardRegisterNumber { get; set; }
+        public CreditCard? SharedCreditCard { get; set; }
         public Card? ReplacesCard { get; set; }
     }
 
@@ -223,6 +224,7 @@ namespace MpfServer
                 SfBalance = from?.SfBalance ?? temp?.InitialCharge ?? 0,
             };
             if (temp?.CreditCardRegisterNumber != null && ThreeDs.TryGetValue(temp.CreditCardRegisterNumber, out var r)) card.CreditCard = r.Result;
+            card.CreditCard ??= temp?.SharedCreditCard;
             if (temp != null) temp.InitialCharge = null;
             if (from != null)
             {
