@@ -1,5 +1,7 @@
 // Stand-in for the card platform's MPF Web API (map 001 §4.5): commuter-pass family (KHTK01–04, 06–09): menu,
 // route token, pass info and fares (quoted per card), purchase and refund (chip ops), reservations and student passes.
+// Business types as the SDK's job parameters send them: 01 new (route token), 03 history, 04 continue, 05 reservation,
+// 06 reissue, 07 refund, 08 section change (route token).
 using System.Globalization;
 using System.Text.Json.Nodes;
 
@@ -62,7 +64,7 @@ namespace MpfServer
                     {
                         newPassPurchaseFlag = c.Pass == null && c.Reservation == null,
                         continuePassPurchaseFlag = c.Pass != null && (c.Pass.End - DateTime.Today).TotalDays <= 14,
-                        historyPurchaseFlag = c.HadPass && c.Pass == null,
+                        historyPurchaseFlag = c.LastPass != null && c.Pass == null,
                         changeSectionFlag = c.Pass != null, refundFlag = c.Pass != null, reDeliveryFlag = c.Pass != null && c.Owner != null,
                         reservationNewPassFlag = c.Reservation != null && c.Pass == null, refundReservationFlag = c.Reservation != null,
                         reservationChangeSectionFlag = c.Reservation != null && c.Pass != null,
@@ -94,37 +96,43 @@ namespace MpfServer
                 var face = item.At("commuterPassInfo.ticketFace");
                 var term = face.I("termOfValidity") ?? 1;
                 if (term is not (1 or 3 or 6)) throw req.Error("3301", 1, "termOfValidity must be 1, 3 or 6");
-                Pass? shown, before = null;
+                Pass shown;
+                Pass? before = null;
                 object? refund = null;
                 switch (req.Bt)
                 {
-                    case "04" or "08":
-                        shown = (req.Bt == "04" ? c.Pass : c.Reservation) ?? throw req.Error("3301", 2, "no commuter pass to refund");
+                    case "07":
+                        shown = c.Pass ?? c.Reservation ?? throw req.Error("3301", 2, "no commuter pass to refund");
                         refund = PassRefundInfo(c, shown);
                         break;
-                    case "05":
+                    case "06":
                         shown = c.Pass ?? throw req.Error("3301", 2, "no commuter pass to reissue");
-                        c.Quote = new Pass { From = shown.From, To = shown.To, Via = shown.Via, PassType = shown.PassType, Term = shown.Term, Start = shown.Start, Bt = req.Bt };
+                        c.Quote = Copy(shown, req.Bt);
+                        break;
+                    case "05":
+                        var r = c.SchoolReservation ?? throw req.Error("3301", 6, "no reservation to pay");
+                        if (!c.SchoolApproved) throw req.Error("3301", 7, "the student pass is not approved yet");
+                        shown = c.Quote = Copy(r, req.Bt);
                         break;
                     default:
                         var token = item.S("tokenInfo.token");
                         string from, to; string? via = null;
                         if (token != null)
                         {
-                            if (!_st.RouteTokens.TryGetValue(token, out var r) || r.Idm != c.Idm) throw req.Error("3301", 3, "unknown route token");
-                            if (r.From == null || r.To == null) throw req.Error("3301", 4, "no route was chosen for the token");
-                            (from, to, via) = (r.From, r.To, r.Via);
+                            if (!_st.RouteTokens.TryGetValue(token, out var t) || t.Idm != c.Idm) throw req.Error("3301", 3, "unknown route token");
+                            if (t.From == null || t.To == null) throw req.Error("3301", 4, "no route was chosen for the token");
+                            (from, to, via) = (t.From, t.To, t.Via);
                         }
                         else
                         {
-                            var known = c.Pass ?? throw req.Error("3301", 5, "no known route: the card has no commuter pass");
+                            var known = (req.Bt == "03" ? c.LastPass ?? c.Pass : c.Pass) ?? throw req.Error("3301", 5, "no known route on the card");
                             (from, to, via) = (known.From, known.To, known.Via);
                         }
-                        var start = ParseDate(face.S("startDate")) ?? (token == null && c.Pass != null ? c.Pass.End.AddDays(1) : DateTime.Today);
-                        if (req.Bt is "03" or "07" && c.Pass == null) throw req.Error("3301", 6, "no commuter pass to change");
-                        before = c.Pass;
-                        shown = c.Quote = new Pass { From = from, To = to, Via = via, PassType = c.SchoolApproved ? 2 : 1, Term = term, Start = start, Bt = req.Bt };
-                        if (req.Bt is "03" or "07") refund = PassRefundInfo(c, c.Pass!);
+                        if (req.Bt == "08" && c.Pass == null) throw req.Error("3301", 8, "no commuter pass to change");
+                        var start = ParseDate(face.S("startDate")) ?? (req.Bt == "04" && c.Pass != null ? c.Pass.End.AddDays(1) : DateTime.Today);
+                        before = req.Bt is "04" or "08" ? c.Pass : null;
+                        shown = c.Quote = new Pass { From = from, To = to, Via = via, PassType = 1, Term = term, Start = start, Bt = req.Bt };
+                        if (req.Bt == "08") refund = PassRefundInfo(c, c.Pass!);
                         break;
                 }
                 list.Add(new
@@ -138,13 +146,15 @@ namespace MpfServer
             return new { cardList = list };
         }
 
+        static Pass Copy(Pass p, string bt) => new() { From = p.From, To = p.To, Via = p.Via, PassType = p.PassType, Term = p.Term, Start = p.Start, Bt = bt };
+
         // KHTK04: 購入候補の運賃表（1/3/6 か月）と利用開始日の候補
         object GetPassFareInfo(MpfRequest req) => new
         {
             cardList = Items(req).Select(i => CardOf(req, i)).Select(c =>
             {
-                var q = (req.Bt == "05" ? c.Quote : c.Quote ?? c.Pass) ?? throw req.Error("3301", 1, "no route: get the pass info first");
-                var first = c.Pass != null && req.Bt != "05" ? c.Pass.End.AddDays(1) : DateTime.Today;
+                var q = c.Quote ?? (req.Bt switch { "03" => c.LastPass, "05" => c.SchoolReservation, _ => c.Pass }) ?? throw req.Error("3301", 1, "no route: get the pass info first");
+                var first = req.Bt == "04" && c.Pass != null ? c.Pass.End.AddDays(1) : DateTime.Today;
                 return new
                 {
                     idm = c.Idm, cid = c.Cid,
@@ -168,21 +178,26 @@ namespace MpfServer
             }).ToList(),
         };
 
-        // KHTK03: 定期券の購入（確定で券面をカードに書く。予約の業務種別は予約として残す）
+        // KHTK03: 定期券の購入（確定で券面をカードに書く。予約決済で開始日が先なら予約として残す）
         object RequestPassPurchase(MpfRequest req)
         {
             var item = Items(req).FirstOrDefault();
             var c = CardOf(req, item);
             var q = c.Quote ?? throw req.Error("3301", 1, "no pass was quoted for the card");
             if (item.S("settlementInfo.mode") == "creditCard" && c.CreditCard == null) throw req.Error("3301", 2, "no credit card is registered");
-            var reserve = req.Bt is "06" or "08" || item.B("ticketInfo.reservationInfo.reservationChangeSectionFlag") == true;
+            var reserve = item.B("ticketInfo.reservationInfo.reservationChangeSectionFlag") == true || (q.Bt == "05" && q.Start > DateTime.Today);
             return StartChipOp(req, c, "passPurchase", () =>
             {
                 if (reserve) c.Reservation = q;
-                else { if (c.Pass != null && q.Bt is "03") c.Refunds.Add(new JsonObject { ["pass"] = c.Pass.Fare, ["refund"] = PassRefund(c.Pass) }); c.Pass = q; c.HadPass = true; }
+                else
+                {
+                    if (c.Pass != null && q.Bt == "08") c.Refunds.Add(new JsonObject { ["pass"] = c.Pass.Fare, ["refund"] = PassRefund(c.Pass) });
+                    if (c.Pass != null && q.Bt != "06") c.LastPass = c.Pass;
+                    c.Pass = q;
+                }
+                if (q.Bt == "05") { c.SchoolReservation = null; c.SchoolApproved = false; c.StudentInfo = null; }
                 c.Quote = null;
-                if (q.PassType == 2) c.SchoolReservation = null;
-            }, amount: q.Fare);
+            }, amount: q.Bt == "06" ? 0 : q.Fare);
         }
 
         // KHTK06: 定期券の払戻し（確定で券面を消す）
@@ -193,7 +208,7 @@ namespace MpfServer
             var p = c.Pass ?? throw req.Error("3301", 1, "no commuter pass to refund");
             if (c.CreditCard == null && item.S("refundInfo.bankAccount.accountNumber") == null) throw req.Error("3301", 2, "a bank account is required for the refund");
             var amount = PassRefund(p);
-            return StartChipOp(req, c, "passRefund", () => { c.Refunds.Add(new JsonObject { ["pass"] = p.Fare, ["refund"] = amount }); c.Pass = null; }, amount: amount);
+            return StartChipOp(req, c, "passRefund", () => { c.Refunds.Add(new JsonObject { ["pass"] = p.Fare, ["refund"] = amount }); c.LastPass = p; c.Pass = null; }, amount: amount);
         }
 
         // KHTK07: 定期券予約の取消し

@@ -49,7 +49,8 @@ namespace MpfServer
         public Pass? SchoolReservation { get; set; }
         public JsonObject? StudentInfo { get; set; }
         public bool SchoolApproved { get; set; }
-        public bool HadPass { get; set; }
+        /// <summary>前回の定期券（履歴購入の経路）。</summary>
+        public Pass? LastPass { get; set; }
         public bool Uploaded { get; set; }
         public bool Refunded { get; set; }
         public bool Deleted { get; set; }
@@ -228,7 +229,7 @@ namespace MpfServer
             if (temp != null) temp.InitialCharge = null;
             if (from != null)
             {
-                card.Pass = from.Pass; card.Points = from.Points; card.CreditCard = from.CreditCard; card.HadPass = from.HadPass;
+                card.Pass = from.Pass; card.Points = from.Points; card.CreditCard = from.CreditCard; card.LastPass = from.LastPass;
                 card.Pockets.AddRange(from.Pockets);
                 from.Deleted = true;
                 Cards.Remove(from.Idm);
