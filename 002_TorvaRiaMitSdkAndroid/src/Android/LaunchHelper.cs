@@ -1,5 +1,4 @@
 using Android.Content;
-using Java.Util.Concurrent;
 using System;
 using TorvaRia.MitSdk.Android.Logging;
 using TorvaRia.MitSdk.Logging;

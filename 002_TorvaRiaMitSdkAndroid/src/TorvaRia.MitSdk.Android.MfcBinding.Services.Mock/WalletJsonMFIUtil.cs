@@ -3,15 +3,12 @@ using System.Reactive.Linq;
 using System.Runtime.CompilerServices;
 using Android.Content;
 using Android.OS;
-using TorvaRia.MitSdk.Android.MfcBinding.Services.Framework;
-using TorvaRia.MitSdk.Android.MfcBinding.Services.Framework.NativeAccessors;
 using TorvaRia.MitSdk.Android.MfcCommon.Exceptions;
 using TorvaRia.MitSdk.Android.MfcCommon.Interfaces;
 using TorvaRia.MitSdk.Android.MfcCommon.Models;
-using TorvaRia.MitSdk.Endpoints;
 using TorvaRia.MitSdk.Logging;
-using Java.Util.Concurrent;
 using System.Reactive.Disposables;
+using Newtonsoft.Json;
 using ICard = TorvaRia.MitSdk.Android.MfcCommon.Interfaces.ICard;
 
 namespace TorvaRia.MitSdk.Android.MfcBinding.Services.Mock
@@ -376,7 +373,7 @@ namespace TorvaRia.MitSdk.Android.MfcBinding.Services.Mock
                     if (CheckSelected(observer))
                     {
                         byte[]? value = null;
-                        if (serviceCode == 0x0907)
+                        if (serviceCode == 0x090F)
                         {
                             value = CreateSfLogInfo(CurrentCard, blockNo);
                         }
@@ -1141,7 +1138,13 @@ namespace TorvaRia.MitSdk.Android.MfcBinding.Services.Mock
             {
                 var cid = CardInfo.Cid;
 
-                return Observable.Return(Unit.Default).Delay(TimeSpan.FromSeconds(5));
+                return Observable.FromAsync(async () =>
+                {
+                    // サーバー連携データ（書込み後のカード状態）をカードに書き込む
+                    _walletReference.TryGetTarget(out var wallet);
+                    JsonConvert.PopulateObject(linkageData, (await wallet!.FindCardAsync(cid)).Property);
+                    await wallet.SaveAsync();
+                });
             }
 
             public IObservable<Unit> Delete(string linkageData)

@@ -1,13 +1,10 @@
 using TorvaRia.MitSdk.Android.Clients;
-using TorvaRia.MitSdk.Android.Clients.MFIDelegate;
+using static TorvaRia.MitSdk.Android.Clients.MFIDelegate;
 using TorvaRia.MitSdk.Android.MfcCommon;
 using TorvaRia.MitSdk.Android.MfcCommon.Interfaces;
-using TorvaRia.MitSdk.Android.Utils;
 using TorvaRia.MitSdk.Clients;
 using TorvaRia.MitSdk.Logging;
 using TorvaRia.MitSdk.MpfWebApi;
-using TorvaRia.MitSdk.MpfWebApi.API.CMC;
-using TorvaRia.MitSdk.MpfWebApi.API.CMC.Entity;
 using TorvaRia.MitSdk.MpfWebApi.API.NACMSB;
 using TorvaRia.MitSdk.MpfWebApi.API.NAKAQT;
 using TorvaRia.MitSdk.MpfWebApi.API.NAKHTK;
@@ -21,7 +18,7 @@ namespace TorvaRia.MitSdk.Android
     {
         #region 運賃払い戻し（電子定期券等の払い戻し／鉄道）
 
-        public async Task<RefundCommuterPassFareResult> RefundCommuterPassFareAsync(
+        public async Task<RefundCommuterPassFareResult> RefundCommuterPassFareAsync_Inner(
             RefundCommuterPassFareParameters parameters
         )
         {
@@ -36,7 +33,7 @@ namespace TorvaRia.MitSdk.Android
             request.AddCard(
                 idm: idm,
                 cid: cid,
-                refundInfo: new RequestPassRefundRequest.RefundInfoContents()
+                contents: new RequestPassRefundRequest.RefundInfoContents()
                 {
                     RefundType = parameters?.CardList?.RefundInfo?.Pass?.Contents?.RefundType,
                 },
@@ -78,7 +75,7 @@ namespace TorvaRia.MitSdk.Android
 
             var checkRequest = new CheckSSSResultProcessRequest();
             checkRequest.Header.BusinessType = "00";
-            checkRequest.AddCard(idm: idm, cid: cid, businessId: businessId);
+            checkRequest.AddCard(idm: idm, cid: cid, businessID: businessId);
 
             _mitSdkLogger.TraceBeginWebApi();
             var checkResponse = await this.CallCheckSSSWithDefaultRetryAsync(checkRequest);
@@ -115,7 +112,7 @@ namespace TorvaRia.MitSdk.Android
 
         #region IC 利用残高返金（機器）
 
-        public async Task<RefundDeviceICCardResult> RefundDeviceICCardAsync(
+        public async Task<RefundDeviceICCardResult> RefundDeviceICCardAsync_Inner(
             RefundDeviceICCardParameters parameters
         )
         {
@@ -131,7 +128,8 @@ namespace TorvaRia.MitSdk.Android
             request.AddCard(
                 idm: idm,
                 cid: cid,
-                refund: new RequestQuitRefundInfoRequest.RefundInfo()
+                transitionTreatFlag: null,
+                refundInfo: new RequestQuitRefundInfoRequest.RefundInfo()
                 {
                     SfRefundAmount = parameters?.CardList?.RefundInfo?.Sf?.Contents?.RefundAmount,
                     SfRefundFee = parameters?.CardList?.RefundInfo?.Sf?.Contents?.RefundFee,
@@ -183,7 +181,7 @@ namespace TorvaRia.MitSdk.Android
 
             var checkRequest = new CheckSSSResultProcessRequest();
             checkRequest.Header.BusinessType = "00";
-            checkRequest.AddCard(idm: idm, cid: cid, businessId: businessId);
+            checkRequest.AddCard(idm: idm, cid: cid, businessID: businessId);
 
             _mitSdkLogger.TraceBeginWebApi();
             var checkResponse = await this.CallCheckSSSWithDefaultRetryAsync(checkRequest);

@@ -3,47 +3,21 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using TorvaRia.MitSdk;
-using TorvaRia.MitSdk.Android.Clients.MFIDelegate;
-using TorvaRia.MitSdk.Android.DataConvert;
-using TorvaRia.MitSdk.Android.DataConvert.MFC;
+using static TorvaRia.MitSdk.Android.Clients.MFIDelegate;
 using TorvaRia.MitSdk.Android.MfcCommon;
-using TorvaRia.MitSdk.Android.MfcCommon.Delegates;
 using TorvaRia.MitSdk.Android.MfcCommon.Interfaces;
 using TorvaRia.MitSdk.Android.MfcCommon.Models;
-using TorvaRia.MitSdk.Android.MfcInter.MP;
 using TorvaRia.MitSdk.Clients;
-using TorvaRia.MitSdk.Debug;
 using TorvaRia.MitSdk.Logging;
-using TorvaRia.MitSdk.MpfWebApi.API.NACMHN;
-using TorvaRia.MitSdk.MpfWebApi.API.NACMMT;
 using TorvaRia.MitSdk.MpfWebApi.API.NACMSB;
 using TorvaRia.MitSdk.MpfWebApi.API.NAKAEN;
 using TorvaRia.MitSdk.MpfWebApi.API.NAKHTK;
-using TorvaRia.MitSdk.MpfWebApi.API.NAREIN;
 using TorvaRia.MitSdk.MpfWebApi.API.NASPPR;
 using TorvaRia.MitSdk.MpfWebApi.API.NAVASP;
-using TorvaRia.MitSdk.WalletService;
 using MitIssueData10201 = TorvaRia.MitSdk.MpfWebApi.API.NAKAEN.RegistUserInfoTempProcessResponse;
-using MitIssueData20103 = TorvaRia.MitSdk.MpfWebApi.API.NAKFNR.RegistCredentialProcessResponse;
-using IssueCardNakhnsIssueData = TorvaRia.MitSdk.MpfWebApi.API.NAKHNS.ReIssuanceResponse;
-using IssueCardNakhsnIssueData = TorvaRia.MitSdk.MpfWebApi.API.NAKHSN.RequestCardInitializationResponse;
-using IssueCardNakhyjIssueData = TorvaRia.MitSdk.MpfWebApi.API.NAKHYJ.ReIssuancePassResponse;
-using IssueCardNakhyjResponseCard = TorvaRia.MitSdk.MpfWebApi.API.NAKHYJ.ReIssuancePassResponse.Card;
 using GetCardIssueData40202 = TorvaRia.MitSdk.MpfWebApi.API.NAVASP.GetCardResponse;
-using MqrPurchaseResult = TorvaRia.MitSdk.MpfWebApi.API.NAMQRP.QRPurchaseResponse;
-using MqrRefundResult = TorvaRia.MitSdk.MpfWebApi.API.NAMQRR.QRRefundResponse;
-using CheckBalanceIssueData40302 = TorvaRia.MitSdk.MpfWebApi.API.NAZNFC.CheckBalanceResponse;
-using TransportationHistoryIssueData40402 = TorvaRia.MitSdk.MpfWebApi.API.NATHST.GetTransportationHistoryResponse;
 using PurchaseCommuterPassIssueData50102 = TorvaRia.MitSdk.MpfWebApi.API.NAKHTK.RequestPassPurchaseResponse;
-using RefundCommuterPassCheckIssueData50203 = TorvaRia.MitSdk.MpfWebApi.API.NALSPR.GetPassRefundInfoResponse;
-using RefundCommuterPassExecuteIssue50402Data = TorvaRia.MitSdk.MpfWebApi.API.NAMDCN.RefundPassProcessResponse;
 using ReceivePocketValueIssueData = TorvaRia.MitSdk.MpfWebApi.API.NASPPR.RequestSuicaPocketReceiveResponse;
-using TransferPocketValueIssueData = TorvaRia.MitSdk.MpfWebApi.API.NASPTR.RequestSuicaPocketTransferResponse;
-using MyNumberAuthIssueDataEntry = TorvaRia.MitSdk.MpfWebApi.API.NAKAPR.ClaimMyNumberCardKeyResponse;
-using MyNumberAuthIssueDataCheck = TorvaRia.MitSdk.MpfWebApi.API.NACRMN.CheckServiceStatusResponse;
-using MyNumberAuthIssueData30103 = TorvaRia.MitSdk.MpfWebApi.API.NACMHN.CheckMyNumberResultProcessResponse;
-using CheckUsedInformationIssueData50302 = TorvaRia.MitSdk.MpfWebApi.API.NAMECN.GetUseHistoryResponse;
-using IssueDataList40103 = System.Collections.Generic.List<TorvaRia.MitSdk.MpfWebApi.API.NANKCN.GetCardInfoResponse.Card>;
 
 namespace TorvaRia.MitSdk.Android
 {
@@ -51,7 +25,7 @@ namespace TorvaRia.MitSdk.Android
     {
         #region IAndroidSdkApiClient member
 
-        async Task<IssueAnonymousICCardResult> IAndroidSdkApiClient.IssueAnonymousICCardAsync()
+        private async Task<IssueAnonymousICCardResult> IssueAnonymousICCardAsync_Inner()
         {
             // ユーザー番号発行
             var regUserInfoParam = new RegistUserInfoTempProcessRequest();
@@ -123,7 +97,7 @@ namespace TorvaRia.MitSdk.Android
             return _returnVal;
         }
 
-        async Task<PurchaseCommuterPassResult> IAndroidSdkApiClient.PurchaseCommuterPassAsync
+        private async Task<PurchaseCommuterPassResult> PurchaseCommuterPassAsync_Inner
             (PurchaseCommuterPassParameters parameters)
         {
             if (parameters?.CardList?.MitCardIdentifier is null)
@@ -235,6 +209,7 @@ namespace TorvaRia.MitSdk.Android
             return _returnVal;
         }
 
+#if ANDROID_ORIGINAL
         async Task<ReceivePocketValueResult> IAndroidSdkApiClient.ReceivePocketValueAsync(ReceivePocketValueParameters parameters)
         {
             GetIdmCid(parameters?.CardList?.MitCardIdentifier, out var idm, out var cid);
@@ -311,6 +286,7 @@ namespace TorvaRia.MitSdk.Android
 
             return _returnVal;
         }
+#endif
         #endregion
     }
 }

@@ -7,6 +7,7 @@ using TorvaRia.MitSdk.Clients;
 using TorvaRia.MitSdk.Logging;
 using TorvaRia.MitSdk.MpfWebApi.API.NAVASP;
 using TorvaRia.MitSdk.MpfWebApi.API.NACMSB;
+using MitSdkApiClient = TorvaRia.MitSdk.Clients.MitSdkApiClient;
 
 namespace TorvaRia.MitSdk.Android
 {
@@ -16,7 +17,7 @@ namespace TorvaRia.MitSdk.Android
         {
             // SKVASP01
             this._mitSdkLogger.TraceBeginFelicaApi();
-            var cardList = await this._walletClient.GetCardList(getFullData: false, initData: true);
+            var cardList = await this._walletClient.GetCardList(useCache: false, withProvisionServerOperation: true);
             this._mitSdkLogger.TraceEndFelicaApi();
 
             var currentAccountHash = this._walletClient.CachedCurrentAccountHash;
@@ -122,7 +123,7 @@ namespace TorvaRia.MitSdk.Android
         public async Task<ReadDeviceICCardIdentifiersResult> ReadDeviceICCardIdentifiersAsync_Inner()
         {
             this._mitSdkLogger.TraceBeginFelicaApi();
-            var cardList = await this._walletClient.GetCardList(getFullData: false, initData: false);
+            var cardList = await this._walletClient.GetCardList(useCache: false, withProvisionServerOperation: false);
             this._mitSdkLogger.TraceEndFelicaApi();
 
             var currentAccountHash = this._walletClient.CachedCurrentAccountHash;

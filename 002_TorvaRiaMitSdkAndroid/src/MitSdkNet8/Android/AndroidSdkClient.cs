@@ -3,21 +3,21 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reactive;
 using System.Threading.Tasks;
-using TorvaRia.MitSdk.Android.Clients.MFIDelegate;
+using static TorvaRia.MitSdk.Android.Clients.MFIDelegate;
 using TorvaRia.MitSdk.Android.Logging;
 using TorvaRia.MitSdk.Clients;
 using TorvaRia.MitSdk.Clients.MitSdkApiClient.ApiUtil;
-using TorvaRia.MitSdk.Exceptions;
 using TorvaRia.MitSdk.Logging;
 using TorvaRia.MitSdk.MpfWebApi.API.NAVARI;
+using NAVARI = TorvaRia.MitSdk.MpfWebApi.API.NAVARI;
+using NAIQCI = TorvaRia.MitSdk.MpfWebApi.API.NAIQCI;
+using NACMSB = TorvaRia.MitSdk.MpfWebApi.API.NACMSB;
 using TorvaRia.MitSdk.MpfWebApi.API.NAIQCI;
 using TorvaRia.MitSdk.MpfWebApi.API.NACMSB;
 using TorvaRia.MitSdk.MpfWebApi.API.NAKAEN;
 using TorvaRia.MitSdk.MpfWebApi.API.NAKAQT;
 using TorvaRia.MitSdk.MpfWebApi.API.NAPOCS;
-using TorvaRia.MitSdk.MpfWebApi.Common.Completion;
 using TorvaRia.MitSdk.Android.MfcCommon.Models;
-using TorvaRia.MitSdk.Android.MfcSdk;
 using TorvaRia.MitSdk.Android.MfcCommon.Interfaces;
 using TorvaRia.MitSdk.MpfWebApi.API.NAVASP;
 
@@ -32,7 +32,7 @@ namespace TorvaRia.MitSdk.Android
     {
         #region ApplyNextDayRechargingAsyncメソッド
 
-        public async Task<ApplyNextDayRechargingResult> ApplyNextDayRechargingAsync(ApplyNextDayRechargingParameters parameters)
+        public async Task<ApplyNextDayRechargingResult> ApplyNextDayRechargingAsync_Inner(ApplyNextDayRechargingParameters parameters)
         {
             string id = parameters?.CardList?.MitCardIdentifier;
             GetIdmCid(id, out string idm, out string cid);
@@ -205,6 +205,7 @@ namespace TorvaRia.MitSdk.Android
         }
         #endregion
 
+#if ANDROID_ORIGINAL
         /// <summary>
         /// 匿名チャージカードの発行を実行します。  
         /// </summary>
@@ -307,6 +308,7 @@ namespace TorvaRia.MitSdk.Android
             };
             return results;
         }
+#endif
     }
 
     #endregion

@@ -1,5 +1,6 @@
 using TorvaRia.MitSdk.Android;
-using TorvaRia.MitSdk.Android.Clients.MFIDelegate;
+using static TorvaRia.MitSdk.Android.Clients.MFIDelegate;
+using ApiUtil = TorvaRia.MitSdk.Clients.MitSdkApiClient.ApiUtil;
 using TorvaRia.MitSdk.Android.MfcCommon.Models;
 using TorvaRia.MitSdk.Clients;
 using TorvaRia.MitSdk.Logging;
@@ -22,7 +23,7 @@ namespace TorvaRia.MitSdk.Android
     {
         #region IMitSdkApiClient
 
-        public async Task<ReceivePocketValueResult> ReceivePocketValueAsync(ReceivePocketValueParameters parameters)
+        public async Task<ReceivePocketValueResult> ReceivePocketValueAsync_Inner(ReceivePocketValueParameters parameters)
         {
             // 本APIで受領できるポケット値のカードはひとつだけなので、データモデル上CardListはひとつの要素を持つCardのリストであるが、CardListのみを参照する
             var mitCardIdentifier = parameters?.CardList?.MitCardIdentifier;

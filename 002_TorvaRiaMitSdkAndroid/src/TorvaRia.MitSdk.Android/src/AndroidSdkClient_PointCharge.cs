@@ -10,6 +10,7 @@ using System.Net.Http;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
 using TorvaRia.MitSdk.MpfWebApi.API.NASPPR;
+using ApiUtil = TorvaRia.MitSdk.Clients.MitSdkApiClient.ApiUtil;
 
 #nullable enable
 
@@ -19,7 +20,7 @@ namespace TorvaRia.MitSdk.Android
     {
         #region IMitSdkApiClient
 
-        public async Task<ReceivePointValueResult> ReceivePointValueAsync(ReceivePointValueParameters parameters)
+        public async Task<ReceivePointValueResult> ReceivePointValueAsync_Inner(ReceivePointValueParameters parameters)
         {
             // 本APIで受領できるポイントのカードはひとつだけなので、データモデル上CardListはひとつの要素を持つCardのリストであるが、CardListのみを参照する
             var mitCardIdentifier = parameters?.CardList?.MitCardIdentifier;

@@ -22,22 +22,20 @@ internal class SystemLogger : MitSdkLoggerBase
 
         switch (logLevel)
         {
-            case LogLevel.Critical:
+            case LogLevel.Error:
                 global::Android.Util.Log.Error(_tag, builtMessage);
                 break;
             case LogLevel.Warning:
                 global::Android.Util.Log.Warn(_tag, builtMessage);
                 break;
-            case LogLevel.Information:
+            case LogLevel.Api:
                 global::Android.Util.Log.Info(_tag, builtMessage);
                 break;
-            case LogLevel.Verbose:
+            case LogLevel.Debug:
                 global::Android.Util.Log.Info(_tag, builtMessage);
                 break;
-            case LogLevel.Notice:
+            case LogLevel.Production:
                 global::Android.Util.Log.Info(_tag, builtMessage);
-                break;
-            case LogLevel.All:
                 break;
         }
     }

@@ -1,25 +1,15 @@
-using TorvaRia.MitSdk.Android.Clients.MFIDelegate;
+using static TorvaRia.MitSdk.Android.Clients.MFIDelegate;
 using TorvaRia.MitSdk.Android.Logging;
-using TorvaRia.MitSdk.Android.MfcCommon.Foundation;
 using TorvaRia.MitSdk.Android.MfcCommon.Interfaces;
-using TorvaRia.MitSdk.Android.MfcCommon.Util;
-using TorvaRia.MitSdk.Android.MfcWallet;
 using TorvaRia.MitSdk.Clients;
 using TorvaRia.MitSdk.Clients.MitSdkApiClient.ApiUtil;
-using TorvaRia.MitSdk.Clients.MitSdkApiClient.ReqRes.AccessSkkAdapter;
 using TorvaRia.MitSdk.Logging;
 using TorvaRia.MitSdk.MpfWebApi.API.NAKAEN;
 using TorvaRia.MitSdk.MpfWebApi.API.NACMSB;
 using TorvaRia.MitSdk.MpfWebApi.API.NAKALG;
 using TorvaRia.MitSdk.MpfWebApi.API.NAKASI;
-using TorvaRia.MitSdk.MpfWebApi.API.NAVADE;
 using TorvaRia.MitSdk.MpfWebApi.API.NAVASP;
-using TorvaRia.MitSdk.MpfWebApi.API.NAKADE;
-using TorvaRia.MitSdk.MpfWebApi.API.NAKAOT;
-using TorvaRia.MitSdk.MpfWebApi.ExceptionHandling;
 using TorvaRia.MitSdk.MpfWebApi.Util;
-using TorvaRia.MitSdk.Utility.File;
-using TorvaRia.MitSdk.Utility.Time;
 using System.Linq;
 
 namespace TorvaRia.MitSdk.Android;
@@ -28,7 +18,7 @@ using System;
 using System.Threading.Tasks;
 internal sealed partial class AndroidSdkClient : MitSdkApiClientBase, IAndroidSdkApiClient, IMFIDelegateHandler
 {
-    public async Task<SignUpAndIssueICCardResult> SignUpAndIssueICCardAsync(SignUpAndIssueICCardParameters parameters)
+    public async Task<SignUpAndIssueICCardResult> SignUpAndIssueICCardAsync_Inner(SignUpAndIssueICCardParameters parameters)
     {
         var mode = parameters?.CardList?.SettlementInfo?.Mode;
         var requRCI = new RequestCardInitializationRequest();
@@ -144,7 +134,7 @@ internal sealed partial class AndroidSdkClient : MitSdkApiClientBase, IAndroidSd
         return result;
     }
 
-    public async Task<UpdateICCardServiceInfoResult> UpdateICCardServiceInfoAsync(UpdateICCardServiceInfoParameters parameters)
+    public async Task<UpdateICCardServiceInfoResult> UpdateICCardServiceInfoAsync_Inner(UpdateICCardServiceInfoParameters parameters)
     {
         string mitCardIdentifier;
         mitCardIdentifier = parameters?.CardList?.MitCardIdentifier ?? throw new System.ArgumentNullException(nameof(parameters.CardList.MitCardIdentifier));

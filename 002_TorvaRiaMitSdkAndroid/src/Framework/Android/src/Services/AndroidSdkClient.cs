@@ -1,44 +1,23 @@
 using TorvaRia.MitSdk.Android.Clients;
-using TorvaRia.MitSdk.Android.Clients.MFCSharedSdk;
-using TorvaRia.MitSdk.Android.Clients.MFCWalletClient;
-using TorvaRia.MitSdk.Android.Clients.MFIDelegate;
+using static TorvaRia.MitSdk.Android.Clients.MFIDelegate;
 using TorvaRia.MitSdk.Android.MfcCommon;
-using TorvaRia.MitSdk.Android.MfcWalletClient;
-using TorvaRia.MitSdk.Android.MfcWalletClient.Models;
-using TorvaRia.MitSdk.Android.Utils;
+using TorvaRia.MitSdk.Clients;
 using TorvaRia.MitSdk.Logging;
 using TorvaRia.MitSdk.MpfWebApi;
 using TorvaRia.MitSdk.MpfWebApi.API.NACMSB;
-using TorvaRia.MitSdk.MpfWebApi.API.NADEAC;
-using TorvaRia.MitSdk.MpfWebApi.API.NADECC;
-using TorvaRia.MitSdk.MpfWebApi.API.NAGSAC;
-using TorvaRia.MitSdk.MpfWebApi.API.NAGSCC;
 using TorvaRia.MitSdk.MpfWebApi.API.NAKHSF;
-using TorvaRia.MitSdk.MpfWebApi.API.NAMICF;
-using TorvaRia.MitSdk.MpfWebApi.API.NAMIGED;
-using TorvaRia.MitSdk.MpfWebApi.API.NAMIGRD;
-using TorvaRia.MitSdk.MpfWebApi.API.NASFSC;
-using TorvaRia.MitSdk.MpfWebApi.API.NASLCP;
-using TorvaRia.MitSdk.MpfWebApi.API.NASLRA;
-using TorvaRia.MitSdk.MpfWebApi.API.NASLRP;
-using TorvaRia.MitSdk.MpfWebApi.API.NASSRD;
-using TorvaRia.MitSdk.MpfWebApi.API.NASSRE;
-using TorvaRia.MitSdk.MpfWebApi.API.NASTLA;
-using TorvaRia.MitSdk.MpfWebApi.API.NASTSC;
-using TorvaRia.MitSdk.Utils;
 using Java.Lang;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
-using static TorvaRia.MitSdk.Android.Utils.EnumUtil;
 using static TorvaRia.MitSdk.Logging.BusinessLogExtensions;
 
 namespace TorvaRia.MitSdk.Android {
     internal sealed partial class AndroidSdkClient : MitSdkApiClientBase, IAndroidSdkApiClient, IMFIDelegateHandler {
 
-        public async Task<RechargeStoredFareResult> RechargeStoredFareAsync(RechargeStoredFareParameters parameters)
+        public async Task<RechargeStoredFareResult> RechargeStoredFareAsync_Inner(RechargeStoredFareParameters parameters)
         {
             var mode = parameters?.CardList?.SettlementInfo?.Mode;
 
@@ -118,7 +97,7 @@ namespace TorvaRia.MitSdk.Android {
             return result;
         }
 
-        public async Task<RecoverICCardResult> RecoverICCardAsync(RecoverICCardParameters parameters)
+        public async Task<RecoverICCardResult> RecoverICCardAsync_Inner(RecoverICCardParameters parameters)
         {
             var mitCardIdentifier = parameters?.CardList?.MitCardIdentifier;
             GetIdmCid(mitCardIdentifier, out var idm, out var cid);

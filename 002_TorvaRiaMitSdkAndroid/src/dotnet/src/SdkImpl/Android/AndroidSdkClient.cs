@@ -1,15 +1,8 @@
-using TorvaRia.MitSdk.Android.Clients.MFCWallet;
-using TorvaRia.MitSdk.Android.Configs;
 using TorvaRia.MitSdk.Clients;
-using TorvaRia.MitSdk.Configs;
-using TorvaRia.MitSdk.MfcCommon.Models;
 using TorvaRia.MitSdk.MpfWebApi.API.NAVAMC;
 using TorvaRia.MitSdk.MpfWebApi.API.NAVASP;
-using TorvaRia.MitSdk.MpfWebApi.API.NAVASP.Models;
 using TorvaRia.MitSdk.MpfWebApi.API.NAVAUR;
 using TorvaRia.MitSdk.MpfWebApi.API.NAKALG;
-using TorvaRia.MitSdk.MpfWebApi.API.NAKAMC;
-using TorvaRia.MitSdk.MpfWebApi.API.Models;
 using TorvaRia.MitSdk.MpfWebApi;
 using System;
 using System.Collections.Generic;
@@ -17,16 +10,13 @@ using System.Linq;
 using System.Reactive;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
-using TorvaRia.MitSdk.MpfWebApi.API.NARECE;
 using Android.Content;
 using Android.Runtime;
-using Java.Util.Concurrent;
 using TorvaRia.MitSdk.Android.MfcCommon.Models;
 using TorvaRia.MitSdk.Logging;
 using TorvaRia.MitSdk.Android.Logging;
 using TorvaRia.MitSdk.Android.MfcCommon.Interfaces;
-using TorvaRia.MitSdk.Android.Clients.MFIDelegate;
-using TorvaRia.MitSdk.Android.Exceptions;
+using static TorvaRia.MitSdk.Android.Clients.MFIDelegate;
 using TorvaRia.MitSdk.MpfWebApi.API.NACMSB;
 
 namespace TorvaRia.MitSdk.Android
@@ -39,7 +29,7 @@ namespace TorvaRia.MitSdk.Android
         #region IAndroidSdkApiClientメンバー
 
         /// <summary>FeliCa利用権状態更新(BS対応版) 非同期を実行します。</summary>
-        async Task<RenewDateOfUsageResult> IAndroidSdkApiClient.RenewDateOfUsageAsync(RenewDateOfUsageParameters parameters)
+        private async Task<RenewDateOfUsageResult> RenewDateOfUsageAsync_Inner(RenewDateOfUsageParameters parameters)
         {
             string idm;
             string cid;
@@ -131,6 +121,7 @@ namespace TorvaRia.MitSdk.Android
             return results;
         }
 
+#if ANDROID_ORIGINAL
         /// <summary>SignUpAndIssueICCard 非同期を実行します。</summary>
         async Task<SignUpAndIssueICCardResult> IAndroidSdkApiClient.SignUpAndIssueICCardAsync(SignUpAndIssueICCardParameters parameters)
         {
@@ -195,9 +186,10 @@ namespace TorvaRia.MitSdk.Android
             return initCard;
 
         }
+#endif
 
         /// <summary>ReissueUploadedICCard 非同期を実行します。</summary>
-        public async Task ReissueUploadedICCardAsync(ReissueUploadedICCardParameters parameters)
+        public async Task ReissueUploadedICCardAsync_Inner(ReissueUploadedICCardParameters parameters)
         {
             var userNumber = parameters?.CardList?.UserInfo?.Group?.GroupUserNumber;
             var mitCardId = parameters?.CardList?.MitCardIdentifier ?? throw new ArgumentNullException("MitCardIdentifier");
