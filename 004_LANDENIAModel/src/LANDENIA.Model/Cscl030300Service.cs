@@ -10,5 +10,31 @@ namespace LANDENIA.Models.Cscl03
     /// </summary>
     public class Cscl030300Service : BaseModelService
     {
+        /// <summary>
+        /// 画面初期化（ICカード一覧を再取得し、選択中カードの手続きが完了していればtrueを返す）
+        /// </summary>
+        /// <returns>手続き完了済みの場合はtrue</returns>
+        public async Task<bool> OnFrontNavigatingInitialize()
+        {
+            var appInfo = BusinessManager.Session.Get<LANDENIA.Common.Session.IAppSessionStore, AppInfo>();
+            var userInfo = BusinessManager.Session.Get<LANDENIA.Common.Session.IUserSessionStore, UserInfo>();
+
+            var cardList = await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.GetCardListAsync, new CardListRequestParameters
+            {
+                BusinessType = CardListRequestParameters.BusinessTypes.AS_REGISTERED_USER,
+                CardList = appInfo.DeviceCardList?.Select(item => new CardListRequestParameters.CardListItem { MitCardIdentifier = item.MitCardIdentifier }).ToList(),
+                Target = [CardListRequestParameters.Targets.ALL],
+                IsChipInfoResponse = true
+            });
+
+            var card = cardList?.CardList?.Find(item => item.MitCardIdentifier == userInfo.SelectedIcCardInfo?.CardInfo?.MitCardIdentifier);
+            if (card == null)
+            {
+                return false;
+            }
+
+            userInfo.SelectedIcCardInfo.CardInfo = card;
+            return card.UnfinishedState == CardListResult.CardListItem.UnfinishedStates.NORMAL;
+        }
     }
 }

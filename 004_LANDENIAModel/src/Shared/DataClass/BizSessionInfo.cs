@@ -30,7 +30,7 @@ namespace LANDENIA.Models.DataModel.DataClass
         public ViewsListInfoInnerClass ViewsListInfo { get; set; } = new ViewsListInfoInnerClass();
 
         /// <summary>新規発行情報</summary>
-        public NewIssueInnerClass NewIssue { get; set; }
+        public NewIssueInnerClass NewIssue { get; set; } = new NewIssueInnerClass();
 
         /// <summary>決済情報</summary>
         public SettlementInfoInnerClass SettlementInfo { get; set; } = new SettlementInfoInnerClass();
@@ -42,7 +42,7 @@ namespace LANDENIA.Models.DataModel.DataClass
         public RefundAccountInformationInnerClass RefundAccountInformation { get; set; } = new RefundAccountInformationInnerClass();
 
         /// <summary>定期券メニュー画面情報</summary>
-        public CommuterPassMenuInfoInnerClass CommuterPassMenuInfo { get; set; }
+        public CommuterPassMenuInfoInnerClass CommuterPassMenuInfo { get; set; } = new CommuterPassMenuInfoInnerClass();
 
         /// <summary>定期券使用開始日・期間</summary>
         public CommuterPassStartDatePeriodInnerClass CommuterPassStartDatePeriod { get; set; } = new CommuterPassStartDatePeriodInnerClass();
@@ -51,7 +51,7 @@ namespace LANDENIA.Models.DataModel.DataClass
         public CriticalNoticeInfoListInnerClass CriticalNoticeInfoList { get; set; } = new CriticalNoticeInfoListInnerClass();
 
         /// <summary>エラー画面情報</summary>
-        public ErrorCLInfoInnerClass ErrorCLInfo { get; set; }
+        public ErrorCLInfoInnerClass ErrorCLInfo { get; set; } = new ErrorCLInfoInnerClass();
 
         /// <summary>機種変更・再発行情報</summary>
         public ModelChangeAndReissueInnerClass ModelChangeAndReissue { get; set; } = new ModelChangeAndReissueInnerClass();
@@ -60,7 +60,7 @@ namespace LANDENIA.Models.DataModel.DataClass
         public SchoolCommuterPassApplicationInfoInnerClass SchoolCommuterPassApplicationInfo { get; set; } = new SchoolCommuterPassApplicationInfoInnerClass();
 
         /// <summary>WebView連携情報</summary>
-        public WebViewCooperationInfoInnerClass WebViewCooperationInfo { get; set; }
+        public WebViewCooperationInfoInnerClass WebViewCooperationInfo { get; set; } = new WebViewCooperationInfoInnerClass();
 
         /// <summary>画面連携情報クラス</summary>
         public class ViewsListInfoInnerClass

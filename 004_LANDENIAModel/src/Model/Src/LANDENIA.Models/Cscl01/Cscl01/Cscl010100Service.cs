@@ -38,6 +38,59 @@ namespace LANDENIA.Models.Cscl01
 
         #region -- bussinessObject initialize --
 
+        /// <summary>
+        /// 画面初期化（端末内ICカードの一覧・チップ情報をSDKから取得し、ローカルDBのお知らせと合わせて表示情報を作成する）
+        /// </summary>
+        /// <param name="entity">エンティティ</param>
+        /// <param name="isFront">前方遷移時はtrue、画面更新時はfalse</param>
+        public async Task OnFrontNavigatingInitialize(Cscl010100Entity entity, bool isFront)
+        {
+            AppInfo appInfo = BusinessManager.Session.Get<IAppSessionStore, AppInfo>();
+            UserInfo userInfo = BusinessManager.Session.Get<IUserSessionStore, UserInfo>();
+
+            // 端末内にICカードがない場合は利用不可表示
+            if (appInfo.DeviceCardList == null || appInfo.DeviceCardList.Length == 0)
+            {
+                await DisplayNotAvailable(entity);
+                return;
+            }
+
+            // カード情報・チップ情報を取得（業務セッションに保存される）
+            CardListResult cardList = await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.GetCardListAsync, new CardListRequestParameters
+            {
+                BusinessType = CardListRequestParameters.BusinessTypes.AS_REGISTERED_USER,
+                CardList = appInfo.DeviceCardList.Select(item => new CardListRequestParameters.CardListItem { MitCardIdentifier = item.MitCardIdentifier }).ToList(),
+                Target = [CardListRequestParameters.Targets.ALL],
+                IsChipInfoResponse = true
+            });
+            if (cardList?.CardList == null || cardList.CardList.Count == 0)
+            {
+                await DisplayNotAvailable(entity);
+                return;
+            }
+            await BusinessManager.ReadDeviceLocalICCardInfoAsync(cardList.CardList);
+
+            // 利用可能カード・パーソナルお知らせ抑止情報を更新
+            BusinessManager.UpdateAvailableIcCardInfo();
+            if (userInfo.AvailableIcCardInfo?.CardInfo != null)
+            {
+                await BusinessManager.UpdateSuppressedPersonalNoticePopup();
+            }
+
+            // 表示情報
+            UpdateViewState(entity,
+                await _dbAccess.FindAll<PublicaNoticeRealm>(),
+                await _dbAccess.FindAll<SuppressedPublicNoticePopupRealm>(),
+                await _dbAccess.FindAll<SuppressedPersonalNoticePopupRealm>());
+
+            // カードセレクターの選択位置（中断カード＞選択中カード＞先頭カード）
+            entity.LandeniaDisplayType = !string.IsNullOrEmpty(userInfo.LandeniaListInfo?.ExtensionInfo?.InterruptedMitCardIdentifier) ? LANDENIADispCardCode.IndexInterruptedCard
+                : userInfo.SelectedIcCardInfo?.CardInfo != null ? LANDENIADispCardCode.IndexSelectedCard
+                : LANDENIADispCardCode.IndexFirstCard;
+            UpdateSelectedCardIndex(entity);
+            UpdateViewToView(entity);
+        }
+
         private async Task DisplayNotAvailable(Cscl010100Entity entity)
         {
             entity.IsDisabledCardList = true;
