@@ -295,8 +295,10 @@ namespace MpfServer
                 var card = item.S("idm") is { } idm ? _st.CardOrCreate(idm, item.S("cid"), req.Seid) : null;
                 var u = Member(req, card);
                 var personal = item.At("user.personal") as JsonObject;
-                if (personal.S("suicaPasswordAfter") != null && u.Password != null && personal.S("suicaPasswordBefore") != u.Password)
+                // 21 変更 / 24 規約違反の変更 / 01 は旧パスワードを確かめる（22/23 改札専用、41/42 登録は確かめない）
+                if (req.Bt is "01" or "21" or "24" && personal.S("suicaPasswordAfter") != null && u.Password != null && personal.S("suicaPasswordBefore") != u.Password)
                     throw req.Error("3301", 1, "the current password is wrong");
+                if (req.Bt == "03") u.MailAddress2 = null;
                 if (personal.S("mailAddress") is { } mail && mail != u.MailAddress)
                 {
                     var e = VerifiedEntry(req, req.Payload.S("authentication.confirmCode.oneTimeCode"));
@@ -324,7 +326,11 @@ namespace MpfServer
             {
                 var c = CardOf(req, item);
                 var u = Member(req, c);
-                if (number != null)
+                if (req.Bt == "11")
+                {
+                    c.CreditCard = c.CreditCard != null ? null : throw req.Error("3301", 3, "no credit card to delete");
+                }
+                else if (number != null)
                 {
                     c.CreditCard = _st.ThreeDs.TryGetValue(number, out var r) && r.Result != null ? r.Result : throw req.Error("3301", 1, "3-D Secure authentication is not completed");
                 }
@@ -380,6 +386,16 @@ namespace MpfServer
         // CMSB12: 3-D セキュアで登録されたカード情報の確認
         object CheckCreditCardInfo(MpfRequest req)
         {
+            if (req.Bt is "21" or "22")
+            {
+                // クレジットカード有効性判定：21 更新してよいか（登録済みであること）、22 削除してよいか（定期券の払戻し先でないこと）
+                foreach (var c in Items(req).Select(i => CardOf(req, i)))
+                {
+                    if (c.CreditCard == null) throw req.Error("3301", 3, "no credit card is registered");
+                    if (req.Bt == "22" && (c.Pass != null || c.Reservation != null)) throw req.Error("3301", 4, "the credit card pays a commuter pass");
+                }
+                return new { cardList = Array.Empty<object>() };
+            }
             var number = req.Payload.S("creditCardRegisterInfo.creditCardRegisterNumber");
             var r = number != null && _st.ThreeDs.TryGetValue(number, out var x) ? x : throw req.Error("3301", 1, "unknown creditCardRegisterNumber");
             if (r.Result == null) throw req.Error("3301", 2, "3-D Secure authentication is not completed");

@@ -123,13 +123,17 @@ namespace MpfServer
             var list = new List<object>();
             foreach (var item in Items(req))
             {
-                if (item.S("idm") != null) CardOf(req, item);
+                var card = item.S("idm") != null ? CardOf(req, item) : null;
                 var a = item.At("refundInfo.bankAccount");
                 if (a.I("accountType") is not (1 or 2)) throw req.Error("3301", 1, "accountType must be 1 or 2");
                 if (a.S("accountNumber") is not { Length: 7 } n || !n.All(char.IsDigit)) throw req.Error("3301", 2, "accountNumber must be 7 digits");
                 string last = a.S("accountLastName") ?? "", first = a.S("accountFirstName") ?? "";
                 if (last.Length == 0 || first.Length == 0) throw req.Error("3301", 3, "the account holder name is required");
                 if (Holder(last) != last || Holder(first) != first) req.Notice = ("1300", 1, "口座名義を正規化しました");
+                // 01: 名義照合あり（会員の氏名カナと一致しなければ通知）
+                if (req.Bt == "01" && (req.Session?.User ?? card?.Owner)?.Personal is { } p && p.S("lastNameKana") is { } ln
+                    && (Holder(ln) != Holder(last) || Holder(p.S("firstNameKana") ?? "") != Holder(first)))
+                    req.Notice = ("1300", 2, "口座名義が会員の氏名と一致しません");
                 list.Add(new { refundInfo = new { bankAccount = new { accountLastName = Holder(last), accountFirstName = Holder(first) } } });
             }
             return new { cardList = list };
