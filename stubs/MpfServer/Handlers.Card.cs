@@ -126,12 +126,10 @@ namespace MpfServer
         object GetAppStartUpInfo(MpfRequest req)
         {
             var cards = Items(req).Where(i => i.S("idm") != null).Select(i => CardOf(req, i)).ToList();
-            // startupInfoList: AddStartupInfo(key, value) serialises each pair as {"type": key ("TYPE"/"PARAM"), "param": value}
-            var info = new Dictionary<string, string?>();
-            foreach (var x in req.Payload.Arr("startupInfoList")) info[x.S("type") ?? ""] = x.S("param");
+            // startupInfoList: each entry is {"type": 起動種別, "param": 起動パラメータ} (AddStartupInfo serialises {TYPE, PARAM})
+            string? type = null, param = null;
+            foreach (var x in req.Payload.Arr("startupInfoList")) { type ??= x.S("type"); param ??= x.S("param"); }
             var versionUp = Version.TryParse(req.SdkVersion, out var v) && v < Version.Parse(MinimumSdkVersion);
-            info.TryGetValue("TYPE", out var type);
-            info.TryGetValue("PARAM", out var param);
             var screen = cards.Count == 0 || cards.All(c => c.Refunded) ? "welcome"
                 : type == "pocket" && cards.Any(c => c.Pockets.Any(p => p.Status == "unreceived")) ? "pocket"
                 : type == "upgrade" && cards.Any(c => c.Owner == null) ? "upgrade"
