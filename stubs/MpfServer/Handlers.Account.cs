@@ -38,7 +38,8 @@ namespace MpfServer
 
         /// <summary>操作する会員：アクセストークンの利用者、なければカードの持ち主。</summary>
         User Member(MpfRequest req, Card? card) =>
-            req.Session?.User ?? card?.Owner ?? throw req.Error("3301", 12, "not a member card");
+            card?.Owner != null && req.Session != null && card.Owner != req.Session.User ? throw req.Error("3301", 13, "the card belongs to another member")
+            : req.Session?.User ?? card?.Owner ?? throw req.Error("3301", 12, "not a member card");
 
         static string? LinkedSubject(JsonNode? link)
         {
