@@ -267,5 +267,22 @@ namespace LANDENIA.ViewModels.Cscl06
             }
         }
 
+
+        /// <summary>
+        /// ナビゲーション初期化処理(戻り方向用)。
+        /// </summary>
+        protected override Task<NavigationInitilizeResult> OnBackNavigatingInitialize()
+        {
+            return Task.FromResult(NavigationInitilizeResult.Succeed);
+        }
+
+        /// <summary>
+        /// ナビゲーション完成後の表示処理(戻り方向用)。
+        /// </summary>
+        protected override Task<INavigationRequest> OnBackNavigated()
+        {
+            BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>().ViewIdHistory.Add("CSCL0602");
+            return Task.FromResult(NoNavigation);
+        }
     }
 }

@@ -20,4 +20,14 @@ public class ScreenInfoAttribute(string sid, string overview = "") : Attribute
     /// 概要
     /// </summary>
     public string Overview { get; } = overview;
+
+    /// <summary>
+    /// 画面ID・画面名を名前付き引数(screenId, screenName)で指定します。
+    /// </summary>
+    public ScreenInfoAttribute(string screenId, string screenName, int _ = 0) : this(sid: screenId, overview: screenName) { }
+
+    /// <summary>
+    /// 画面ID・画面名を名前付き引数(viewIdentity, title)で指定します。
+    /// </summary>
+    public ScreenInfoAttribute(string viewIdentity, string title, long _ = 0) : this(sid: viewIdentity, overview: title) { }
 }

@@ -1,5 +1,4 @@
 using TorvaRia.MitSdk;
-using LANDENIA.Common.Navigation;
 using LANDENIA.Common.Session;
 using LANDENIA.Common.Utility;
 using LANDENIA.Models;
@@ -1246,5 +1245,14 @@ namespace LANDENIA.ViewModels.Cscl01
         }
         #endregion メソッド
 
+
+        /// <summary>
+        /// ナビゲーション初期化処理(進行方向用)。
+        /// </summary>
+        protected override Task<NavigationInitilizeResult> OnFrontNavigatingInitialize()
+        {
+            BusinessManager.ValidateDataClass("Cscl0103", BusinessManager.EventFrontNavigate);
+            return Task.FromResult(NavigationInitilizeResult.Succeed);
+        }
     }
 }

@@ -1,8 +1,9 @@
 using TorvaRia.MitSdk;
 using LANDENIA.Common.Session;
 using LANDENIA.Common.Utility;
-using LANDENIA.Models.BusinessCommon.BusinessManager;
+using LANDENIA.Models.BusinessCommon;
 using LANDENIA.Models.BusinessCommon.Exceptions;
+using RestartException = LANDENIA.Models.BusinessCommon.Exceptions.RestartException;
 using LANDENIA.Models.Cscl01;
 using LANDENIA.Models.DataModel.DataClass;
 using LANDENIA.UICommon.Dialog;

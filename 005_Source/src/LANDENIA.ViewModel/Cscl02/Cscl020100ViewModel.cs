@@ -4,7 +4,6 @@ using LANDENIA.Models.BusinessCommon;
 using LANDENIA.Models.Cscl02;
 using LANDENIA.Models.DataModel;
 using LANDENIA.Models.DataModel.DataClass;
-using LANDENIA.UICommon.Component;
 using LANDENIA.UICommon.Dialog;
 using LANDENIA.UICommon.Navigation;
 using LANDENIA.ViewModels.Cscl01;

@@ -291,5 +291,22 @@ namespace LANDENIA.ViewModels.Cscl03
 
         }
         #endregion
+
+        /// <summary>
+        /// ナビゲーション初期化処理(戻り方向用)。
+        /// </summary>
+        protected override Task<NavigationInitilizeResult> OnBackNavigatingInitialize()
+        {
+            return Task.FromResult(NavigationInitilizeResult.Succeed);
+        }
+
+        /// <summary>
+        /// ナビゲーション完成後の表示処理(戻り方向用)。
+        /// </summary>
+        protected override Task<INavigationRequest> OnBackNavigated()
+        {
+            BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>().ViewIdHistory.Add("CSCL0316");
+            return Task.FromResult(NoNavigation);
+        }
     }
 }

@@ -6,6 +6,7 @@ using LANDENIA.Models.Cscl07;
 using LANDENIA.Models.DataModel.DataClass;
 using LANDENIA.UICommon.AppStore;
 using LANDENIA.UICommon.Navigation;
+using LANDENIA.ViewModels.Cscl00;
 using LANDENIA.ViewModels.Cscl01;
 using LANDENIA.ViewModels.Cscl02;
 using LANDENIA.ViewModels.Cscl03;
@@ -215,18 +216,18 @@ namespace LANDENIA.ViewModels.Cscl07
             {
                 result = await Dialog.ShowConfirm(
                         title: BusinessManager.GetMessage("MWCL000000138"),
-                        closeBtnMessage: BusinessManager.GetMessage("MWCL000000042"),
-                        okBtnMessage: BusinessManager.GetMessage("MWCL000000140"),
-                        ngBtnMessage: BusinessManager.GetMessage("MWCL000000139")
+                        message: BusinessManager.GetMessage("MWCL000000042"),
+                        accept: BusinessManager.GetMessage("MWCL000000140"),
+                        cancel: BusinessManager.GetMessage("MWCL000000139")
                     );
             }
             else
             {
                 result = await Dialog.ShowConfirm(
                     title: BusinessManager.GetMessage("MWCL000000135"),
-                    closeBtnMessage: BusinessManager.GetMessage("MWCL000000033"),
-                    okBtnMessage: BusinessManager.GetMessage("MWCL000000137"),
-                    ngBtnMessage: BusinessManager.GetMessage("MWCL000000136"));
+                    message: BusinessManager.GetMessage("MWCL000000033"),
+                    accept: BusinessManager.GetMessage("MWCL000000137"),
+                    cancel: BusinessManager.GetMessage("MWCL000000136"));
             }
             // 1) 遷移ダイアログ結果チェック
             // (2) 「OK」選択時

@@ -10,7 +10,6 @@ using LANDENIA.Common.Exceptions;
 using LANDENIA.Common.Logging;
 using LANDENIA.Common.Session;
 using LANDENIA.Common.Utility;
-using LANDENIA.Common.Utility.NetWorkUtility;
 using LANDENIA.Models;
 using LANDENIA.Models.BusinessCommon;
 using LANDENIA.Models.BusinessCommon.Exceptions;
@@ -20,7 +19,6 @@ using LANDENIA.UICommon.Biometric;
 using LANDENIA.UICommon.Dialog;
 using LANDENIA.UICommon.Keyboard;
 using LANDENIA.UICommon.Navigation;
-using LANDENIA.UICommon.Views;
 using LANDENIA.ViewModels.Cscl00;
 using ApBaseSessionKey = LANDENIA.Common.Session.Constants.ApBaseSessionKey;
 
@@ -490,9 +488,19 @@ namespace LANDENIA.ViewModels
             [DisallowNull] Func<Task<INavigationRequest>> execute,
             IFwDialog.IndicatorVisual indicatorVisual = IFwDialog.IndicatorVisual.Normal,
             bool doExecResetTarget = true,
-            bool needCheckNoOperationTimeout = true)
+            bool needCheckNoOperationTimeout = true,
+            IFwDialog.IndicatorVisual? indicatorType = null,
+            IFwDialog.IndicatorVisual? d_visual = null,
+            bool isProcessThrough = false,
+            bool isValidateCheck = false,
+            bool isValidateCheckValidateBefor = false,
+            bool isTransitionNextScreen = false,
+            bool isLogging = false,
+            bool isDoubleTappingGuard = false,
+            bool d_isUpdateState = false,
+            bool d_displayIndicator = false)
         {
-            return CreateCommandImpl(commandName, o => execute(), indicatorVisual, doExecResetTarget, needCheckNoOperationTimeout);
+            return CreateCommandImpl(commandName, o => execute(), indicatorType ?? d_visual ?? indicatorVisual, doExecResetTarget, needCheckNoOperationTimeout);
         }
 
         protected ICommand CreateCommand<T>(
@@ -507,13 +515,23 @@ namespace LANDENIA.ViewModels
             [DisallowNull] Func<T, Task<INavigationRequest>> execute,
             IFwDialog.IndicatorVisual indicatorVisual = IFwDialog.IndicatorVisual.Normal,
             bool doExecResetTarget = true,
-            bool needCheckNoOperationTimeout = true)
+            bool needCheckNoOperationTimeout = true,
+            IFwDialog.IndicatorVisual? indicatorType = null,
+            IFwDialog.IndicatorVisual? d_visual = null,
+            bool isProcessThrough = false,
+            bool isValidateCheck = false,
+            bool isValidateCheckValidateBefor = false,
+            bool isTransitionNextScreen = false,
+            bool isLogging = false,
+            bool isDoubleTappingGuard = false,
+            bool d_isUpdateState = false,
+            bool d_displayIndicator = false)
         {
             return CreateCommandImpl(commandName, o =>
             {
                 ValidParameter<T>(o);
                 return execute((T)o);
-            }, indicatorVisual, doExecResetTarget, needCheckNoOperationTimeout);
+            }, indicatorType ?? d_visual ?? indicatorVisual, doExecResetTarget, needCheckNoOperationTimeout);
         }
 
         private ICommand CreateCommandImpl(

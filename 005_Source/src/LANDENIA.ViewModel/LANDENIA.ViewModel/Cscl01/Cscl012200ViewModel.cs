@@ -4,13 +4,11 @@ using System.Windows.Input;
 using TorvaRia.MitSdk;
 using LANDENIA.Common.Session;
 using LANDENIA.Common.Utility;
-using LANDENIA.Models.Business.Cscl01;
 using LANDENIA.Models.BusinessCommon;
 using LANDENIA.Models.Cscl01;
 using LANDENIA.Models.DataModel.DataClass;
 using LANDENIA.UICommon.Dialog;
 using LANDENIA.UICommon.Navigation;
-using LANDENIA.ViewModels.Cscl01.Navigation;
 
 namespace LANDENIA.ViewModels.Cscl01
 {

@@ -1,5 +1,4 @@
 using TorvaRia.MitSdk;
-using LANDENIA.Common.App;
 using LANDENIA.Common.Session;
 using LANDENIA.Common.Utility;
 using LANDENIA.Models.BusinessCommon;

@@ -2,13 +2,11 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using Microsoft.Maui.ApplicationModel;
-using LANDENIA.Common.Extensions;
+using MainThread = Microsoft.Maui.ApplicationModel.MainThread;
 using LANDENIA.Common.Session;
 using LANDENIA.Common.Utility;
 using LANDENIA.Models.Cscl01;
 using LANDENIA.UICommon.Navigation;
-using LANDENIA.ViewModels.Attributes;
 using TorvaRia.MitSdk;
 using LANDENIA.UICommon.Dialog;
 using LANDENIA.Models.DataModel.DataClass;
@@ -204,7 +202,7 @@ namespace LANDENIA.ViewModels.Cscl01
             _cscl010100Service.UpdateSelectedCardInfo(Entity.SelectedObject.MitCardIdentifier);
             BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>().BusinessKbn = BusinessKbn.SFCharge;
 
-            return NavigateTo(typeof(Cscl040100ViewModel), callback: TransitionSfChargeCallback);
+            return NavigateTo(typeof(Cscl040100ViewModel), postAction: TransitionSfChargeCallback);
         }
 
         private Task TransitionSfChargeCallback(bool isNavigateSuccess)
@@ -250,7 +248,7 @@ namespace LANDENIA.ViewModels.Cscl01
             _cscl010100Service.UpdateSelectedCardInfo(Entity.SelectedObject.MitCardIdentifier);
             BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>().BusinessKbn = BusinessKbn.InformationList;
 
-            return NavigateTo(typeof(Cscl060300ViewModel), callback: UpdateNotice);
+            return NavigateTo(typeof(Cscl060300ViewModel), postAction: UpdateNotice);
         }
 
         private async Task UpdateNotice(bool isNavigateSuccess)

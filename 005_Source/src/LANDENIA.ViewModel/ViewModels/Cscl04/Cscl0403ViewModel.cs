@@ -5,6 +5,7 @@ using LANDENIA.Common.Session;
 using LANDENIA.Common.Utility;
 using LANDENIA.Models.BusinessCommon;
 using LANDENIA.Models.BusinessCommon.Exceptions;
+using RestartException = LANDENIA.Models.BusinessCommon.Exceptions.RestartException;
 using LANDENIA.Models.Cscl04;
 using LANDENIA.Models.DataModel.DataClass;
 using LANDENIA.UICommon.Dialog;

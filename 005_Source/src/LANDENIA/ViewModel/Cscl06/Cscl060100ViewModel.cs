@@ -1,4 +1,3 @@
-using LANDENIA.Common.Constant;
 using LANDENIA.Models.BusinessCommon;
 using LANDENIA.Models.BusinessCommon.Exceptions;
 using LANDENIA.Models.Cscl06;

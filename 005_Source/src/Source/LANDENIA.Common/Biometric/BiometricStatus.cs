@@ -32,6 +32,8 @@ namespace LANDENIA.UICommon.Biometric
 
         Success = 0,
 
+        Available = Success,
+
         BiometricErrorHwUnavailable = 1,
 
         BiometricErrorNoneEnrolled = 11,

@@ -1,9 +1,6 @@
 using TorvaRia.MitSdk;
 using LANDENIA.Common.Session;
 using LANDENIA.Common.Utility;
-using LANDENIA.Common.ValidationRules;
-using LANDENIA.Event;
-using LANDENIA.Framework.Logging;
 using LANDENIA.Models.BusinessCommon;
 using LANDENIA.Models.Cscl01;
 using LANDENIA.Models.Cscl03;

@@ -5,7 +5,6 @@ using LANDENIA.Models.DataModel.DataClass;
 using LANDENIA.UICommon.Dialog;
 using LANDENIA.Models.BusinessCommon;
 using LANDENIA.Models.BusinessCommon.Exceptions;
-using LANDENIA.Models.DataModel.AppMaster;
 using LANDENIA.Common.Utility;
 using LANDENIA.Common.Session;
 using LANDENIA.ViewModels.Cscl01;

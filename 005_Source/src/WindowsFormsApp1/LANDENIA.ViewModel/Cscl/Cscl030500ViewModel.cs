@@ -5,7 +5,6 @@ using LANDENIA.Common.Utility;
 using LANDENIA.Models.BusinessCommon;
 using LANDENIA.Models.Cscl03;
 using LANDENIA.Models.DataModel.DataClass;
-using LANDENIA.UICommon.Attribute;
 using LANDENIA.UICommon.Dialog;
 using LANDENIA.UICommon.Navigation;
 using LANDENIA.ViewModels.Cscl01;

@@ -2,13 +2,13 @@ using LANDENIA.Common.Session;
 using LANDENIA.Common.Utility;
 using LANDENIA.Models.BusinessCommon;
 using LANDENIA.Models.BusinessCommon.Exceptions;
+using LANDENIA.Models.Cscl01;
 using LANDENIA.Models.Cscl02;
 using LANDENIA.Models.DataModel.DataClass;
 using LANDENIA.UICommon.Dialog;
 using LANDENIA.UICommon.Navigation;
 using LANDENIA.ViewModels.Cscl01;
 using LANDENIA.ViewModels.Cscl07;
-using LANDENIA.ViewModels.Screens;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Input;
@@ -155,7 +155,7 @@ namespace LANDENIA.ViewModels.Cscl02
         {
             //[Cscl020700_S16] RL67(別アプリ起動)(Cscl0207CreditcardGuideLinkForAndroid)
             var urlGuid = BusinessManager.AppMasterInfo.BrowseUrls.Cscl0207CreditcardGuideLinkForAndroid;
-            _ = await _platformUtility.OpenBrowser(urlGuid, BrowserMode.External);
+            await _platformUtility.OpenBrowser(urlGuid, BrowserMode.External);
 
             return NoNavigation;
         }
@@ -168,7 +168,7 @@ namespace LANDENIA.ViewModels.Cscl02
         {
             //[Cscl020700_S16] RL67(別アプリ起動)(Cscl0207CreditcardGuideLinkForIos)
             var urlGuid = BusinessManager.AppMasterInfo.BrowseUrls.Cscl0207CreditcardGuideLinkForIos;
-            _ = await _platformUtility.OpenBrowser(urlGuid, BrowserMode.External);
+            await _platformUtility.OpenBrowser(urlGuid, BrowserMode.External);
 
             return NoNavigation;
         }
@@ -192,7 +192,7 @@ namespace LANDENIA.ViewModels.Cscl02
         {
             //[Cscl020700_S25] RL3のURL起動(Cscl0207GuideJwestcardLink)
             var urlGarsaVanCard = BusinessManager.AppMasterInfo.BrowseUrls.Cscl0207GuideJwestcardLink;
-            _ = await _platformUtility.OpenBrowser(urlGarsaVanCard, BrowserMode.External);
+            await _platformUtility.OpenBrowser(urlGarsaVanCard, BrowserMode.External);
 
             return NoNavigation;
         }

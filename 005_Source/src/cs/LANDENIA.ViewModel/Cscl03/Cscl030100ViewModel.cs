@@ -269,7 +269,7 @@ namespace LANDENIA.ViewModels.Cscl03
                 var beforehistory = BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>().ViewIdHistory;
                 Entity.ContinuedPurchaseGuidanceFlag = sessionData.ContinuedPurchaseGuidanceFlag;
                 BusinessManager.Session.InitializeSession<IBusinessSessionStore>();
-                BusinessManager.Session.Put(new BizSessionInfo()
+                BusinessManager.Session.Put<IBusinessSessionStore>(new BizSessionInfo()
                 {
                     ViewIdHistory = beforehistory
                 });

@@ -169,7 +169,7 @@ namespace LANDENIA.ViewModels.Cscl03
                 ItemTransferToBusinessManager1();
 
                 // 「CSCL0303：クレジットカード選択・入力」へ遷移する。
-                return await Task.FromResult(this.NavigateTo<Cscl030300ViewModel>(withBackStack: true));
+                return await Task.FromResult(this.NavigateTo<Cscl030300ViewModel>());
             }
             else
             {
@@ -211,7 +211,7 @@ namespace LANDENIA.ViewModels.Cscl03
                 ItemTransferToUserInfo();
 
                 //CSCL0101へ遷移する
-                return await Task.FromResult(this.NavigateTo<Cscl010100ViewModel>(withBackStack: true));
+                return await Task.FromResult(this.NavigateTo<Cscl010100ViewModel>());
             }
             else
             {
@@ -229,7 +229,7 @@ namespace LANDENIA.ViewModels.Cscl03
             ItemTransferToBusinessManager2(settlementToken);
 
             // 「CSCL0303：クレジットカード選択・入力」へ遷移する。
-            return Task.FromResult(this.NavigateTo<Cscl030300ViewModel>(withBackStack: true));
+            return Task.FromResult(this.NavigateTo<Cscl030300ViewModel>());
         }
 
         /// <summary>

@@ -2,18 +2,14 @@ using System.Windows.Input;
 using LANDENIA.Models;
 using LANDENIA.Models.Cscl01;
 using LANDENIA.Models.DataModel.DataClass;
-using LANDENIA.UICommon.Inputs;
 using TorvaRia.MitSdk;
 using LANDENIA.Models.DataModel;
 using LANDENIA.UICommon.Dialog;
 using LANDENIA.Models.BusinessCommon;
-using LANDENIA.Models.BizLogic.BIZ_CS;
 using System;
 using LANDENIA.Common.Session;
 using LANDENIA.Common.Utility;
 using LANDENIA.UICommon.Navigation;
-using LANDENIA.Models.Bl;
-using LANDENIA.UICommon.CustomControl;
 
 namespace LANDENIA.ViewModels.Cscl01
 {
@@ -143,7 +139,7 @@ namespace LANDENIA.ViewModels.Cscl01
 
             ItemTransferToUserInfo1();
 
-            return await Task.FromResult(NavigateTo<Cscl010100ViewModel>(forward: true));
+            return await Task.FromResult(NavigateTo<Cscl010100ViewModel>());
         }
 
         /// <summary>
@@ -175,7 +171,7 @@ namespace LANDENIA.ViewModels.Cscl01
             {
                 ItemTransferToUserInfo2();
 
-                return await Task.FromResult(NavigateTo<Cscl010100ViewModel>(forward: true));
+                return await Task.FromResult(NavigateTo<Cscl010100ViewModel>());
             }
 
             return await Task.FromResult(NoNavigation);
@@ -199,7 +195,7 @@ namespace LANDENIA.ViewModels.Cscl01
                 if (Cscl0132Response.CardList.RefundInfo.Pass.TransferAccountFlg == true)
                 {
                     // 銀行口座・カードを変更する場合
-                    return NavigationInitilizeResult.Forward(NavigateTo<Cscl011200ViewModel>(forward: true));
+                    return NavigationInitilizeResult.Forward(NavigateTo<Cscl011200ViewModel>());
                 }
                 // 銀行口座・カードを変更しない場合
                 return await Task.FromResult(NavigationInitilizeResult.Succeed);

@@ -7,7 +7,7 @@ using LANDENIA.Models.DataModel.DataClass;
 using LANDENIA.UICommon.AppStore;
 using LANDENIA.UICommon.Dialog;
 using LANDENIA.UICommon.Navigation;
-using LANDENIA.ViewModels.Cscl01.Cscl010100;
+using LANDENIA.ViewModels.Cscl01;
 using System;
 using System.Threading.Tasks;
 using System.Windows.Input;

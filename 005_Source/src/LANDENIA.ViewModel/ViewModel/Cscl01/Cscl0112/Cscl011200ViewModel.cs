@@ -490,10 +490,10 @@ public class Cscl011200ViewModel : BaseViewModel
         if (String.IsNullOrEmpty(message))
         {
             message = BusinessManager.CheckNumberOfDigits(
-                strings: Entity.BankNameSearchText,
-                minLen: 2,
-                maxLen: 40,
-                errInternalMessageName: ElementName
+                Entity.BankNameSearchText,
+                2,
+                40,
+                ElementName
             );
         }
 

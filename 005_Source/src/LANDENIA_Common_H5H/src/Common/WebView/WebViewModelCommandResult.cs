@@ -17,6 +17,22 @@ public class WebViewModelCommandResult
     }
 
     /// <summary>
+    /// 処理結果なしのコンストラクタ
+    /// </summary>
+    public WebViewModelCommandResult()
+    {
+    }
+
+    /// <summary>
+    /// 画面遷移のみを返すコンストラクタ
+    /// </summary>
+    /// <param name="navigation">画面遷移用情報格納オブジェクト</param>
+    public WebViewModelCommandResult(INavigationRequest navigation)
+    {
+        Navigation = navigation;
+    }
+
+    /// <summary>
     /// 処理結果格納用コンストラクタ
     /// </summary>
     /// <param name="navigation">画面遷移用情報格納オブジェクト</param>

@@ -2,12 +2,10 @@ using LANDENIA.Common.Session;
 using LANDENIA.Models;
 using LANDENIA.Models.BusinessCommon;
 using LANDENIA.Models.Cscl02;
-using LANDENIA.Models.DataModel.Define;
 using LANDENIA.UICommon.Navigation;
 using LANDENIA.Common.Utility;
 using LANDENIA.Models.DataModel.DataClass;
 using LANDENIA.Common;
-using LANDENIA.Common.Codes;
 using System.Windows.Input;
 using LANDENIA.UICommon.Biometric;
 using LANDENIA.UICommon.Dialog;
@@ -535,7 +533,7 @@ namespace LANDENIA.ViewModels.Cscl02
         private async Task<INavigationRequest> ExecCmdRenvoLioLinkAndroidClick()
         {
             // Androidのリンク先を取得(アプリの外部でブラウザを開く)
-            string url = BusinessManager.AppMasterInfo.BrowseUrls.Cscl0211GoToBelvinorForAndroid;
+            string url = BusinessManager.AppMasterInfo.BrowseUrls.Cscl0211GoToJrodekakenetForAndroid;
             await _platformUtility.OpenBrowser(url);
 
             return NoNavigation;
@@ -548,7 +546,7 @@ namespace LANDENIA.ViewModels.Cscl02
         private async Task<INavigationRequest> ExecCmdRenvoLioLinkIosClick()
         {
             // iOSのリンク先を取得(アプリの外部でブラウザを開く)
-            string url = BusinessManager.AppMasterInfo.BrowseUrls.Cscl0211GoToBelvinorForIos;
+            string url = BusinessManager.AppMasterInfo.BrowseUrls.Cscl0211GoToJrodekakenetForIos;
             await _platformUtility.OpenBrowser(url);
 
             return NoNavigation;
@@ -561,7 +559,7 @@ namespace LANDENIA.ViewModels.Cscl02
         private async Task<INavigationRequest> ExecCmdQuitLinkClick()
         {
             // リンク先を取得(アプリの外部でブラウザを開く)
-            string url = BusinessManager.AppMasterInfo.BrowseUrls.Cscl0211LeavePririroLink;
+            string url = BusinessManager.AppMasterInfo.BrowseUrls.Cscl0211LeaveWesterLink;
             await _platformUtility.OpenBrowser(url, BrowserMode.PreferredBrowser);
 
             return NoNavigation;

@@ -3,13 +3,11 @@ using LANDENIA.Common;
 using LANDENIA.Models;
 using LANDENIA.Models.BusinessCommon;
 using LANDENIA.Models.Cscl02;
-using LANDENIA.Models.DataModel.Define;
 using LANDENIA.UICommon.Dialog;
 using LANDENIA.UICommon.Navigation;
 using static LANDENIA.UICommon.Dialog.IFwDialog;
 using System.Windows.Input;
 using LANDENIA.Common.Utility;
-using LANDENIA.Common.Codes;
 using LANDENIA.Models.DataModel.DataClass;
 using LANDENIA.UICommon.Biometric;
 

@@ -4,7 +4,6 @@ using LANDENIA.Models.Cscl01;
 using LANDENIA.Models.DataModel.DataClass;
 using LANDENIA.UICommon.Dialog;
 using LANDENIA.UICommon.Navigation;
-using LANDENIA.UICommon.Resource;
 using System.Windows.Input;
 
 namespace LANDENIA.ViewModels.Cscl01

@@ -1,10 +1,10 @@
 using LANDENIA.Common.Session;
 using LANDENIA.Common.Utility;
+using LANDENIA.Models.BusinessCommon;
 using LANDENIA.Models.Cscl01;
 using LANDENIA.Models.DataModel.DataClass;
 using LANDENIA.UICommon.Dialog;
 using LANDENIA.UICommon.Navigation;
-using LANDENIA.UICommon.Resource;
 
 namespace LANDENIA.ViewModels.Cscl01
 {

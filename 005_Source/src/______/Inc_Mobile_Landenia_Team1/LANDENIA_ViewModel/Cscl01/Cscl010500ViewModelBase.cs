@@ -1,4 +1,5 @@
 using LANDENIA.Common.Session;
+using LANDENIA.Models.BusinessCommon;
 using LANDENIA.Models.Cscl01;
 using LANDENIA.Models.DataModel.DataClass;
 using LANDENIA.UICommon.Navigation;

@@ -8,7 +8,6 @@ using LANDENIA.Models.BusinessCommon;
 using LANDENIA.Models.DataModel.DataClass;
 using LANDENIA.ViewModels.Cscl01;
 using TorvaRia.MitSdk;
-using LANDENIA.Models.DataModel.AppMaster;
 
 namespace LANDENIA.ViewModels.Cscl02
 {

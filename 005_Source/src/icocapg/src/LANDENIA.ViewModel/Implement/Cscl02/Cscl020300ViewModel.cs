@@ -9,7 +9,6 @@ using TorvaRia.MitSdk;
 using LANDENIA.Models.DataModel.DataClass;
 using LANDENIA.ViewModels.Cscl01;
 using LANDENIA.Models.Cscl02;
-using LANDENIA.Models.DataModel.AppMaster;
 
 namespace LANDENIA.ViewModels.Cscl02
 {

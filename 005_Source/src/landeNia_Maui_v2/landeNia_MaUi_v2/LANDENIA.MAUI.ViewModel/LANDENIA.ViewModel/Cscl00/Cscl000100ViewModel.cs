@@ -7,24 +7,19 @@ using LANDENIA.Common.Utility;
 using LANDENIA.Models;
 using LANDENIA.Models.BusinessCommon.Exceptions;
 using LANDENIA.Models.Cscl00;
-using LANDENIA.Models.Cscl90;
 using LANDENIA.UICommon.Biometric;
 using LANDENIA.UICommon.Dialog;
 using LANDENIA.UICommon.Navigation;
-using LANDENIA.ViewModels.Cscl90;
 using System.Diagnostics;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using LANDENIA.Common.Security;
 using LANDENIA.Models.DataModel.DataClass;
 using LANDENIA.Models.DataModel.LocalDb;
 using System.Collections.Specialized;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Cscl12 = LANDENIA.ViewModels.Cscl12;
-using Cscl13 = LANDENIA.ViewModels.Cscl13;
-using Cscl90 = LANDENIA.ViewModels.Cscl90;
+using static TorvaRia.MitSdk.StartupParameters;
 
 namespace LANDENIA.ViewModels.Cscl00
 {

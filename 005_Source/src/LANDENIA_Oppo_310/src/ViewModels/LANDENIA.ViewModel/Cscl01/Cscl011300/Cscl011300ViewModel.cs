@@ -13,7 +13,6 @@ using LANDENIA.Models.DataModel.DataClass;
 using LANDENIA.UICommon.Dialog;
 using LANDENIA.UICommon.Navigation;
 using LANDENIA.ViewModels.Cscl03;
-using LANDENIA.Models.Common;
 using static LANDENIA.Models.DataModel.DataClass.BizSessionInfo;
 
 namespace LANDENIA.ViewModels.Cscl01

@@ -156,7 +156,7 @@ namespace LANDENIA.ViewModels.Cscl02
         private async Task<INavigationRequest> ExecCmdReceiveOldMobileLandenia()
         {
             // 旧OSモバイルICOCA受取開始処理を実行する
-            (string error, string accessToken) = await BusinessManager.LoginAsnyc("CSCL0215", false);
+            (string error, _, _) = await BusinessManager.LoginAsnyc("CSCL0215", false);
             // エラーがない場合
             if (string.Empty.Equals(error))
             {

@@ -3,6 +3,7 @@ using LANDENIA.Common.Session;
 using LANDENIA.Common.Utility;
 using LANDENIA.Models.BusinessCommon;
 using LANDENIA.Models.BusinessCommon.Exceptions;
+using RestartException = LANDENIA.Models.BusinessCommon.Exceptions.RestartException;
 using LANDENIA.Models.Cscl02;
 using LANDENIA.Models.DataModel.DataClass;
 using LANDENIA.UICommon.Dialog;

@@ -1,9 +1,8 @@
-using TorvaRia.MitSdk.CardListResult.CardListItem;
+using static TorvaRia.MitSdk.CardListResult.CardListItem;
 using LANDENIA.Common.Session;
 using LANDENIA.Common.Utility;
 using LANDENIA.Models.BusinessCommon;
 using LANDENIA.Models.Cscl01;
-using LANDENIA.Models.DataModel.DataAccess;
 using LANDENIA.Models.DataModel.DataClass;
 using LANDENIA.UICommon.Dialog;
 using LANDENIA.UICommon.Navigation;
