@@ -108,12 +108,9 @@ public class PassJobTests
         Assert.Equal((true, false), (menu.NewPassPurchaseFlag, menu.RefundFlag));
     }
 
-    [Fact]
-    public async Task StudentPassReservation_IsMadeAndDeleted()
+    private static async Task ReserveStudentPassAsync(Rig rig)
     {
-        await using var rig = await StartAsync();
         await QuoteNewRouteAsync(rig);
-
         await rig.Client.ReserveStudentCommuterPassAsync(new()
         {
             CardList = new()
@@ -121,15 +118,47 @@ public class PassJobTests
                 MitCardIdentifier = MainCid,
                 CommuterPassInfo = new()
                 {
-                    TicketFace = new() { TermOfValidity = 6, StartDate = DateTime.Today.AddDays(3).ToString("yyyyMMdd") },
+                    TicketFace = new() { TermOfValidity = 6, StartDate = DateTime.Today.ToString("yyyyMMdd") },
                     StudentInfo = new() { SchoolName = "横浜大学", SchoolAddress = "横浜市", StudentAddress = "東京都", StudentCardFront = new byte[] { 1, 2, 3 }, StudentCardBack = new byte[] { 4, 5 }, GraduationDate = "20290331" },
                 },
             },
         });
+    }
+
+    [Fact]
+    public async Task StudentPassReservation_IsMadeAndDeleted()
+    {
+        await using var rig = await StartAsync();
+
+        await ReserveStudentPassAsync(rig);
         var reserved = await MenuAsync(rig);
         await rig.Client.DeleteCommuterPassReservationAsync(new() { CardList = new() { MitCardIdentifier = MainCid } });
 
         Assert.True(reserved.ReservationSchoolPassUnApprovedFlag);
         Assert.False((await MenuAsync(rig)).ReservationSchoolPassUnApprovedFlag);
+    }
+
+    [Fact]
+    public async Task ApprovedStudentPassReservation_IsBoughtAsAStudentPass()
+    {
+        await using var rig = await StartAsync();
+        await ReserveStudentPassAsync(rig);
+        await rig.OutsideAsync("/_stub/school/01010A10E41B2C01/approve"); // the school certificate was checked
+
+        var info = await rig.Client.GetCommuterPassInfoOfKnownRouteAsync(new()
+        {
+            BusinessType = GetCommuterPassInfoOfKnownRouteParameters.BusinessTypes.RESERVATION,
+            CardList = new() { MitCardIdentifier = MainCid, CommuterPassInfo = new() { TicketFace = new() { TermOfValidity = 6 } } },
+        });
+        await rig.Client.PurchaseCommuterPassAsync(new()
+        {
+            BusinessType = PurchaseCommuterPassParameters.BusinessTypes.RESERVATION,
+            CardList = new() { MitCardIdentifier = MainCid, SettlementInfo = new() { Mode = "applePay", Token = "apple-pay-token" } },
+        });
+        rig.Client.EndOfBusinessProcess();
+
+        var pass = (await CardJobTests.CardListAsync(rig, businessType: "02")).CardList[0].CommuterPassInfo.TicketFace;
+        Assert.Equal((2, 6, info.CardList.CommuterPassInfo.TicketFace.Fare), (pass.PassType, pass.TermOfValidity, pass.Fare));
+        Assert.False((await MenuAsync(rig)).ReservationNonPurchaseFlag);
     }
 }
