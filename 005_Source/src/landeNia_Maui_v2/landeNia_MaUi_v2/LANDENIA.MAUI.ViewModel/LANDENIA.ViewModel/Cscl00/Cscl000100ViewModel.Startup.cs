@@ -58,6 +58,21 @@ namespace LANDENIA.ViewModels.Cscl00
                 }
             }
 
+            // SDKの初期化(おサイフケータイ関連アプリの確認結果により利用案内へ)
+            var initializeResult = await ReExecutionControl(() => BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.InitializeAsync));
+            var sdkCheckResult = initializeResult?.SdkCheck?.SdkCheckResult;
+            if (sdkCheckResult == InitializeResult.SdkCheckResponse.SdkCheckResults.MFC_NOT_FOUND)
+            {
+                bizSessionInfo.GuideTargetKbn = GuideTargetKbn.WELCOME_SERVICE;
+                return NavigateTo<Cscl000200ViewModel>(true);
+            }
+            if (sdkCheckResult == InitializeResult.SdkCheckResponse.SdkCheckResults.MFI_CLIENT_NOT_FOUND
+                || sdkCheckResult == InitializeResult.SdkCheckResponse.SdkCheckResults.OLD_MFI_CLIENT)
+            {
+                bizSessionInfo.GuideTargetKbn = GuideTargetKbn.MIHARIMAE_SERVICE;
+                return NavigateTo<Cscl000200ViewModel>(true);
+            }
+
             // ICOCAアプリ起動時情報取得(強制アップデートはここで例外となりエラー画面へ)
             await ReExecutionControl(() => _cscl000100Service.CallGetLandeniaStartupInfo());
 
