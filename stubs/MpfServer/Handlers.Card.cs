@@ -38,11 +38,11 @@ namespace MpfServer
         ChipOp? Unfinished(Card c) => _st.Ops.Values.FirstOrDefault(o => o.Card == c && !o.Committed);
 
         /// <summary>チップ書込みを保留操作として登録し、businessID と linkageData を返す。確定は CMSB10。</summary>
-        object StartChipOp(MpfRequest req, Card c, string kind, Action commit, Pocket? pocket = null, int amount = 0, JsonObject? after = null)
+        object StartChipOp(MpfRequest req, Card c, string kind, Action commit, Pocket? pocket = null, JsonObject? after = null)
         {
             if (c.Refunded) throw req.Error("3301", 91, "the card was refunded");
             if (Unfinished(c) != null) throw req.Error("9302", 92, "an unfinished process remains on the card; recover it first");
-            var op = new ChipOp { BusinessId = _st.Next(), Card = c, Kind = kind, Commit = commit, Pocket = pocket, Amount = amount, After = after ?? new() };
+            var op = new ChipOp { BusinessId = _st.Next(), Card = c, Kind = kind, Commit = commit, Pocket = pocket, After = after ?? new() };
             Arm(op);
             _st.Ops[op.BusinessId] = op;
             return ChipOpResult(op);
@@ -242,7 +242,7 @@ namespace MpfServer
             if (chip != null) c.SfBalance = chip.Value;
             if (c.SfBalance + amount > MpfState.MaxBalance) throw req.Error("3301", 4, "the balance would exceed the limit");
             if (item.S("settlementInfo.mode") == "creditCard" && c.CreditCard == null) throw req.Error("3301", 5, "no credit card is registered");
-            return StartChipOp(req, c, "sfCharge", () => c.SfBalance += amount, amount: amount, after: new JsonObject { ["Balance"] = c.SfBalance + amount });
+            return StartChipOp(req, c, "sfCharge", () => c.SfBalance += amount, after: new JsonObject { ["Balance"] = c.SfBalance + amount });
         }
 
         // VARI01: 翌日 SF チャージの申込み
@@ -287,6 +287,7 @@ namespace MpfServer
                 op.Committed = true;
                 c.Version++;
             }
+            // completeInfo（ポケットの受取結果）はポケット・ポイントの受取のときだけ返す（他の業務は読まない）
             var p = op.Pocket;
             return new
             {
@@ -295,12 +296,12 @@ namespace MpfServer
                     new
                     {
                         idm = c.Idm, cid = c.Cid,
-                        suicaPocketInfo = new
+                        suicaPocketInfo = p == null ? null : new
                         {
                             completeInfo = new
                             {
-                                suicaPocketID = p?.Id, requestID = p?.RequestId ?? op.BusinessId.ToString(), serviceName = p?.ServiceName ?? op.Kind, shopName = p?.ShopName,
-                                amount = p?.Amount ?? op.Amount, limitDate = p == null ? null : Date(p.Limit), completeDate = Date(DateTime.Today), addInfo = (string?)null,
+                                suicaPocketID = p.Id, requestID = p.RequestId, serviceName = p.ServiceName, shopName = p.ShopName, amount = p.Amount,
+                                limitDate = Date(p.Limit), completeDate = Date(p.Completed ?? DateTime.Today), addInfo = (string?)null,
                                 isLinkButtonDisplay = false, returnUrl = (string?)null, createTransactionID = "T" + op.BusinessId,
                             },
                         },

@@ -197,7 +197,7 @@ namespace MpfServer
                 }
                 if (q.Bt == "05") { c.SchoolReservation = null; c.SchoolApproved = false; c.StudentInfo = null; }
                 c.Quote = null;
-            }, amount: q.Bt == "06" ? 0 : q.Fare);
+            });
         }
 
         // KHTK06: 定期券の払戻し（確定で券面を消す）
@@ -208,7 +208,7 @@ namespace MpfServer
             var p = c.Pass ?? throw req.Error("3301", 1, "no commuter pass to refund");
             if (c.CreditCard == null && item.S("refundInfo.bankAccount.accountNumber") == null) throw req.Error("3301", 2, "a bank account is required for the refund");
             var amount = PassRefund(p);
-            return StartChipOp(req, c, "passRefund", () => { c.Refunds.Add(new JsonObject { ["pass"] = p.Fare, ["refund"] = amount }); c.LastPass = p; c.Pass = null; }, amount: amount);
+            return StartChipOp(req, c, "passRefund", () => { c.Refunds.Add(new JsonObject { ["pass"] = p.Fare, ["refund"] = amount }); c.LastPass = p; c.Pass = null; });
         }
 
         // KHTK07: 定期券予約の取消し

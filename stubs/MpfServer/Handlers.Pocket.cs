@@ -83,7 +83,7 @@ namespace MpfServer
             var p = c.Pockets.FirstOrDefault(x => x.Id == id) ?? throw req.Error("3301", 1, "unknown suicaPocketID");
             if (p.Status != "unreceived") throw req.Error("3301", 2, $"the pocket is {p.Status}");
             if (c.SfBalance + p.Amount > MpfState.MaxBalance) throw req.Error("3301", 3, "the balance would exceed the limit");
-            return StartChipOp(req, c, "pocketReceive", () => { p.Completed = DateTime.Now; c.SfBalance += p.Amount; }, pocket: p, amount: p.Amount,
+            return StartChipOp(req, c, "pocketReceive", () => { p.Completed = DateTime.Now; c.SfBalance += p.Amount; }, pocket: p,
                 after: new System.Text.Json.Nodes.JsonObject { ["Balance"] = c.SfBalance + p.Amount });
         }
     }

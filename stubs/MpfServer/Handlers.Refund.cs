@@ -93,7 +93,7 @@ namespace MpfServer
             {
                 c.Refunds.Add(new JsonObject { ["sf"] = sf, ["pass"] = pass, ["bankAccount"] = account });
                 c.Refunded = true; c.SfBalance = 0; c.Pass = null;
-            }, amount: sf + pass, after: new JsonObject { ["Balance"] = 0 });
+            }, after: new JsonObject { ["Balance"] = 0 });
         }
 
         // KAQT04: 銀行名で銀行を探す

@@ -121,7 +121,6 @@ namespace MpfServer
         public DateTime ReadyAt { get; set; }
         public bool Committed { get; set; }
         public Pocket? Pocket { get; init; }
-        public int Amount { get; init; }
         /// <summary>書込み後のチップの状態（ウォレット模擬のカード属性名）。linkageData として渡す。</summary>
         public JsonObject After { get; init; } = new();
     }
