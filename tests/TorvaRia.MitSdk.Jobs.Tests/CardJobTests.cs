@@ -129,20 +129,23 @@ public class CardJobTests
         Assert.Empty((await rig.Client.GetUploadedICCardInfoListAsync(listParameters)).CardList ?? new());
     }
 
-    [Fact]
-    public async Task RecoverICCard_FinishesAChipWriteThatWasNotConfirmed()
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public async Task RecoverICCard_FinishesAChipWriteThatWasNotConfirmed(bool pocketReceive)
     {
         await using var rig = await StartAsync(commitDelayMs: 3_600_000);
         await CardListAsync(rig, businessType: "02");
         await rig.OutsideAsync("/_stub/pocket/01010A10E41B2C01?amount=500");
-        await Assert.ThrowsAsync<RestartException>(() => ChipJobTests.ReceivePocketAsync(rig));
+        await Assert.ThrowsAsync<RestartException>(() => pocketReceive ? ChipJobTests.ReceivePocketAsync(rig) : ChipJobTests.ChargeAsync(rig, 500));
         rig.State.CommitDelay = TimeSpan.Zero;
         rig.Client.EndOfBusinessProcess();
 
         var result = await rig.Client.RecoverICCardAsync(new() { CardList = new() { MitCardIdentifier = MainCid } });
 
-        Assert.Equal(500, result.CardList!.Single().PocketInfo!.CompleteInfo!.Amount);
+        Assert.Equal(pocketReceive ? 500 : null, result.CardList!.Single().PocketInfo?.CompleteInfo?.Amount);
         Assert.Equal("normal", (await CardListAsync(rig, businessType: "02")).CardList[0].UnfinishedState);
+        Assert.Equal(2000, (await ChipJobTests.ChipAsync(rig)).Balance);
     }
 
     [Fact]
