@@ -29,6 +29,14 @@ namespace LANDENIA.Phone
         /// <summary>How long the phone waits for a command before it takes the next input anyway.</summary>
         public static TimeSpan CommandTimeout { get; set; } = TimeSpan.FromMinutes(2);
 
+        /// <summary>The payment buttons that open the payment sheet (Apple Pay), and the sheet's answers (paid, not paid): commands the sheet runs, not taps.</summary>
+        private static readonly Dictionary<string, (string Paid, string NotPaid)> PaymentSheets = new()
+        {
+            ["CmdPaymentButtonClicked"] = ("CmdPaymentDidAuthorize", "CmdPaymentCanceled"),
+            ["CmdBtnPurchaseWithApplePay"] = ("CmdPaymentDidAuthorize", "CmdPaymentCanceled"),
+            ["CmdPaySettlementClick"] = ("CmdPayAgreeClick", "CmdPayCancelClick"),
+        };
+
         private readonly PhoneOptions _options;
         private CarouselBinding _carousel;
 
@@ -189,7 +197,8 @@ namespace LANDENIA.Phone
             container.RegisterInstance<IFwBiometricManager>(new PhoneBiometricManager(Console, _options.HasBiometrics));
             container.RegisterInstance<IFwKeyboardHelper>(new PhoneKeyboardHelper());
             container.RegisterInstance<IAppStore>(new PhoneAppStore(Console));
-            container.RegisterInstance<IExtractLaunchOptionsService>(new PhoneLaunchOptionsService(_options.LaunchType, _options.LaunchParam));
+            container.RegisterInstance<IExtractLaunchOptionsService>(new PhoneLaunchOptionsService(_options.LaunchLink == null
+                ? new Intent() : new Intent("android.intent.action.VIEW", Android.Net.Uri.Parse(_options.LaunchLink))));
             container.RegisterInstance<ICheckPackageService>(new PhoneCheckPackageService(Context));
             container.RegisterInstance<ILaunchExternalAppManager>(new PhoneLaunchExternalAppManager(Console));
             container.RegisterInstance<IRemoteNotificationManager>(new PhoneRemoteNotificationManager(Console));
@@ -216,8 +225,20 @@ namespace LANDENIA.Phone
                 Console.WriteLine("(busy: the tap is ignored)");
                 return;
             }
-            var parameter = argument != null && argument.StartsWith('@') ? ReadPath(viewModel, argument[1..]) : argument;
+            if (PaymentSheets.Values.Any(s => s.Paid == commandName))
+            {
+                Console.WriteLine($"({commandName} is the payment sheet's answer, not a tap)");
+                return;
+            }
+            var sheet = PaymentSheets.TryGetValue(commandName, out var answers) ? new TaskCompletionSource<bool>() : null;
+            var parameter = sheet ?? (argument != null && argument.StartsWith('@') ? ReadPath(viewModel, argument[1..]) : argument);
             await RunAndWaitAsync(() => command.Execute(parameter));
+            if (sheet?.Task.IsCompletedSuccessfully == true && sheet.Task.Result)
+            {
+                // the payment sheet: this phone has no payment (Apple Pay) set up, so it answers "not paid"
+                Console.WriteLine("[payment sheet] not paid");
+                await TapAsync(answers.NotPaid, null);
+            }
         }
 
         /// <summary>Runs a user action and waits until the command it started has finished or a dialog waits for an answer.</summary>

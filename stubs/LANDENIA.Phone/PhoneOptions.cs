@@ -37,13 +37,9 @@ namespace LANDENIA.Phone
         [JsonIgnore]
         public string LaunchQuery { get; set; }
 
-        /// <summary>Launch option type the OS hands the app (wallet/OS link launch).</summary>
+        /// <summary>The link the OS starts the app with (wallet/OS link launch, e.g. "landenia://launch?TYPE=T&amp;PARAM=P"; null = none).</summary>
         [JsonIgnore]
-        public string LaunchType { get; set; }
-
-        /// <summary>Launch option parameter the OS hands the app.</summary>
-        [JsonIgnore]
-        public string LaunchParam { get; set; }
+        public string LaunchLink { get; set; }
 
         /// <summary>Reads the settings file.</summary>
         public static PhoneOptions Load(string path)

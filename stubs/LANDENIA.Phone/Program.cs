@@ -2,7 +2,7 @@
 namespace LANDENIA.Phone
 {
     /// <summary>
-    /// LANDENIA.Phone [--query "?option=..."] [--launch-type T --launch-param P] [--data DIR]
+    /// LANDENIA.Phone [--query "?option=..."] [--link "landenia://launch?TYPE=T&PARAM=P"] [--data DIR]
     /// then lines on standard input: show | tap CmdName [arg | @Property.Path] | set Property.Path value | back | yes/no | quit
     /// </summary>
     public static class Program
@@ -15,8 +15,7 @@ namespace LANDENIA.Phone
                 switch (args[i])
                 {
                     case "--query": options.LaunchQuery = args[i + 1]; break;
-                    case "--launch-type": options.LaunchType = args[i + 1]; break;
-                    case "--launch-param": options.LaunchParam = args[i + 1]; break;
+                    case "--link": options.LaunchLink = args[i + 1]; break;
                     case "--data": options.DataFolder = args[i + 1]; break;
                     default:
                         Console.Error.WriteLine($"unknown option {args[i]}");

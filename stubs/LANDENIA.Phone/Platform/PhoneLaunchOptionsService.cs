@@ -1,26 +1,23 @@
-// Stand-in for the phone's launch intent: the launch options (type/param) the OS hands the app when a link or the wallet starts it.
+// Stand-in for the phone's launch intent: the link the OS started the app with; the SDK (LaunchHelper) reads its launch options (TYPE/PARAM).
+using Android.Content;
 using LANDENIA.Common.Utility;
 using TorvaRia.MitSdk;
+using TorvaRia.MitSdk.Android;
 
 namespace LANDENIA.Phone.Platform
 {
-    /// <summary>The launch options the phone started the app with.</summary>
+    /// <summary>The launch options of the intent the phone started the app with.</summary>
     public sealed class PhoneLaunchOptionsService : IExtractLaunchOptionsService
     {
-        private readonly string _type;
-        private readonly string _param;
+        private readonly Intent _intent;
 
-        public PhoneLaunchOptionsService(string type, string param)
+        public PhoneLaunchOptionsService(Intent intent)
         {
-            _type = type;
-            _param = param;
+            _intent = intent;
         }
 
-        public bool IsExistsOSLinkParameters => _type != null || _param != null;
+        public bool IsExistsOSLinkParameters => _intent.Data != null;
 
-        public StartupParameters.StartupInfoItem ExtractLaunchOptions()
-        {
-            return IsExistsOSLinkParameters ? new StartupParameters.StartupInfoItem { Type = _type, Param = _param } : null;
-        }
+        public StartupParameters.StartupInfoItem ExtractLaunchOptions() => LaunchHelper.ExtractLaunchOptionsAndroid(_intent);
     }
 }
