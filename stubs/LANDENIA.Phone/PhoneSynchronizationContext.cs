@@ -34,9 +34,6 @@ namespace LANDENIA.Phone
             _thread.Start();
         }
 
-        /// <summary>The UI thread.</summary>
-        public Thread Thread => _thread;
-
         /// <inheritdoc />
         public override void Post(SendOrPostCallback d, object state)
         {

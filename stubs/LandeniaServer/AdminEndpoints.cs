@@ -1,29 +1,15 @@
-// Stand-in for the LANDENIA back end: stand-in-only admin and inspection endpoints under /_stub (no such thing on the real server).
+// Stand-in for the LANDENIA back end: stand-in-only admin endpoints under /_stub (no such thing on the real server).
 namespace LandeniaServer;
 
 /// <summary>A notice as posted to /_stub/notices (icon as base64).</summary>
 public sealed record NoticeInput(string Id, int OrderRow, string? Title, string? Message, string? Url, DateTimeOffset? StartDate, DateTimeOffset? EndDate, string? IconBase64);
 
-/// <summary>/_stub/...: switches (forced update, maintenance, result code), data (startup info, campaign image, notices), inspection.</summary>
+/// <summary>/_stub/...: switches (forced update, maintenance, result code, token lifetime), data (startup info, campaign image, notices).</summary>
 public static class AdminEndpoints
 {
     public static void Map(WebApplication app)
     {
         var stub = app.MapGroup("/_stub");
-        stub.MapGet("/state", (StubState s) => Locked(s, () => Results.Json(new
-        {
-            Members = s.Members.Values.ToArray(),
-            ActiveAccessTokens = s.AccessTokens.Values.Count(t => !t.Revoked && t.ExpiresAt >= DateTimeOffset.UtcNow),
-            ActiveRefreshTokens = s.RefreshTokens.Values.Count(t => !t.Revoked && t.ExpiresAt >= DateTimeOffset.UtcNow),
-            s.MinimumAppVersion, s.Maintenance, s.ForcedResultCode,
-            AccessTokenLifetimeSeconds = s.AccessTokenLifetime.TotalSeconds,
-            s.StartupInfo, CampaignImageBytes = s.CampaignImage?.Length ?? 0,
-            Notices = s.Notices.Select(n => new { n.Id, n.OrderRow, n.Title, n.StartDate, n.EndDate, HasIcon = n.Icon != null }),
-            s.NoticesLastModified, s.LastTerminalUuid, s.LastAuthorizeRequest,
-        })));
-        stub.MapGet("/last-otp", (StubState s) => Locked(s, () => s.LastOneTimePassword is { } otp
-            ? Results.Json(new { OnetimePassword = otp.Value, otp.Code, otp.MemberId, otp.Used, otp.ExpiresAt })
-            : Results.NotFound()));
         stub.MapPost("/min-app-version", (string? version, StubState s) => Locked(s, () =>
         {
             if (!string.IsNullOrEmpty(version) && !Version.TryParse(version, out _))

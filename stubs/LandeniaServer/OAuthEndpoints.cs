@@ -58,7 +58,6 @@ public static class OAuthEndpoints
         string callback;
         lock (state.Gate)
         {
-            state.LastAuthorizeRequest = p;
             if (Get("action") == "cancel")
             {
                 callback = $"{RedirectUri}?error=access_denied&state={Uri.EscapeDataString(Get("state"))}";

@@ -65,9 +65,6 @@ public sealed class StubState
     public Dictionary<string, OneTimePassword> OneTimePasswords { get; } = new();
     public Dictionary<string, IssuedToken> AccessTokens { get; } = new();
     public Dictionary<string, IssuedToken> RefreshTokens { get; } = new();
-    public OneTimePassword? LastOneTimePassword { get; set; }
-    /// <summary>Parameters of the last sign-in (authorize POST), e.g. screenId, terminalOs, canPerformBiometeric.</summary>
-    public Dictionary<string, string>? LastAuthorizeRequest { get; set; }
 
     /// <summary>Startup info table answered by /cc/api/LandeniaAppSetupInfo (key = dotted path of AppInfo.LandeniaAppStartupInfo).</summary>
     public Dictionary<string, string> StartupInfo { get; } = new()
@@ -128,7 +125,6 @@ public sealed class StubState
             ExpiresAt = DateTimeOffset.UtcNow + OneTimePasswordLifetime,
         };
         OneTimePasswords[otp.Value] = otp;
-        LastOneTimePassword = otp;
         return otp;
     }
 

@@ -49,8 +49,6 @@ public static class Preferences
             return result;
         }
     }
-
-    private static void Use(string sharedName, bool save, Action<JsonObject> action) => Use<bool>(sharedName, save, o => { action(o); return true; });
 }
 
 /// <summary>Encrypted key/value storage: an AES-GCM encrypted JSON file, its key kept in a separate file of the data folder.</summary>

@@ -40,9 +40,6 @@ namespace Android.Content
 
     public interface IServiceConnection : IJavaObject
     {
-        void OnServiceConnected(ComponentName name, IBinder service);
-
-        void OnServiceDisconnected(ComponentName name);
     }
 
     public sealed class ComponentName : Java.Lang.Object

@@ -46,7 +46,6 @@ namespace Android.OS
     [Flags]
     public enum ParcelableWriteFlags
     {
-        None = 0,
     }
 
     public sealed class Parcel : Java.Lang.Object
@@ -66,8 +65,5 @@ namespace Android.OS
 
     public interface IParcelableCreator : IJavaObject
     {
-        Java.Lang.Object CreateFromParcel(Parcel source);
-
-        Java.Lang.Object[] NewArray(int size);
     }
 }

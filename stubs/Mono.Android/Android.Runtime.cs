@@ -9,7 +9,6 @@ namespace Android.Runtime
     {
         DoNotTransfer = 0,
         TransferLocalRef = 1,
-        TransferGlobalRef = 2,
     }
 
     public interface IJavaObject : IDisposable
@@ -50,15 +49,11 @@ namespace Android.Runtime
     public struct JValue
     {
         [FieldOffset(0)] private readonly bool _z;
-        [FieldOffset(0)] private readonly sbyte _b;
         [FieldOffset(0)] private readonly int _i;
-        [FieldOffset(0)] private readonly long _j;
         [FieldOffset(0)] private readonly IntPtr _l;
 
         public JValue(bool value) : this() { _z = value; }
-        public JValue(sbyte value) : this() { _b = value; }
         public JValue(int value) : this() { _i = value; }
-        public JValue(long value) : this() { _j = value; }
         public JValue(IntPtr value) : this() { _l = value; }
         public JValue(IJavaObject value) : this() { _l = value?.Handle ?? IntPtr.Zero; }
     }

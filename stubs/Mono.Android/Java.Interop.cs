@@ -30,13 +30,11 @@ namespace Java.Interop
     public struct JniArgumentValue
     {
         [FieldOffset(0)] private readonly bool _z;
-        [FieldOffset(0)] private readonly sbyte _b;
         [FieldOffset(0)] private readonly int _i;
         [FieldOffset(0)] private readonly long _j;
         [FieldOffset(0)] private readonly IntPtr _l;
 
         public JniArgumentValue(bool value) : this() { _z = value; }
-        public JniArgumentValue(sbyte value) : this() { _b = value; }
         public JniArgumentValue(int value) : this() { _i = value; }
         public JniArgumentValue(long value) : this() { _j = value; }
         public JniArgumentValue(IntPtr value) : this() { _l = value; }

@@ -124,18 +124,10 @@ namespace Java.Lang
 
     public sealed class Boolean : Object
     {
-        public Boolean(IntPtr javaReference, JniHandleOwnership transfer)
-            : base(javaReference, transfer)
-        {
-        }
     }
 
     public sealed class StackTraceElement : Object
     {
-        public StackTraceElement(IntPtr javaReference, JniHandleOwnership transfer)
-            : base(javaReference, transfer)
-        {
-        }
     }
 
     public static class JavaSystem

@@ -280,15 +280,5 @@ namespace MpfServer
             c.SchoolApproved = true;
             return true;
         }
-
-        /// <summary>確認用：カードの状態。</summary>
-        public object Describe(Card c) => new
-        {
-            c.Idm, c.Cid, c.SfBalance, c.Points, owner = c.Owner?.Number, c.SuicaCardName, c.SfUsable, c.VoiceGuidance, c.ShinkansenBySF,
-            c.NextDayCharge, c.LastRenewDate, c.Uploaded, c.Refunded, c.Deleted, c.PnsHandle, creditCard = c.CreditCard?.CardNumber,
-            pass = c.Pass == null ? null : new { c.Pass.From, c.Pass.To, c.Pass.Term, c.Pass.PassType, start = c.Pass.Start.ToString("yyyyMMdd"), c.Pass.Fare },
-            reservation = c.Reservation != null, schoolReservation = c.SchoolReservation != null,
-            pockets = c.Pockets.Select(p => new { p.Id, p.Amount, p.Status }),
-        };
     }
 }

@@ -45,7 +45,7 @@ namespace MpfServer
             return (app, address);
         }
 
-        /// <summary>スタンドイン自身の確認・操作用エンドポイント（メール受信箱、3-D セキュア画面、経路選択、ポケット付与など）。</summary>
+        /// <summary>スタンドイン自身の操作用エンドポイント（メール受信箱、3-D セキュア画面、経路選択、ポケット付与など）。</summary>
         static void MapInspection(WebApplication app)
         {
             var st = app.Services.GetRequiredService<MpfState>();
@@ -83,15 +83,6 @@ namespace MpfServer
             app.MapPost("/_stub/school/{idm}/approve", (string idm) =>
             {
                 lock (st) return st.ApproveSchoolPass(idm) ? Results.Ok() : Results.NotFound();
-            });
-            app.MapPost("/_stub/config", (int? commitDelayMs) =>
-            {
-                lock (st) { if (commitDelayMs is { } ms) st.CommitDelay = TimeSpan.FromMilliseconds(ms); }
-                return Results.Ok();
-            });
-            app.MapGet("/_stub/cards/{idm}", (string idm) =>
-            {
-                lock (st) return st.Cards.TryGetValue(idm, out var c) ? Results.Json(st.Describe(c)) : Results.NotFound();
             });
         }
     }

@@ -1,4 +1,4 @@
-// Stand-in for the phone's dialogs (MAUI DisplayAlert / activity indicator): written to the console; a confirmation waits for the user's answer.
+// Stand-in for the phone's dialogs (MAUI DisplayAlert / activity indicator): written to the console (the indicator is not drawn); a confirmation waits for the user's answer.
 using LANDENIA.UICommon.Dialog;
 
 namespace LANDENIA.Phone.Platform
@@ -13,9 +13,6 @@ namespace LANDENIA.Phone.Platform
             _console = console;
         }
 
-        /// <summary>Whether the activity indicator is shown.</summary>
-        public bool IsIndicatorShown { get; private set; }
-
         public Task ShowAlert(string title, string message, string btnText = "OK", DialogType type = DialogType.Normal)
         {
             _console.WriteLine($"[alert] {title}: {message} [{btnText}]");
@@ -28,16 +25,8 @@ namespace LANDENIA.Phone.Platform
             return PhoneConsole.IsYes(await _console.AskAsync());
         }
 
-        public Task ShowActivityIndicator(IFwDialog.IndicatorVisual indicatorVisual)
-        {
-            IsIndicatorShown = indicatorVisual != IFwDialog.IndicatorVisual.Invisible;
-            return Task.CompletedTask;
-        }
+        public Task ShowActivityIndicator(IFwDialog.IndicatorVisual indicatorVisual) => Task.CompletedTask;
 
-        public Task DismissActivityIndicator()
-        {
-            IsIndicatorShown = false;
-            return Task.CompletedTask;
-        }
+        public Task DismissActivityIndicator() => Task.CompletedTask;
     }
 }

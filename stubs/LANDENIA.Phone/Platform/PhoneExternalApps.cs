@@ -40,12 +40,8 @@ namespace LANDENIA.Phone.Platform
             _console = console;
         }
 
-        /// <summary>The badge count shown on the app icon.</summary>
-        public int BadgeCount { get; private set; }
-
         public Task SetBadgeCount(int count)
         {
-            BadgeCount = count;
             _console.WriteLine($"[notification] badge {count}");
             return Task.CompletedTask;
         }
