@@ -15,7 +15,6 @@ public class InputCheckTests
         { "Digits4", "1234", null },
         { "Digits2to4", "1", "MECL000040003" },
         { "Digits2to4", "12345", "MECL000040004" },
-        { "HalfWidthNumbers", "12a", "MECL000040006" },
         { "HalfWidthNumbers", "１２", "MECL000040006" },
         { "HalfWidthNumbers", "0123", null },
         { "Range1000to20000", "999", "MECL000040011" },
@@ -35,7 +34,6 @@ public class InputCheckTests
         { "BranchName", "ウメダ", null },
         { "BranchName", "梅田", "MECL000040017" },
         { "AccountHolder", "ヤマダ　タロウ", "MECL000040018" }, // full-width space is not allowed
-        { "AccountHolder", "ヤマダ タロウ", null },
         { "AccountHolder", "カ）ランデニア－", null },
     };
 

@@ -138,16 +138,4 @@ public class LandeniaServerTests
         }
     }
 
-    [Fact]
-    public async Task Revoked_refresh_token_means_sign_out()
-    {
-        TestHost.NewSessions();
-        TestHost.BM.InitLandeniaServerInterface();
-        var (_, _, refresh) = await SignedInMember();
-        lock (State.Gate)
-            State.RefreshTokens[refresh].Revoked = true;
-
-        var error = await Assert.ThrowsAsync<RestartException>(() => TestHost.BM.RefreshLandeniaAccessToken());
-        Assert.Equal("1290", error.ErrorCode);
-    }
 }

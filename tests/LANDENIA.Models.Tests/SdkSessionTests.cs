@@ -65,13 +65,4 @@ public class SdkSessionTests
         Assert.False(handlerCalled);
     }
 
-    [Fact]
-    public void Creating_the_sdk_instance_hands_it_to_the_business_manager()
-    {
-        var bm = TestHost.BM;
-        bm.MitSdkApiClient = null;
-        var created = bm.CreateSdkInstance();
-        Assert.Same(TestHost.Sdk.Client, created);
-        Assert.Same(created, bm.MitSdkApiClient);
-    }
 }

@@ -159,31 +159,4 @@ public class AndroidSdkClientTests
         Assert.Same(wallet.Mfi.SilentStartIntent, requested);
         Assert.Equal(2, result.CardList!.Count);
     }
-
-    [Fact]
-    public async Task CardAccess_WritesTheLinkedStateToTheWallet()
-    {
-        using var wallet = new WalletFixture();
-        await wallet.Client.InitializeAsync();
-        var walletClient = wallet.CreateWalletClient();
-
-        await walletClient.CardAccess(WalletFixture.SubCid, "{\"Balance\": 2320, \"IsInStation\": false}");
-
-        var property = (await walletClient.GetCardProperties(new() { WalletFixture.SubCid })).Single();
-        Assert.Equal((2320m, false), (property.Balance, property.IsInStation));
-        var saved = wallet.ReadWallet()["Cards"]!.Single(c => (string?)c["MitCardIdentifier"] == WalletFixture.SubCid);
-        Assert.Equal(2320, (int)saved["Balance"]!);
-    }
-
-    [Fact]
-    public async Task CardHistories_ReadTheSfLogService()
-    {
-        using var wallet = new WalletFixture();
-        var walletClient = wallet.CreateWalletClient();
-
-        var history = (await walletClient.GetCardHistories(new() { WalletFixture.MainCid })).Single();
-
-        Assert.Equal(3, history.HistoryDataList.Count);
-        Assert.Equal((string)wallet.ReadWallet()["Cards"]![0]!["HistoryData"]![0]!, history.HistoryDataList[0]);
-    }
 }

@@ -56,16 +56,6 @@ internal sealed class WalletFixture : IDisposable
 
     public AndroidSdkClient Client { get; }
 
-    /// <summary>A second WalletClient over the same chip mock, joined to the client as Factory joins them.</summary>
-    public WalletClient CreateWalletClient()
-    {
-        var mfiDelegate = new MFIDelegate();
-        mfiDelegate.SetDelegateHandler(Client);
-        return new WalletClient(Mfi, mfiDelegate, new AndroidMitSdkLogger(Array.Empty<LogLevel>(), null));
-    }
-
-    public JObject ReadWallet() => JObject.Parse(File.ReadAllText(WalletPath));
-
     public void Dispose()
     {
         Directory.Delete(_dir, true);

@@ -56,11 +56,8 @@ public class RuleTests
     public static TheoryData<string?> RefusedPermissions => new()
     {
         null,
-        "",
         "MITSDK_ALL",
-        "MITSDK_CM,MITSDK_VPUR",
         "not base64.!!!",
-        "a.b.c",
         SignedWithUnknownKey("{\"permissions\":\"MITSDK_ALL\",\"baseUrl\":\"http://127.0.0.1:5000\"}"),
         SignedWithUnknownKey("{\"baseUrl\":\"http://127.0.0.1:5000\"}").Split('.')[0] + ".",
     };

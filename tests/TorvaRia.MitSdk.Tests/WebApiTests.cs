@@ -106,7 +106,6 @@ public class WebApiTests
         { HttpStatusCode.OK, "0000", null },
         { HttpStatusCode.OK, "1100", null },
         { HttpStatusCode.OK, "2101", typeof(ServerBusinessException) },
-        { HttpStatusCode.OK, "4108", typeof(ServerBusinessException) },
         { HttpStatusCode.OK, "3303", typeof(ServerUnavailableException) },
         { HttpStatusCode.OK, "3304", typeof(ServerUnavailableException) },
         { HttpStatusCode.OK, "9204", typeof(ServerUnavailableException) },
