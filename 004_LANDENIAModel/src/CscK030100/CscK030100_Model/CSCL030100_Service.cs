@@ -53,7 +53,7 @@ public class Cscl030100Service : BaseModelService
 															 ?.Find(s => s.MitCardIdentifier.Equals(entity.MitCardIdentifier))
 														?? throw new ApplicationException("モデル層で例外発生！");
 
-		ZCH.Info($"landenia_id:{cardInfo.MitCardIdentifier}");
+		ZCH.Info($"landenia_id:{cardInfo.UserInfo?.ICCardID}");
 
 		// 定期券メニュー表示
 		await GetCommuterPassMenuAsync();

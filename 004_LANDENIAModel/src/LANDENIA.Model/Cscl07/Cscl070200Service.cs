@@ -34,6 +34,7 @@ namespace LANDENIA.Models.Cscl07
 
             var res = await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.Get3DSecureAuthenticationInfoAsync, reqParam);
 
+            LogClient.WriteInfoLog($"3. res:{Newtonsoft.Json.JsonConvert.SerializeObject(res)}");
             LogClient.WriteInfoLog("------------------------------END------------------------------");
 
             return res;
@@ -56,6 +57,7 @@ namespace LANDENIA.Models.Cscl07
                 CreditCardRegisterInfo = new() { CreditCardRegisterNumber = CreditCardRegisterNumber }
             });
 
+            LogClient.WriteInfoLog($"1. res:{Newtonsoft.Json.JsonConvert.SerializeObject(res)}");
             LogClient.WriteInfoLog("------------------------------END------------------------------");
 
             return res;

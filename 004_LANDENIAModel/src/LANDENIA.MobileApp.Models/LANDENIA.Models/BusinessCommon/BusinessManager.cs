@@ -671,7 +671,7 @@ namespace LANDENIA.Models.BusinessCommon
         /// </summary>
         /// <param name="isYmd">「yyyyMMdd」で抽出時はtrue、「yyyyMMddHHmmss」の場合はfalse</param>
         /// <returns>業務日付</returns>
-        public string GetBusinessDateString(bool isYmd = false)
+        public string GetBusinessDateString([DisallowNull] bool isYmd = false)
         {
             string businessDate = null;
             string businessTime = null;

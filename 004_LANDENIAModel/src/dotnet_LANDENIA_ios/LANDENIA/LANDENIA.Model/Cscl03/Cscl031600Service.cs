@@ -18,13 +18,13 @@ namespace LANDENIA.Models.Cscl03
         {
             GenerateCommuterPassTokenResult mitGenerateCommuterPassTokenResult = null;
 
-            // Webサービス(通学証明書トークン生成API)を実行する（結果は業務セッションに保存される）
+            // Webサービス(通学証明書トークン生成API)を実行する
             var parameters = ItemTransfer2();
             mitGenerateCommuterPassTokenResult = await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.GenerateCommuterPassTokenAsync, parameters);
         }
 
         /// <summary>
-        /// 通学証明書予約をキャンセルする（画面遷移は呼び出し元の画面が行う）
+        /// 通学証明書予約をキャンセルする
         /// </summary>
         public async Task CancelReservationAsync()
         {
