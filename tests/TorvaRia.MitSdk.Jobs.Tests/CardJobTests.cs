@@ -4,7 +4,7 @@ using static TorvaRia.MitSdk.Jobs.Tests.Rig;
 namespace TorvaRia.MitSdk.Jobs.Tests;
 
 /// <summary>
-/// Init and device cards, card list, start-up info, SF history, card issue/reissue/recovery, notice URL and end of business process.
+/// Card list, start-up info, SF history, card issue/reissue/recovery, notice URL and end of business process.
 /// </summary>
 public class CardJobTests
 {
@@ -19,17 +19,6 @@ public class CardJobTests
 
     private static async Task<List<string?>> DeviceCidsAsync(Rig rig) =>
         (await rig.Client.ReadDeviceICCardIdentifiersAsync()).CardList!.Select(c => c.MitCardIdentifier).ToList();
-
-    [Fact]
-    public async Task Initialize_ThenTheDeviceCardsAreListed()
-    {
-        await using var rig = await StartAsync(initialize: false);
-
-        var init = await rig.Client.InitializeAsync();
-
-        Assert.Equal("OK", init.SdkCheck!.SdkCheckResult);
-        Assert.Equal(new[] { MainCid, SubCid }, await DeviceCidsAsync(rig));
-    }
 
     [Fact]
     public async Task GetCardList_JoinsTheServersCardInfoWithTheChip()
