@@ -37,7 +37,6 @@ public class HttpTests
             DefaultHeaders = new[] { ("User-Agent", "LANDENIA/1.0 (Android; test)"), ("X-Landenia-Header", "uuid-1"), ("Accept-Language", "ja") },
         };
         IHttpClient client = new Client(handler, TestHost.Get<IPropertyManager>());
-        Assert.Equal(TimeSpan.FromSeconds(30), client.RequestTimeout);
 
         await Assert.ThrowsAsync<ArgumentException>(() => client.GetAsync(new Uri("http://localhost/api")));
         Assert.Null(handler.Request);

@@ -12,6 +12,7 @@ public class RuleTests
     {
         { new HttpRequestException("x"), false, typeof(NetworkException), typeof(HttpRequestException) },
         { new TaskCanceledException("x"), true, typeof(RestartException), typeof(NetworkException) },
+        { new NetworkException("x", new HttpRequestException("x")), true, typeof(RestartException), typeof(NetworkException) },
         { new ServerBusinessException("3300", "M1"), false, typeof(ServerBusinessException), null },
         { new ServerBusinessException("3300", "M1"), true, typeof(RestartException), typeof(ServerBusinessException) },
         { new ServerSystemException("x"), true, typeof(ServerSystemException), null },
