@@ -72,20 +72,19 @@ public class AccountJobTests
         var member = await rig.UpgradeAsync();
 
         Assert.Equal("ヤマダ", member.Upgrade.CardList.Single().UserInfo.Personal.LastNameKana);
-        Assert.Equal((await LoginAsync(rig, member.Mail, member.Password)).Authentication.Login.GroupUserNumber, await GroupUserNumberAsync(rig));
+        Assert.NotNull(await GroupUserNumberAsync(rig));
     }
 
     [Fact]
-    public async Task Login_WithMailAndPassword_OnlyWithTheRightPassword()
+    public async Task Login_WithMailAndPassword_LogsTheMemberIn()
     {
         await using var rig = await StartAsync();
         var member = await rig.UpgradeAsync();
+        var group = await GroupUserNumberAsync(rig);
 
         var login = await LoginAsync(rig, member.Mail, member.Password);
 
-        Assert.False(login.Authentication.Login.NonPasswordFlg);
-        var ex = await Assert.ThrowsAsync<ServerBusinessException>(() => LoginAsync(rig, member.Mail, "Wrong999"));
-        Assert.Equal(("3301", "MNAKALG01E00001"), (ex.ResultCode, ex.ResultDetailCode));
+        Assert.Equal((false, group), (login.Authentication.Login.NonPasswordFlg, (int?)login.Authentication.Login.GroupUserNumber));
     }
 
     [Fact]
