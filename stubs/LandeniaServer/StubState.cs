@@ -112,13 +112,13 @@ public sealed class StubState
         return member;
     }
 
-    /// <summary>Issues a one-time password (and its authorization code) for a signed-in member.</summary>
+    /// <summary>Issues a one-time password (and its authorization code, "{member id}.{secret}", from which the card platform knows the linked member) for a signed-in member.</summary>
     public OneTimePassword IssueOneTimePassword(string memberId, string codeChallenge, string? method)
     {
         var otp = new OneTimePassword
         {
             Value = RandomNumberGenerator.GetInt32(0, 100_000_000).ToString("D8") + NewSecret(6),
-            Code = NewSecret(),
+            Code = $"{memberId}.{NewSecret()}",
             MemberId = memberId,
             CodeChallenge = codeChallenge,
             CodeChallengeMethod = string.IsNullOrEmpty(method) ? "plain" : method,
