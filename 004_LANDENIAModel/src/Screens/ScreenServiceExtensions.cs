@@ -35,5 +35,67 @@ namespace LANDENIA.Models
             };
             return await businessManager.CallAsyncSdkApi(businessManager.MitSdkApiClient.GetCardListAsync, parameters);
         }
+
+        /// <summary>
+        /// 登録済みルートの業務種別を返します（業務区分による：購入履歴から購入・予約・再発行、それ以外は継続購入）。
+        /// </summary>
+        internal static string KnownRouteBusinessType(this BusinessManager businessManager) => businessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>().BusinessKbn switch
+        {
+            BusinessKbn.CommuterPassHistoryPurchace or BusinessKbn.SchoolCommuterPassHistoryPurchace or BusinessKbn.TicketTypeIndefiniteHistoryPurchace => PurchaseCommuterPassParameters.BusinessTypes.HISTORY_PURCHASE,
+            BusinessKbn.ReservedNewCommuterPassPurchace or BusinessKbn.ReservedCommuterPassSectionChange => PurchaseCommuterPassParameters.BusinessTypes.RESERVATION,
+            BusinessKbn.CommuterPassReissue => PurchaseCommuterPassParameters.BusinessTypes.REISSUE,
+            _ => PurchaseCommuterPassParameters.BusinessTypes.CONTINUE_PASS_PURCHASE,
+        };
+
+        /// <summary>
+        /// 選択中ICカードの登録済みルートの定期券情報取得パラメータを作成します（使用開始日・期間は業務セッションによる）。
+        /// </summary>
+        /// <param name="transitionTreatFlag">経過措置の適用</param>
+        internal static GetCommuterPassInfoOfKnownRouteParameters KnownRouteParameters(this BusinessManager businessManager, bool transitionTreatFlag = false)
+        {
+            var startDatePeriod = businessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>().CommuterPassStartDatePeriod;
+            return new GetCommuterPassInfoOfKnownRouteParameters
+            {
+                BusinessType = businessManager.KnownRouteBusinessType(),
+                CardList = new()
+                {
+                    MitCardIdentifier = businessManager.SelectedMitCardIdentifier(),
+                    CommuterPassInfo = new()
+                    {
+                        Condition = new() { ReservationChangeSectionFlag = false },
+                        TicketFace = new()
+                        {
+                            TermOfValidity = int.TryParse(startDatePeriod?.Period, out var period) ? period : null,
+                            StartDate = startDatePeriod?.StartDate,
+                            TransitionTreatFlag = transitionTreatFlag
+                        }
+                    }
+                }
+            };
+        }
+
+        /// <summary>
+        /// 選択中ICカードの定期券を購入します（決済は業務セッションの決済情報による）。
+        /// </summary>
+        /// <param name="businessType">業務種別</param>
+        /// <param name="transitionTreatFlag">経過措置の適用</param>
+        internal static async Task PurchaseCommuterPassAsync(this BusinessManager businessManager, string businessType, bool transitionTreatFlag = false)
+        {
+            var settlementInfo = businessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>().SettlementInfo;
+            await businessManager.CallAsyncSdkApi(businessManager.MitSdkApiClient.PurchaseCommuterPassAsync, new PurchaseCommuterPassParameters
+            {
+                BusinessType = businessType,
+                CardList = new()
+                {
+                    MitCardIdentifier = businessManager.SelectedMitCardIdentifier(),
+                    CommuterPassInfo = new()
+                    {
+                        Condition = new() { ReservationChangeSectionFlag = false },
+                        TicketFace = new() { TransitionTreatFlag = transitionTreatFlag }
+                    },
+                    SettlementInfo = new() { Mode = settlementInfo?.SettlementMode, Token = settlementInfo?.SettlementToken }
+                }
+            });
+        }
     }
 }

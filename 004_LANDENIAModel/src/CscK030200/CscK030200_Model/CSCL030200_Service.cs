@@ -42,11 +42,7 @@ public class Cscl030200Service : BaseModelService
 	{
 		// SDKから定期券情報取得を呼び出す
 		FM.GetCommuterPassInfoOfKnownRouteResult getCommuterPassInfoOfKnownRouteResult =
-			await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.GetCommuterPassInfoOfKnownRouteAsync, new FM.GetCommuterPassInfoOfKnownRouteParameters
-			{
-				BusinessType = FM.GetCommuterPassInfoOfKnownRouteParameters.BusinessTypes.CONTINUE_PASS_PURCHASE,
-				CardList = new() { MitCardIdentifier = SelectedMitCardIdentifier }
-			});
+			await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.GetCommuterPassInfoOfKnownRouteAsync, BusinessManager.KnownRouteParameters());
 		// 結果をログ出力
 		ZCH.Info($"FM.MoveMitSdk.GetCommuterPassListAsync,Result(GetCommuterPassListResult)");
 		ZCH.Info(FON.SerializeObject(getCommuterPassInfoOfKnownRouteResult));

@@ -18,7 +18,7 @@ namespace LANDENIA.Models.Cscl03
         {
             await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.GetCommuterPassInfoOfNewRouteAsync, new GetCommuterPassInfoOfNewRouteParameters
             {
-                BusinessType = GetCommuterPassInfoOfNewRouteParameters.BusinessTypes.NEW_PURCHASE,
+                BusinessType = GetCommuterPassInfoOfNewRouteParameters.BusinessTypes.SECTION_CHANGE,
                 CardList = new()
                 {
                     MitCardIdentifier = SelectedMitCardIdentifier,
@@ -34,25 +34,7 @@ namespace LANDENIA.Models.Cscl03
         /// <param name="transitionTreatFlag">経過措置の適用</param>
         public async Task GetCommuterPassInfoOfKnownRouteAsync(bool transitionTreatFlag = false)
         {
-            var startDatePeriod = BizSessionInfo.CommuterPassStartDatePeriod;
-            await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.GetCommuterPassInfoOfKnownRouteAsync, new GetCommuterPassInfoOfKnownRouteParameters
-            {
-                BusinessType = KnownRouteBusinessType,
-                CardList = new()
-                {
-                    MitCardIdentifier = SelectedMitCardIdentifier,
-                    CommuterPassInfo = new()
-                    {
-                        Condition = new() { ReservationChangeSectionFlag = false },
-                        TicketFace = new()
-                        {
-                            TermOfValidity = int.TryParse(startDatePeriod?.Period, out var period) ? period : null,
-                            StartDate = startDatePeriod?.StartDate,
-                            TransitionTreatFlag = transitionTreatFlag
-                        }
-                    }
-                }
-            });
+            await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.GetCommuterPassInfoOfKnownRouteAsync, BusinessManager.KnownRouteParameters(transitionTreatFlag));
         }
 
         /// <summary>
@@ -62,27 +44,8 @@ namespace LANDENIA.Models.Cscl03
         /// <param name="isKnownRoute">登録済みルートの場合はtrue、新規ルートの場合はfalse</param>
         public async Task PurchaseCommuterPassAsync(Cscl031200Entity entity, bool isKnownRoute = true)
         {
-            var settlementInfo = BizSessionInfo.SettlementInfo;
-            await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.PurchaseCommuterPassAsync, new PurchaseCommuterPassParameters
-            {
-                BusinessType = isKnownRoute ? KnownRouteBusinessType : PurchaseCommuterPassParameters.BusinessTypes.NEW_PURCHASE,
-                CardList = new()
-                {
-                    MitCardIdentifier = SelectedMitCardIdentifier,
-                    CommuterPassInfo = new()
-                    {
-                        Condition = new() { ReservationChangeSectionFlag = false },
-                        TicketFace = new() { TransitionTreatFlag = entity.TransitionTreatFlag }
-                    },
-                    SettlementInfo = new() { Mode = settlementInfo?.SettlementMode, Token = settlementInfo?.SettlementToken }
-                }
-            });
+            await BusinessManager.PurchaseCommuterPassAsync(isKnownRoute ? BusinessManager.KnownRouteBusinessType() : PurchaseCommuterPassParameters.BusinessTypes.SECTION_CHANGE, entity.TransitionTreatFlag);
         }
-
-        /// <summary>
-        /// 業務セッション情報
-        /// </summary>
-        private BizSessionInfo BizSessionInfo => BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>();
 
         /// <summary>
         /// 選択中ICカードのMiTカード識別子
@@ -94,16 +57,5 @@ namespace LANDENIA.Models.Cscl03
         /// </summary>
         private string CommuterPassToken => BusinessManager.Session.Get<IBusinessSessionStore, GenerateCommuterPassTokenResult>()?.CardList?
             .Find(card => card.MitCardIdentifier == SelectedMitCardIdentifier)?.TokenInfo?.Token;
-
-        /// <summary>
-        /// 登録済みルートの業務種別（業務区分による：購入履歴から購入・予約・再発行、それ以外は継続購入）
-        /// </summary>
-        private string KnownRouteBusinessType => BizSessionInfo.BusinessKbn switch
-        {
-            BusinessKbn.CommuterPassHistoryPurchace or BusinessKbn.SchoolCommuterPassHistoryPurchace or BusinessKbn.TicketTypeIndefiniteHistoryPurchace => PurchaseCommuterPassParameters.BusinessTypes.HISTORY_PURCHASE,
-            BusinessKbn.ReservedNewCommuterPassPurchace or BusinessKbn.ReservedCommuterPassSectionChange => PurchaseCommuterPassParameters.BusinessTypes.RESERVATION,
-            BusinessKbn.CommuterPassReissue => PurchaseCommuterPassParameters.BusinessTypes.REISSUE,
-            _ => PurchaseCommuterPassParameters.BusinessTypes.CONTINUE_PASS_PURCHASE,
-        };
     }
 }
