@@ -59,6 +59,9 @@ namespace MpfServer
 
         static string Date(DateTime d) => d.ToString("yyyyMMdd");
 
+        /// <summary>カードの券種（SDK の ICCardTypes）：定期券ありは commuterPass1、会員は personalized。</summary>
+        static string CardType(Card c) => c.Pass != null ? "commuterPass1" : c.Owner?.Temp == false ? "personalized" : "anonymous";
+
         // IQCI01: カード情報（利用者、定期券、未完了状態）
         object GetSuicaCardInfo(MpfRequest req) => new
         {
@@ -70,17 +73,34 @@ namespace MpfServer
                 concurrencyControlInfo = new { optimist = c.Version.ToString() },
                 userInfo = new
                 {
-                    userNumber = c.CardUserNumber,
-                    group = new { groupUserNumber = c.Owner?.Temp == false ? c.Owner.Number : (int?)null, suicaCardName = c.SuicaCardName, suicaType = c.Owner?.Temp == false ? "member" : "anonymous" },
+                    userNumber = c.CardUserNumber, suicaCardID = c.SuicaCardId,
+                    group = new { groupUserNumber = c.Owner?.Temp == false ? c.Owner.Number : (int?)null, suicaCardName = c.SuicaCardName ?? "LANDENIA", suicaType = CardType(c) },
                     personal = c.Owner?.Temp == false ? PersonalOf(c.Owner) : null,
                     status = new { generalInfoPermit = c.Owner?.Temp == false, creditCardRegistered = c.CreditCard != null },
                     creditCard = CreditCardOf(c.CreditCard),
                 },
                 commuterPassInfo = c.Pass == null ? null : new { ticketFace = TicketFace(c, c.Pass) },
-                bannerList = c.Pockets.Any(p => p.Status == "unreceived")
-                    ? new[] { new { order = 1, bannerTitle = "Suicaポケットに受け取り可能な入金があります", requestKey = "pocket", url = (string?)null } } : [],
+                bannerList = Banners(c),
             }).ToList(),
         };
+
+        /// <summary>お知らせ：受け取れるポケットの入金と、/_stub/notice で付けたパーソナルお知らせ。</summary>
+        static List<object> Banners(Card c)
+        {
+            var list = new List<object>();
+            if (c.Pockets.Any(p => p.Status == "unreceived"))
+                list.Add(new { noticeContents = "pocket", noticeUnit = "ICカード", order = 1, bannerTitle = "Suicaポケットに受け取り可能な入金があります", requestKey = "pocket" });
+            foreach (var n in c.Notices)
+            {
+                var order = list.Count + 1;
+                list.Add(new
+                {
+                    noticeContents = "personalNotice", noticeUnit = "ICカード", order, bannerTitle = n.Title, requestKey = n.MessageId.ToString(),
+                    personalNotice = new { messageID = n.MessageId, order, messageDetail = n.Detail, isPopupDisplay = n.Popup, url = n.Url },
+                });
+            }
+            return list;
+        }
 
         static JsonObject PersonalOf(User u)
         {
@@ -148,7 +168,7 @@ namespace MpfServer
             var seid = req.Seid != "null" ? req.Seid : req.Payload.S("issueData.seId") ?? "null";
             var issue = new PendingIssue { Seid = seid, User = u, From = u.ReplacesCard, Otp = MpfState.Digits(8) };
             _st.PendingIssues.Add(issue);
-            var linkage = Convert.ToBase64String(Encoding.UTF8.GetBytes($"{{\"issue\":{u.Number},\"seId\":\"{seid}\"}}"));
+            var linkage = new JsonObject { ["issue"] = u.Number, ["seId"] = seid, ["Balance"] = issue.Balance }.ToJsonString();
             return new { issueData = new { otp = issue.Otp, cardNumber = "JE" + MpfState.Digits(15), linkageData = linkage, fpan = (string?)null, nonce = MpfState.Token(8) } };
         }
 
@@ -181,8 +201,9 @@ namespace MpfServer
             userInfo = new { userNumber = c.CardUserNumber, group = new { suicaCardName = c.SuicaCardName, optimist = c.Version.ToString() } },
             modelChangeInfo = new
             {
-                firstTimeFlg = !_st.Users.Values.Any(u => u.ReplacesCard == c), cardStatusCode = _st.Users.Values.Any(u => u.ReplacesCard == c) ? "Z100" : "0000", walletLinkStatus = "0",
-                appDisplayMessage = (string?)null, suicaType = "member", sfBalance = c.SfBalance, sfBalanceFlg = true,
+                firstTimeFlg = !_st.Users.Values.Any(u => u.ReplacesCard == c), cardStatusCode = _st.Users.Values.Any(u => u.ReplacesCard == c) ? "Z100" : "0000",
+                walletLinkStatus = c.WalletLinkage ? "walletLinkage" : "apiLinkage",
+                appDisplayMessage = (string?)null, suicaType = CardType(c), sfBalance = c.SfBalance, sfBalanceFlg = true,
             },
         };
 
@@ -199,10 +220,10 @@ namespace MpfServer
             return new { cardList = _st.Cards.Values.Where(c => c.Owner == u && c.Uploaded && !c.Deleted).Select(ModelChangeItem).ToList() };
         }
 
-        // VAMC02: 預けたカードの再発行申込み（VASP03 で発行されたカードが残高・定期券を引き継ぐ）
+        // VAMC02: 預けたカード（selectionCardFlg の付いたもの）の再発行申込み（VASP03 で発行されたカードが残高・定期券を引き継ぐ）
         object RequestSpModelChg(MpfRequest req)
         {
-            var item = Items(req).FirstOrDefault();
+            var item = Items(req).FirstOrDefault(i => i.B("modelChangeInfo.selectionCardFlg") == true);
             var number = item.I("userInfo.userNumber");
             var c = _st.Cards.Values.FirstOrDefault(x => x.CardUserNumber == number && x.Uploaded && !x.Deleted) ?? throw req.Error("3301", 1, "no uploaded card with this userNumber");
             if (req.Session != null && c.Owner != req.Session.User) throw req.Error("3301", 2, "not the owner of the card");

@@ -25,10 +25,13 @@ namespace MpfServer
             s != null && new string(s.Where(char.IsDigit).ToArray()) is { Length: >= 8 } digits
                 && DateTime.TryParseExact(digits[..8], "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var d) ? d : null;
 
+        /// <summary>定期券の日付（アプリが読む yyyy-MM-dd）。</summary>
+        static string PassDate(DateTime d) => d.ToString("yyyy-MM-dd");
+
         static object TicketFace(Card c, Pass p) => new
         {
             departureStationName1 = p.From, arrivalStationName1 = p.To, departureStationName2 = (string?)null, arrivalStationName2 = (string?)null,
-            passType = p.PassType, termOfValidity = p.Term, startDate = Date(p.Start), endDate = Date(p.End), validDate = Date(p.End),
+            passType = p.PassType, termOfValidity = p.Term, startDate = PassDate(p.Start), endDate = PassDate(p.End), validDate = Date(p.End),
             adjustmentDayCount = 0, expired = DateTime.Today > p.End ? 1 : 0, passNumber = $"{c.CardUserNumber:000000}{p.Start:MMdd}", fare = p.Fare, originalDate = Date(p.Start), continuedPassFlag = c.Pass != null && p != c.Pass && p.From == c.Pass.From && p.To == c.Pass.To,
             lastNameKana = c.Owner?.Personal.S("lastNameKana"), firstNameKana = c.Owner?.Personal.S("firstNameKana"),
             routedStationSummaryDisplay = p.Via == null ? $"{p.From}～{p.To}" : $"{p.From}～{p.To}（{p.Via}経由）",
@@ -65,11 +68,11 @@ namespace MpfServer
                         newPassPurchaseFlag = c.Pass == null && c.Reservation == null,
                         continuePassPurchaseFlag = c.Pass != null && (c.Pass.End - DateTime.Today).TotalDays <= 14,
                         historyPurchaseFlag = c.LastPass != null && c.Pass == null,
-                        changeSectionFlag = c.Pass != null, refundFlag = c.Pass != null, reDeliveryFlag = c.Pass != null && c.Owner != null,
-                        reservationNewPassFlag = c.Reservation != null && c.Pass == null, refundReservationFlag = c.Reservation != null,
-                        reservationChangeSectionFlag = c.Reservation != null && c.Pass != null,
-                        reservationSchoolPassUnApprovedFlag = c.SchoolReservation != null && !c.SchoolApproved,
-                        reservationNonPurchaseFlag = c.SchoolReservation != null && c.SchoolApproved,
+                        // reDeliveryFlag: 再交付を申し込んだ（KHTK02 業務種別 06）まま書き込んでいない
+                        changeSectionFlag = c.Pass != null, refundFlag = c.Pass != null, reDeliveryFlag = c.Pass != null && c.Quote?.Bt == "06",
+                        reservationNewPassFlag = (c.Reservation != null && c.Pass == null) || (c.SchoolReservation != null && c.SchoolApproved),
+                        refundReservationFlag = c.Reservation != null, reservationChangeSectionFlag = c.Reservation != null && c.Pass != null,
+                        reservationSchoolPassUnApprovedFlag = c.SchoolReservation != null && !c.SchoolApproved, reservationNonPurchaseFlag = false,
                     },
                 },
             }).ToList(),
@@ -81,7 +84,7 @@ namespace MpfServer
             cardList = Items(req).Select(i => CardOf(req, i)).Select(c =>
             {
                 var token = MpfState.Token();
-                _st.RouteTokens[token] = (c.Idm, null, null, null);
+                _st.RouteTokens[token] = (c.Idm, null, null, null, MpfState.CommuterPass);
                 return new { idm = c.Idm, cid = c.Cid, tokenInfo = new { token } };
             }).ToList(),
         };
@@ -116,22 +119,22 @@ namespace MpfServer
                         break;
                     default:
                         var token = item.S("tokenInfo.token");
-                        string from, to; string? via = null;
+                        string from, to; string? via = null; var passType = MpfState.CommuterPass;
                         if (token != null)
                         {
                             if (!_st.RouteTokens.TryGetValue(token, out var t) || t.Idm != c.Idm) throw req.Error("3301", 3, "unknown route token");
                             if (t.From == null || t.To == null) throw req.Error("3301", 4, "no route was chosen for the token");
-                            (from, to, via) = (t.From, t.To, t.Via);
+                            (from, to, via, passType) = (t.From, t.To, t.Via, t.PassType);
                         }
                         else
                         {
                             var known = (req.Bt == "03" ? c.LastPass ?? c.Pass : c.Pass) ?? throw req.Error("3301", 5, "no known route on the card");
-                            (from, to, via) = (known.From, known.To, known.Via);
+                            (from, to, via, passType) = (known.From, known.To, known.Via, known.PassType);
                         }
                         if (req.Bt == "08" && c.Pass == null) throw req.Error("3301", 8, "no commuter pass to change");
                         var start = ParseDate(face.S("startDate")) ?? (req.Bt == "04" && c.Pass != null ? c.Pass.End.AddDays(1) : DateTime.Today);
                         before = req.Bt is "04" or "08" ? c.Pass : null;
-                        shown = c.Quote = new Pass { From = from, To = to, Via = via, PassType = 1, Term = term, Start = start, Bt = req.Bt };
+                        shown = c.Quote = new Pass { From = from, To = to, Via = via, PassType = passType, Term = term, Start = start, Bt = req.Bt };
                         if (req.Bt == "08") refund = PassRefundInfo(c, c.Pass!);
                         break;
                 }
@@ -164,19 +167,23 @@ namespace MpfServer
                         {
                             selectDateOperationFlg = true,
                             reservationSchoolPassUnApprovedFlag = c.SchoolReservation != null && !c.SchoolApproved,
-                            reservationNonPurchaseFlag = c.SchoolReservation != null && c.SchoolApproved,
+                            reservationNonPurchaseFlag = false,
                         },
                         fareInfo = new
                         {
                             ticketFace = TicketFace(c, q),
-                            startDateForUsing = Enumerable.Range(0, 14).Select(d => Date(first.AddDays(d))).ToList(),
-                            fareList = new[] { 1, 3, 6 }.Select(t => new { termOfValidity = t, fare = MpfState.PassFare(q.From, q.To, t, q.PassType), schoolPassCertificateConfirmDate = (string?)null, companyUniqueInfoPurchase = (string?)null }).ToList(),
-                            graduationDateList = q.PassType == 2 ? Enumerable.Range(0, 4).Select(y => new { graduationDate = $"{DateTime.Today.Year + y + (DateTime.Today.Month > 3 ? 1 : 0)}0331" }).ToList() : [],
+                            startDateForUsing = Enumerable.Range(0, 14).Select(d => PassDate(first.AddDays(d))).ToList(),
+                            fareList = new[] { 1, 3, 6 }.Select(t => new { termOfValidity = t, fare = MpfState.PassFare(q.From, q.To, t, q.PassType), schoolPassCertificateConfirmDate = CertificateConfirmDate(c, q), companyUniqueInfoPurchase = (string?)null }).ToList(),
+                            graduationDateList = q.PassType == MpfState.StudentPass ? Enumerable.Range(0, 4).Select(y => new { graduationDate = $"{DateTime.Today.Year + y + (DateTime.Today.Month > 3 ? 1 : 0)}0331" }).ToList() : [],
                         },
                     },
                 };
             }).ToList(),
         };
+
+        /// <summary>学生証の確認日（通学定期のみ）：この日以降に始まる定期は学生証の確認（申込み）が要る。承認済みなら卒業日まで確認済み。</summary>
+        static string? CertificateConfirmDate(Card c, Pass q) => q.PassType != MpfState.StudentPass ? null
+            : PassDate(c.SchoolApproved ? ParseDate(c.StudentInfo.S("graduationDate")) ?? q.End.AddDays(1) : DateTime.Today);
 
         // KHTK03: 定期券の購入（確定で券面をカードに書く。予約決済で開始日が先なら予約として残す）
         object RequestPassPurchase(MpfRequest req)
@@ -235,7 +242,7 @@ namespace MpfServer
             }
             if (student.S("studentCardFront") is { } img && !IsBase64(img)) throw req.Error("3301", 3, "studentCardFront must be base64");
             var face = item.At("commuterPassInfo.ticketFace");
-            c.SchoolReservation = new Pass { From = q.From, To = q.To, Via = q.Via, PassType = 2, Term = face.I("termOfValidity") ?? q.Term, Start = ParseDate(face.S("startDate")) ?? q.Start, Bt = req.Bt };
+            c.SchoolReservation = new Pass { From = q.From, To = q.To, Via = q.Via, PassType = MpfState.StudentPass, Term = face.I("termOfValidity") ?? q.Term, Start = ParseDate(face.S("startDate")) ?? q.Start, Bt = req.Bt };
             c.StudentInfo = new JsonObject { ["schoolName"] = student.S("schoolName"), ["graduationDate"] = student.S("graduationDate") };
             c.SchoolApproved = false;
             return null;

@@ -27,7 +27,7 @@ namespace MpfServer
                 {
                     idm = c.Idm, cid = c.Cid,
                     pocketInfo = new { pointChargePossibleAmount = PointChargePossible(c) },
-                    sfInfo = new { chargedAmount = c.Pockets.Where(p => p.ServiceName == PointService && p.Status == "unreceived").Sum(p => p.Amount) },
+                    sfInfo = new { chargedAmount = PointChargePossible(c) },
                 };
             }).ToList(),
         };

@@ -51,7 +51,7 @@ namespace MpfServer
             cardList = Items(req).Select(i => CardOf(req, i)).Select(c => new
             {
                 idm = c.Idm, cid = c.Cid,
-                userInfo = new { status = new { hasSuicaPocket = HasPocket(c), lastSuicaFlg = c.Owner == null || _st.Cards.Values.Count(o => o.Owner == c.Owner && !o.Deleted && !o.Refunded) <= 1 } },
+                userInfo = new { status = new { hasSuicaPocket = HasPocket(c), lastSuicaFlg = c.Owner != null && _st.Cards.Values.Count(o => o.Owner == c.Owner && !o.Deleted && !o.Refunded) <= 1 } },
             }).ToList(),
         };
 

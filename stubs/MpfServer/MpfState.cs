@@ -35,6 +35,8 @@ namespace MpfServer
         public string Seid { get; set; } = "null";
         public User? Owner { get; set; }
         public string? SuicaCardName { get; set; }
+        /// <summary>カード ID（JE + 15 桁）。</summary>
+        public string SuicaCardId { get; } = "JE" + MpfState.Digits(15);
         public int SfBalance { get; set; }
         public int Points { get; set; }
         public bool SfUsable { get; set; } = true;
@@ -52,13 +54,19 @@ namespace MpfServer
         /// <summary>前回の定期券（履歴購入の経路）。</summary>
         public Pass? LastPass { get; set; }
         public bool Uploaded { get; set; }
+        /// <summary>預けたカードをウォレット連携で受け取るか（既定は API 連携）。</summary>
+        public bool WalletLinkage { get; set; }
         public bool Refunded { get; set; }
         public bool Deleted { get; set; }
         public string? PnsHandle { get; set; }
         public int Version { get; set; } = 1;
         public List<Pocket> Pockets { get; } = [];
         public List<JsonObject> Refunds { get; } = [];
+        public List<PersonalNotice> Notices { get; } = [];
     }
+
+    /// <summary>カードへのパーソナルお知らせ（お知らせ ID はアプリのタイトル表の番号）。</summary>
+    public sealed record PersonalNotice(int MessageId, string Title, string? Detail, bool Popup, string? Url);
 
     public sealed record CreditCard(string BrandType, string CardType, string CardNumber, string CardPeriod);
 
@@ -68,7 +76,7 @@ namespace MpfServer
         public required string From { get; init; }
         public required string To { get; init; }
         public string? Via { get; init; }
-        public int PassType { get; init; } = 1;
+        public int PassType { get; init; } = MpfState.CommuterPass;
         public int Term { get; set; } = 1;
         public DateTime Start { get; set; } = DateTime.Today;
         public DateTime End => Start.AddMonths(Term).AddDays(-1);
@@ -140,6 +148,8 @@ namespace MpfServer
         public User? User { get; init; }
         public Card? From { get; init; }
         public string Otp { get; init; } = "";
+        /// <summary>発行するカードの残高：引き継ぐカードの残高、なければ初回チャージ額。</summary>
+        public int Balance => From?.SfBalance ?? User?.InitialCharge ?? 0;
     }
 
     /// <summary>サーバの全状態。呼出しは lock(this) の内側で行う。</summary>
@@ -152,7 +162,7 @@ namespace MpfServer
         public Dictionary<string, Session> Sessions { get; } = new();
         public Dictionary<int, ChipOp> Ops { get; } = new();
         public Dictionary<string, ThreeDsRegistration> ThreeDs { get; } = new();
-        public Dictionary<string, (string Idm, string? From, string? To, string? Via)> RouteTokens { get; } = new();
+        public Dictionary<string, (string Idm, string? From, string? To, string? Via, int PassType)> RouteTokens { get; } = new();
         public List<PendingIssue> PendingIssues { get; } = [];
         /// <summary>チップ書込みの結果が確定するまでの時間（それまで CMSB10 は 9800）。</summary>
         public TimeSpan CommitDelay { get; set; } = TimeSpan.Zero;
@@ -163,14 +173,14 @@ namespace MpfServer
         public static string Digits(int n) => string.Concat(Enumerable.Range(0, n).Select(_ => RandomNumberGenerator.GetInt32(10)));
 
         // ---- master data ----
-        /// <summary>銀行・支店（払戻し口座）。</summary>
+        /// <summary>銀行・支店（払戻し口座）。名称は全銀の読み（全角カタカナ）。</summary>
         public static readonly (string Code, string Name, (string Code, string Name)[] Branches)[] Banks =
         [
-            ("0001", "みずほ銀行", [("001", "東京営業部"), ("004", "丸の内中央支店"), ("110", "新宿支店")]),
-            ("0005", "三菱ＵＦＪ銀行", [("001", "本店"), ("010", "丸の内支店"), ("135", "池袋支店")]),
-            ("0009", "三井住友銀行", [("001", "東京営業部"), ("219", "渋谷支店")]),
-            ("0010", "りそな銀行", [("100", "東京営業部"), ("260", "上野支店")]),
-            ("9900", "ゆうちょ銀行", [("019", "〇一九店"), ("008", "〇〇八店")]),
+            ("0001", "ミズホ", [("001", "トウキヨウエイギヨウブ"), ("004", "マルノウチチユウオウ"), ("110", "シンジユク")]),
+            ("0005", "ミツビシＵＦＪ", [("001", "ホンテン"), ("010", "マルノウチ"), ("135", "イケブクロ")]),
+            ("0009", "ミツイスミトモ", [("001", "トウキヨウエイギヨウブ"), ("219", "シブヤ")]),
+            ("0010", "リソナ", [("100", "トウキヨウエイギヨウブ"), ("260", "ウエノ")]),
+            ("9900", "ユウチヨ", [("019", "ゼロイチキユウ"), ("008", "ゼロゼロハチ")]),
         ];
 
         /// <summary>駅とキロ程（定期運賃の計算に使う）。</summary>
@@ -183,12 +193,15 @@ namespace MpfServer
         public static double Km(string station) =>
             Stations.FirstOrDefault(s => s.Name == station) is { Name: not null } s ? s.Km : throw new KeyNotFoundException(station);
 
+        /// <summary>定期券種別（SDK の PassTypes）：通勤 10、通学 13。</summary>
+        public const int CommuterPass = 10, StudentPass = 13;
+
         /// <summary>定期運賃：1 か月 = 距離帯の運賃、3 か月 = ×2.85、6 か月 = ×5.4（通学は半額）、10 円単位切上げ。</summary>
         public static int PassFare(string from, string to, int term, int passType)
         {
             var km = Math.Ceiling(Math.Abs(Km(to) - Km(from)));
             double month = 3000 + 480 * km;
-            if (passType == 2) month /= 2;
+            if (passType == StudentPass) month /= 2;
             var f = month * (term switch { 3 => 2.85, 6 => 5.4, _ => 1.0 });
             return (int)(Math.Ceiling(f / 10) * 10);
         }
@@ -221,7 +234,7 @@ namespace MpfServer
             {
                 Idm = idm, Cid = cid, Seid = seid, CardUserNumber = Next(), Owner = owner,
                 SuicaCardName = from?.SuicaCardName ?? temp?.SuicaCardName ?? owner?.SuicaCardName,
-                SfBalance = from?.SfBalance ?? temp?.InitialCharge ?? 0,
+                SfBalance = issue?.Balance ?? 0,
             };
             if (temp?.CreditCardRegisterNumber != null && ThreeDs.TryGetValue(temp.CreditCardRegisterNumber, out var r)) card.CreditCard = r.Result;
             card.CreditCard ??= temp?.SharedCreditCard;
@@ -242,14 +255,16 @@ namespace MpfServer
         public bool CompleteThreeDSecure(string number, string? cardNumber, string? period, string? brand)
         {
             if (!ThreeDs.TryGetValue(number, out var r) || cardNumber is not { Length: >= 12 } || period is not { Length: 4 }) return false;
-            r.Result = new CreditCard(brand ?? (cardNumber[0] == '4' ? "01" : "02"), "1", "************" + cardNumber[^4..], period);
+            // 券面の MMYY をアプリが読む yyyyMM で持つ
+            r.Result = new CreditCard(brand ?? (cardNumber[0] == '4' ? "01" : "02"), "1", "************" + cardNumber[^4..], "20" + period[2..] + period[..2]);
             return true;
         }
 
-        public bool ChooseRoute(string token, string from, string to, string? via)
+        public bool ChooseRoute(string token, string from, string to, string? via, int passType)
         {
-            if (!RouteTokens.TryGetValue(token, out var t) || !Stations.Any(s => s.Name == from) || !Stations.Any(s => s.Name == to) || from == to) return false;
-            RouteTokens[token] = (t.Idm, from, to, via);
+            if (!RouteTokens.TryGetValue(token, out var t) || !Stations.Any(s => s.Name == from) || !Stations.Any(s => s.Name == to) || from == to
+                || passType is not (CommuterPass or StudentPass)) return false;
+            RouteTokens[token] = (t.Idm, from, to, via, passType);
             return true;
         }
 
@@ -267,10 +282,20 @@ namespace MpfServer
             return c.Points += points;
         }
 
-        public bool UploadCard(string idm)
+        /// <summary>カードを預ける（機種変更）。balance = 預けたチップの残高（省略時はサーバが知る残高）。</summary>
+        public bool UploadCard(string idm, int? balance, bool walletLinkage)
         {
             if (!Cards.TryGetValue(idm, out var c) || c.Owner == null) return false;
             c.Uploaded = true;
+            c.SfBalance = balance ?? c.SfBalance;
+            c.WalletLinkage = walletLinkage;
+            return true;
+        }
+
+        public bool AddNotice(string idm, int messageId, string title, string? detail, bool popup, string? url)
+        {
+            if (!Cards.TryGetValue(idm, out var c)) return false;
+            c.Notices.Add(new PersonalNotice(messageId, title, detail, popup, url));
             return true;
         }
 

@@ -4,7 +4,8 @@
 // {"userpayload":"<request JSON>"} is read without checking the signature (no device public key here); raw JSON is accepted too.
 // Answer: always HTTP 200 {"header":{resultCode,messageID,message,optimist},"payload":{…}}; errors are resultCode ≠ 0000 with an
 // empty payload. "Authorization: Bearer" is optional; an unknown one answers 4108 (not on login/getAccessToken).
-// Chip writes answer icChipAccess{businessID, linkageData = card state after the write, wallet-mock property names};
+// Chip writes answer icChipAccess{businessID, linkageData = card state after the write, wallet-mock property names}, and so does
+// the card issue (VASP03 issueData.linkageData: the new card's balance);
 // NACMSB10 commits the pending write once MpfState.CommitDelay has passed and answers 9800 before that.
 using System.Text;
 using System.Text.Json;
@@ -45,7 +46,7 @@ namespace MpfServer
             return (app, address);
         }
 
-        /// <summary>スタンドイン自身の操作用エンドポイント（メール受信箱、3-D セキュア画面、経路選択、ポケット付与など）。</summary>
+        /// <summary>スタンドイン自身の操作用エンドポイント（メール受信箱、3-D セキュア画面、経路選択、ポケット付与、パーソナルお知らせなど）。</summary>
         static void MapInspection(WebApplication app)
         {
             var st = app.Services.GetRequiredService<MpfState>();
@@ -64,9 +65,9 @@ namespace MpfServer
                 string? Arg(string k) => req.Query[k].FirstOrDefault() ?? form?[k].FirstOrDefault();
                 lock (st) return st.CompleteThreeDSecure(number, Arg("cardNumber"), Arg("cardPeriod"), Arg("brandType")) ? Results.Ok() : Results.NotFound();
             });
-            app.MapPost("/_stub/route/{token}", (string token, string from, string to, string? via) =>
+            app.MapPost("/_stub/route/{token}", (string token, string from, string to, string? via, int? passType) =>
             {
-                lock (st) return st.ChooseRoute(token, from, to, via) ? Results.Ok() : Results.BadRequest();
+                lock (st) return st.ChooseRoute(token, from, to, via, passType ?? MpfState.CommuterPass) ? Results.Ok() : Results.BadRequest();
             });
             app.MapPost("/_stub/pocket/{idm}", (string idm, int amount, string? serviceName, string? shopName) =>
             {
@@ -76,9 +77,13 @@ namespace MpfServer
             {
                 lock (st) return st.GrantPoints(idm, points) is { } total ? Results.Json(new { point = total }) : Results.NotFound();
             });
-            app.MapPost("/_stub/upload/{idm}", (string idm) =>
+            app.MapPost("/_stub/upload/{idm}", (string idm, int? balance, bool? walletLinkage) =>
             {
-                lock (st) return st.UploadCard(idm) ? Results.Ok() : Results.NotFound();
+                lock (st) return st.UploadCard(idm, balance, walletLinkage == true) ? Results.Ok() : Results.NotFound();
+            });
+            app.MapPost("/_stub/notice/{idm}", (string idm, int messageID, string? title, string? detail, bool? popup, string? url) =>
+            {
+                lock (st) return st.AddNotice(idm, messageID, title ?? "お知らせ", detail, popup == true, url) ? Results.Ok() : Results.NotFound();
             });
             app.MapPost("/_stub/school/{idm}/approve", (string idm) =>
             {

@@ -263,7 +263,7 @@ public class AccountJobTests
         });
 
         Assert.Equal("************1111", check.CardList!.Single().UserInfo!.CreditCard!.CardNumber);
-        Assert.Equal(("************1111", "1228"), (registered.CardList.CreditCard.CardNumber, registered.CardList.CreditCard.CardPeriod));
+        Assert.Equal(("************1111", "202812"), (registered.CardList.CreditCard.CardNumber, registered.CardList.CreditCard.CardPeriod));
     }
 
     [Fact]

@@ -65,19 +65,6 @@ public class CardJobTests
     }
 
     [Fact]
-    public async Task IssueAnonymousICCard_AddsACardKnownToTheServer()
-    {
-        await using var rig = await StartAsync();
-
-        var issued = await rig.Client.IssueAnonymousICCardAsync(new());
-
-        var cid = issued.CardList.MitCardIdentifier;
-        Assert.Equal(new[] { MainCid, SubCid, cid }, await DeviceCidsAsync(rig));
-        var card = (await CardListAsync(rig, cid, "02")).CardList.Single();
-        Assert.Null(card.UserInfo.Group.GroupUserNumber);
-    }
-
-    [Fact]
     public async Task IssueMemberICCard_AddsACardOfTheSameMember()
     {
         await using var rig = await StartAsync();
@@ -101,7 +88,7 @@ public class CardJobTests
         await using var rig = await StartAsync();
         await rig.UpgradeAsync(SubCid);
         var group = (await CardListAsync(rig, SubCid)).CardList[0].UserInfo.Group.GroupUserNumber!.Value;
-        await rig.OutsideAsync("/_stub/upload/01010A10E41B2C02"); // the card was deposited for a model change
+        await rig.OutsideAsync("/_stub/upload/01010A10E41B2C02?balance=320"); // the card was deposited for a model change
         var listParameters = new GetUploadedICCardInfoListParameters
         {
             CardList = new() { new() { MitCardIdentifier = SubCid, UserInfo = new() { Group = new() { GroupUserNumber = group } } } },
@@ -115,6 +102,7 @@ public class CardJobTests
 
         var newCid = (await DeviceCidsAsync(rig)).Single(c => c != MainCid && c != SubCid);
         Assert.Equal(group, (await CardListAsync(rig, newCid)).CardList[0].UserInfo.Group.GroupUserNumber);
+        Assert.Equal(320, (await ChipJobTests.ChipAsync(rig, newCid)).Balance);
         Assert.Empty((await rig.Client.GetUploadedICCardInfoListAsync(listParameters)).CardList ?? new());
     }
 

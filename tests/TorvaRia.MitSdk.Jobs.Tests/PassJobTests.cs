@@ -158,7 +158,7 @@ public class PassJobTests
         rig.Client.EndOfBusinessProcess();
 
         var pass = (await CardJobTests.CardListAsync(rig, businessType: "02")).CardList[0].CommuterPassInfo.TicketFace;
-        Assert.Equal((2, 6, info.CardList.CommuterPassInfo.TicketFace.Fare), (pass.PassType, pass.TermOfValidity, pass.Fare));
-        Assert.False((await MenuAsync(rig)).ReservationNonPurchaseFlag);
+        Assert.Equal((13, 6, info.CardList.CommuterPassInfo.TicketFace.Fare), (pass.PassType, pass.TermOfValidity, pass.Fare));
+        Assert.False((await MenuAsync(rig)).ReservationNewPassFlag);
     }
 }

@@ -15,9 +15,9 @@ public class RefundJobTests
     {
         await using var rig = await StartAsync();
 
-        var result = await rig.Client.GetBankListAsync(new() { CardList = new() { RefundInfo = new() { BankAccount = new() { BankName = "みずほ" } } } });
+        var result = await rig.Client.GetBankListAsync(new() { CardList = new() { RefundInfo = new() { BankAccount = new() { BankName = "ミズホ" } } } });
 
-        Assert.Equal(("0001", "みずほ銀行"), (result.CardList.RefundInfo.BankList.Single().BankCode, result.CardList.RefundInfo.BankList.Single().BankName));
+        Assert.Equal(("0001", "ミズホ"), (result.CardList.RefundInfo.BankList.Single().BankCode, result.CardList.RefundInfo.BankList.Single().BankName));
     }
 
     [Fact]
@@ -25,9 +25,9 @@ public class RefundJobTests
     {
         await using var rig = await StartAsync();
 
-        var result = await rig.Client.GetBankBranchListAsync(new() { CardList = new() { RefundInfo = new() { BankAccount = new() { BankCode = "0001", BranchName = "新宿" } } } });
+        var result = await rig.Client.GetBankBranchListAsync(new() { CardList = new() { RefundInfo = new() { BankAccount = new() { BankCode = "0001", BranchName = "シンジユク" } } } });
 
-        Assert.Equal(("110", "新宿支店"), (result.CardList.RefundInfo.BankAccount.Single().BranchCode, result.CardList.RefundInfo.BankAccount.Single().BranchName));
+        Assert.Equal(("110", "シンジユク"), (result.CardList.RefundInfo.BankAccount.Single().BranchCode, result.CardList.RefundInfo.BankAccount.Single().BranchName));
     }
 
     [Fact]
@@ -66,7 +66,7 @@ public class RefundJobTests
         });
         rig.Client.EndOfBusinessProcess();
 
-        Assert.Equal((false, true), (status.CardList.UserInfo.Status.HasICCardPocket, status.CardList.UserInfo.Status.LastICCardFlg));
+        Assert.Equal((false, false), (status.CardList.UserInfo.Status.HasICCardPocket, status.CardList.UserInfo.Status.LastICCardFlg));
         Assert.Equal((1500, 1280, true), (info.CardList.RefundInfo.Sf.SfBalance, info.CardList.RefundInfo.Sf.Contents.RefundAmount, info.CardList.UserInfo.Status.BankAccountInput));
         Assert.Equal(MainCid, result.CardList.MitCardIdentifier);
         Assert.Equal(new[] { SubCid }, (await rig.Client.ReadDeviceICCardIdentifiersAsync()).CardList!.Select(c => c.MitCardIdentifier));

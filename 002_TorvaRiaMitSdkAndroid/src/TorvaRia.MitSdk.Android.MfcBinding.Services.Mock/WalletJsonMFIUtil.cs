@@ -654,9 +654,20 @@ namespace TorvaRia.MitSdk.Android.MfcBinding.Services.Mock
                     {
                         if (CheckMfiClientStarted(observer))
                         {
+                            // ウォレットにまだない IDm（会員IDの末尾）を割り当てる
+                            var number = 1;
                             var idm = "0123456789000001";
-                            var cid = "000000000000000000000000000000000000000000000000123456789000001";
-                            var amount = 0;
+                            while (Wallet!.CardList.Any(c => c.Cid?.EndsWith(idm) == true))
+                            {
+                                idm = $"01234567890{++number:00000}";
+                            }
+
+                            var cid = new string('0', 47) + idm;
+
+                            // 発行データ（発行後のカード状態）から残高を得る
+                            var issued = new CardProperty();
+                            JsonConvert.PopulateObject(linkageData, issued);
+                            var amount = Decimal.ToInt32(issued.Balance);
 
                             var card = await IssueNewCard(idm, cid, amount);
 
@@ -1142,7 +1153,10 @@ namespace TorvaRia.MitSdk.Android.MfcBinding.Services.Mock
                 {
                     // サーバー連携データ（書込み後のカード状態）をカードに書き込む
                     _walletReference.TryGetTarget(out var wallet);
-                    JsonConvert.PopulateObject(linkageData, (await wallet!.FindCardAsync(cid)).Property);
+                    var card = await wallet!.FindCardAsync(cid);
+                    var balance = card.Property.Balance;
+                    JsonConvert.PopulateObject(linkageData, card.Property);
+                    wallet.RecordHistory(card, balance);
                     await wallet.SaveAsync();
                 });
             }

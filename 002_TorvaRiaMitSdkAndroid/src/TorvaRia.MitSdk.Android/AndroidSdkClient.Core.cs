@@ -318,7 +318,7 @@ namespace TorvaRia.MitSdk.Android
         /// <inheritdoc/>
         public Task<IssueAnonymousICCardResult> IssueAnonymousICCardAsync(IssueAnonymousICCardParameters parameters)
         {
-            return CallSdkApiAsync(parameters, _ => IssueAnonymousICCardAsync_Inner());
+            return CallSdkApiAsync(parameters, IssueAnonymousICCardAsync_Inner);
         }
 
         /// <inheritdoc/>

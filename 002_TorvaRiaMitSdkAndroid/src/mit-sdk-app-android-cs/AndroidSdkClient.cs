@@ -25,7 +25,7 @@ namespace TorvaRia.MitSdk.Android
     {
         #region IAndroidSdkApiClient member
 
-        private async Task<IssueAnonymousICCardResult> IssueAnonymousICCardAsync_Inner()
+        private async Task<IssueAnonymousICCardResult> IssueAnonymousICCardAsync_Inner(IssueAnonymousICCardParameters parameters)
         {
             // ユーザー番号発行
             var regUserInfoParam = new RegistUserInfoTempProcessRequest();
@@ -43,7 +43,15 @@ namespace TorvaRia.MitSdk.Android
             // 新規発行依頼
             var newIssueParam = new RequestCardInitializationRequest();
             newIssueParam.Header.BusinessType = "01";
-            newIssueParam.AddCard_01(null, null, userNumber);
+            var chargedAmount = parameters?.CardList?.SfInfo?.ChargedAmount;
+            if (chargedAmount != null)
+            {
+                newIssueParam.AddCard_01(new RequestCardInitializationRequest.SettlementInfo() { Mode = parameters.CardList.SettlementInfo?.Mode, Token = null }, chargedAmount, userNumber);
+            }
+            else
+            {
+                newIssueParam.AddCard_01(null, null, userNumber);
+            }
             _mitSdkLogger.TraceBeginWebApi();
             await _webApi.RequestCardInitialization(newIssueParam);
             _mitSdkLogger.TraceEndWebApi();

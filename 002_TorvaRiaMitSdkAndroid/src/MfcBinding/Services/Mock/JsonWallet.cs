@@ -26,6 +26,12 @@ internal static class JsonWalletExtensions
         card["IsInShinkansenStation"] = walletCard.Property.IsInBulletTrainStation;
         card["IsShinkansenBySFEnabled"] = walletCard.Property.IsTouchDeGoShinkansenEnabled;
 
+        // card history
+        if (walletCard.History != null)
+        {
+            card["HistoryData"] = new JArray(walletCard.History.HistoryDataList);
+        }
+
         return card;
     }
 
@@ -383,6 +389,40 @@ internal sealed class JsonWallet
         }
 
         return card;
+    }
+
+    /// <summary>
+    /// 残高が変わった書込みを、チップと同じくSF利用履歴（サービスコード 090F）の最新ブロックとして記録する
+    /// </summary>
+    /// <param name="card">書込み後のカード</param>
+    /// <param name="balanceBefore">書込み前の残高</param>
+    public void RecordHistory(Card card, decimal balanceBefore)
+    {
+        var balance = Decimal.ToInt32(card.Property.Balance);
+        if (balance == balanceBefore)
+        {
+            return;
+        }
+
+        card.History ??= new CardHistory { Cid = card.Cid, HistoryDataList = new List<string>() };
+        var logs = card.History.HistoryDataList;
+        var sequence = logs.Count > 0 && logs[0].Length == SFLogInfo.BlockSize * 2 ? Convert.ToInt32(logs[0].Substring(26, 4), 16) + 1 : 1;
+
+        // [0] 端末種別, [1] 処理種別（チャージ／控除）, [4-5] 処理日付, [10-11] 処理後残高, [13-14] 連番
+        var block = new byte[SFLogInfo.BlockSize];
+        block[0] = 0x08;
+        block[1] = (byte)(balance > balanceBefore ? 0x02 : 0x08);
+        SFLogInfo.EncodeDate(DateTime.Today, block, 4);
+        block[10] = (byte)balance;
+        block[11] = (byte)(balance >> 8);
+        block[13] = (byte)(sequence >> 8);
+        block[14] = (byte)sequence;
+
+        logs.Insert(0, Convert.ToHexString(block));
+        if (logs.Count > 20)
+        {
+            logs.RemoveAt(20);
+        }
     }
 
     #endregion
