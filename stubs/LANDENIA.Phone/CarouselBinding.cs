@@ -7,12 +7,12 @@ namespace LANDENIA.Phone
 {
     /// <summary>
     /// Binds an entity's BindICCards (ItemsSource), BindSelectedCardPosition (Position) and SelectedObject (CurrentItem) the way a CarouselView does:
-    /// the current item is the item at the position.
+    /// the current item is the item at the position; when the entity replaces BindICCards, the binding follows the new list.
     /// </summary>
     public sealed class CarouselBinding : IDisposable
     {
         private readonly INotifyPropertyChanged _entity;
-        private readonly INotifyCollectionChanged _items;
+        private INotifyCollectionChanged _items;
 
         private CarouselBinding(INotifyPropertyChanged entity, INotifyCollectionChanged items)
         {
@@ -36,6 +36,13 @@ namespace LANDENIA.Phone
 
         private void OnEntityChanged(object sender, PropertyChangedEventArgs e)
         {
+            if (e.PropertyName == "BindICCards")
+            {
+                _items.CollectionChanged -= OnItemsChanged;
+                _items = (INotifyCollectionChanged)_entity.GetType().GetProperty("BindICCards").GetValue(_entity);
+                _items.CollectionChanged += OnItemsChanged;
+                SyncCurrentItem();
+            }
             if (e.PropertyName == "BindSelectedCardPosition")
             {
                 SyncCurrentItem();

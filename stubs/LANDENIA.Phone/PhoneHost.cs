@@ -1,4 +1,5 @@
 // Stand-in for the phone (MAUI app head + Android platform): starts the LANDENIA app, shows its active screen and relays what the user does.
+using System.Globalization;
 using System.Reflection;
 using System.Windows.Input;
 using Android.Content;
@@ -13,7 +14,9 @@ using LANDENIA.UICommon.Dialog;
 using LANDENIA.UICommon.Keyboard;
 using LANDENIA.UICommon.Navigation;
 using LANDENIA.ViewModels;
+using LANDENIA.ViewModels.WebView;
 using Microsoft.Maui;
+using Newtonsoft.Json;
 using SimpleInjector;
 using TorvaRia.MitSdk;
 using TorvaRia.MitSdk.Android;
@@ -81,6 +84,8 @@ namespace LANDENIA.Phone
         /// <param name="sdkFactory">Creates the SDK client for the app's Context (Main: <see cref="LicensedSdkFactory"/>).</param>
         public Task StartAsync(Func<Context, IMitSdkApiClient> sdkFactory)
         {
+            // a Japanese phone: the app formats and parses dates and numbers in ja-JP
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("ja-JP");
             return UiThread.RunAsync(async () =>
             {
                 EssentialsHost.DataFolder = string.IsNullOrEmpty(_options.DataFolder) ? EssentialsHost.DataFolder : _options.DataFolder;
@@ -231,7 +236,14 @@ namespace LANDENIA.Phone
                 return;
             }
             var sheet = PaymentSheets.TryGetValue(commandName, out var answers) ? new TaskCompletionSource<bool>() : null;
-            var parameter = sheet ?? (argument != null && argument.StartsWith('@') ? ReadPath(viewModel, argument[1..]) : argument);
+            // the web page's call of the app (JavaScript bridge): the typed JSON is the page's request, the app answers through the completion source
+            var bridge = commandName == nameof(BaseWebViewModel.CmdWebViewJavascriptLinkCalled)
+                ? new JavaScriptBridgeData { RequestParamJson = argument, NativeTaskCompletionSource = new TaskCompletionSource<JavaScriptResponseEntity>() } : null;
+            if (bridge != null)
+            {
+                _ = PrintPageAnswerAsync(bridge.NativeTaskCompletionSource.Task);
+            }
+            var parameter = (object)sheet ?? bridge ?? (argument != null && argument.StartsWith('@') ? ReadPath(viewModel, argument[1..]) : argument);
             await RunAndWaitAsync(() => command.Execute(parameter));
             if (sheet?.Task.IsCompletedSuccessfully == true && sheet.Task.Result)
             {
@@ -239,6 +251,12 @@ namespace LANDENIA.Phone
                 Console.WriteLine("[payment sheet] not paid");
                 await TapAsync(answers.NotPaid, null);
             }
+        }
+
+        /// <summary>Shows the answer the app gives the web page.</summary>
+        private async Task PrintPageAnswerAsync(Task<JavaScriptResponseEntity> answer)
+        {
+            Console.WriteLine($"[web page] answer {JsonConvert.SerializeObject(await answer)}");
         }
 
         /// <summary>Runs a user action and waits until the command it started has finished or a dialog waits for an answer.</summary>
@@ -306,7 +324,8 @@ namespace LANDENIA.Phone
                 return;
             }
             var type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
-            object value = text == "null" ? null
+            object value = text.StartsWith('@') ? ReadPath(viewModel, text[1..])
+                : text == "null" ? null
                 : type.IsEnum ? Enum.Parse(type, text)
                 : System.ComponentModel.TypeDescriptor.GetConverter(type).ConvertFromInvariantString(text);
             property.SetValue(target, value);

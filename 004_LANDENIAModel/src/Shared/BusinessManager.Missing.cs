@@ -83,7 +83,9 @@ namespace LANDENIA.Models.BusinessCommon
                     CodeVerifier = appInfo.CodeVerifier
                 }
             };
-            await this.CallAsyncSdkApi(this.MitSdkApiClient.LoginAsLinkedUserAsync, parameters);
+            var loginResult = await this.CallAsyncSdkApi(this.MitSdkApiClient.LoginAsLinkedUserAsync, parameters);
+            // 会員番号にログイン応答.認証応答.ログイン情報.グループユーザ番号を格納
+            this.AppMasterInfo.MemberNumber = loginResult.Authentication.Login.GroupUserNumber;
         }
 
         /// <summary>

@@ -26,7 +26,7 @@ namespace LANDENIA.Phone.Platform
                 : new Dictionary<string, string> { ["member_id"] = answer };
             using var http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
             using var response = await http.PostAsync(options.StartUrl, new FormUrlEncodedContent(form), cancellationToken);
-            var location = response.Headers.Location?.ToString();
+            var location = response.Headers.Location?.OriginalString;
             if (location == null || !location.StartsWith(options.EndUrl, StringComparison.OrdinalIgnoreCase))
             {
                 return new BrowserResult { ResultType = BrowserResultType.UnknownError, Error = $"HTTP {(int)response.StatusCode}" };

@@ -252,17 +252,21 @@ namespace LANDENIA.ViewModels
 
         protected void LogDebug(string msg, [CallerMemberName] string memberName = "")
         {
+            _logger.Debug(GetType().FullName, msg, memberName);
         }
 
         protected void LogInfo(string msg, [CallerMemberName] string memberName = "")
         {
+            _logger.Info(GetType().FullName, msg, memberName);
         }
 
         protected void LogError(string msg, [CallerMemberName] string memberName = "")
         {
+            _logger.Error(GetType().FullName, msg, memberName);
         }
         protected void LogError(string msg, Exception exception, [CallerMemberName] string memberName = "")
         {
+            _logger.Error(GetType().FullName, msg, exception, memberName);
         }
 
 

@@ -100,7 +100,7 @@ public class OidcProvider : IOidcProvider, ISingletonService
     {
         try
         {
-            var state = await _client.PrepareLoginAsync(frontChannelParameters is null ? null : new Parameters(frontChannelParameters), cancellationToken);
+            var state = await _client.PrepareLoginAsync(frontChannelParameters is null ? null : frontChannelParameters.ToDictionary(p => p.Key, p => p.Value), cancellationToken);
             // Browser認証コード取得
             var browserOptions = new BrowserOptions(state.StartUrl, state.RedirectUri);
             var browserResult = await _client.Options.Browser.InvokeAsync(browserOptions, cancellationToken);
@@ -126,7 +126,7 @@ public class OidcProvider : IOidcProvider, ISingletonService
             {
                 ResultType = browserResult.ResultType,
                 Response = queryCollection?.AllKeys.ToDictionary(key => key, key => queryCollection[key]),
-                Nonce = null,
+                Nonce = state.Nonce,
                 CodeVerifier = state.CodeVerifier
             };
 

@@ -43,6 +43,10 @@ namespace LANDENIA.ViewModels.Cscl00
             // 端末情報・ユーザーエージェント情報の設定
             ItemTransferToTerminalInfo(appInfo);
 
+            // ICOCAサーバ共通の初期化(ユーザーエージェント等)とOIDC関連の初期化
+            BusinessManager.InitLandeniaServerInterface();
+            BusinessManager.InitializeOidcProvider();
+
             // おサイフケータイ関連アプリが無い場合は利用案内へ
             if (_platformUtility.IsAndroid)
             {
