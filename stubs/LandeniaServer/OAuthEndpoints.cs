@@ -1,5 +1,7 @@
-// Stand-in for the LANDENIA back end: OIDC discovery, the plain sign-in (authorize) page and the token endpoint /cc/oauth/token.
+// Stand-in for the LANDENIA back end: OIDC discovery and key set, the plain sign-in (authorize) page and the token endpoint /cc/oauth/token.
+using System.Buffers.Text;
 using System.Net;
+using System.Security.Cryptography;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -10,10 +12,18 @@ public static class OAuthEndpoints
 {
     public const string RedirectUri = "mobileicocaclient://callback";
 
+    /// <summary>The provider's signing key (made at start, in memory), published as its key set.</summary>
+    private static readonly RSA SigningKey = RSA.Create(2048);
+
     public static void Map(WebApplication app)
     {
         app.MapGet("/.well-known/openid-configuration", (HttpContext ctx) => Discovery(ctx, ""));
         app.MapGet("/cc/.well-known/openid-configuration", (HttpContext ctx) => Discovery(ctx, "/cc"));
+        app.MapGet("/cc/oauth/jwks", () =>
+        {
+            var key = SigningKey.ExportParameters(false);
+            return Results.Json(new { keys = new[] { new { kty = "RSA", use = "sig", alg = "RS256", kid = "landenia-stub", n = Base64Url.EncodeToString(key.Modulus), e = Base64Url.EncodeToString(key.Exponent) } } });
+        });
         app.MapGet("/cc/oauth/authorize", (HttpContext ctx) => Authorize(ctx, Query(ctx), null));
         app.MapPost("/cc/oauth/authorize", async (HttpContext ctx, StubState state) =>
         {
@@ -33,6 +43,7 @@ public static class OAuthEndpoints
         ["issuer"] = Root(ctx) + prefix,
         ["authorization_endpoint"] = Root(ctx) + "/cc/oauth/authorize",
         ["token_endpoint"] = Root(ctx) + "/cc/oauth/token",
+        ["jwks_uri"] = Root(ctx) + "/cc/oauth/jwks",
         ["response_types_supported"] = new[] { "code" },
         ["subject_types_supported"] = new[] { "public" },
         ["id_token_signing_alg_values_supported"] = new[] { "RS256" },
