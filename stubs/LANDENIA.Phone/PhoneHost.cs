@@ -152,7 +152,7 @@ namespace LANDENIA.Phone
                     case "set":
                         if (parts.Length < 3)
                         {
-                            Console.WriteLine("usage: set Property.Path value");
+                            Console.WriteLine("usage: set Property.Path value | @Property.Path");
                             return true;
                         }
                         SetProperty(parts[1], parts[2]);
@@ -170,7 +170,7 @@ namespace LANDENIA.Phone
                         ServiceContainer.GetInstance<IPlatformUtility>().OnAppWillLeaveForeground();
                         return true;
                     default:
-                        Console.WriteLine("commands: show | tap CmdName [arg | @Property.Path] | set Property.Path value | back | foreground | background | quit; a dialog takes yes/no (or a text answer)");
+                        Console.WriteLine("commands: show | tap CmdName [arg | @Property.Path] | set Property.Path value | @Property.Path | back | foreground | background | quit; a dialog takes yes/no (or a text answer)");
                         return true;
                 }
             });

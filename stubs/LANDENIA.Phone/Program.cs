@@ -3,7 +3,7 @@ namespace LANDENIA.Phone
 {
     /// <summary>
     /// LANDENIA.Phone [--query "?option=..."] [--link "landenia://launch?TYPE=T&PARAM=P"] [--data DIR]
-    /// then lines on standard input: show | tap CmdName [arg | @Property.Path] | set Property.Path value | back | yes/no | quit
+    /// then lines on standard input: show | tap CmdName [arg | @Property.Path] | set Property.Path value | @Property.Path | back | yes/no | quit
     /// </summary>
     public static class Program
     {

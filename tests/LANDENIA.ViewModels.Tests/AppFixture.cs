@@ -1,4 +1,5 @@
 using System.Security.Cryptography;
+using System.Text.Json.Nodes;
 using Android.Content;
 using LandeniaServer;
 using LANDENIA.Common;
@@ -8,6 +9,7 @@ using LANDENIA.Models.DataModel.DataClass;
 using LANDENIA.Phone;
 using LANDENIA.ViewModels.Cscl07;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.DependencyInjection;
 using MpfServer;
 using TorvaRia.MitSdk;
 using TorvaRia.MitSdk.Android;
@@ -41,6 +43,9 @@ public sealed class AppFixture : Xunit.IAsyncLifetime
 
     public LandeniaStubServer Landenia { get; private set; } = null!;
 
+    /// <summary>The MPF stand-in's state (lock it while reading or changing it).</summary>
+    public MpfState Mpf => _mpf.Services.GetRequiredService<MpfState>();
+
     /// <summary>The screen the start ended on, and the message it shows.</summary>
     public (Type Screen, string Message, AppErrorType ErrorType) StartResult { get; private set; }
 
@@ -73,10 +78,17 @@ public sealed class AppFixture : Xunit.IAsyncLifetime
     /// <summary>
     /// From now on the app's starts create the SDK behind the licence check: AndroidSdkClient over a copy of the shipped wallet file and the MPF stand-in.
     /// </summary>
-    public void UseSdkBehindLicence()
+    /// <param name="withCards">False: the wallet holds no card (a phone before its first card).</param>
+    public void UseSdkBehindLicence(bool withCards = true)
     {
         var wallet = Path.Combine(Directory.CreateTempSubdirectory("landenia-wallet").FullName, "Wallet.json");
         File.Copy(Path.Combine(AppContext.BaseDirectory, "Wallet.json"), wallet);
+        if (!withCards)
+        {
+            var walletJson = JsonNode.Parse(File.ReadAllText(wallet))!;
+            walletJson["Cards"] = new JsonArray();
+            File.WriteAllText(wallet, walletJson.ToJsonString());
+        }
         var logger = new AndroidMitSdkLogger(Array.Empty<LogLevel>(), null);
         var mfi = new WalletJsonMFIUtil(new MFIPropertyFilePathResolver(wallet), logger);
         using var jwsKey = RSA.Create(2048);
