@@ -299,7 +299,7 @@ namespace LANDENIA.Models.BusinessCommon
             {
                 var isPersonal = banner.NoticeContents == CardListResult.CardListItem.BannerListItem.NoticeContentsTypes.PERSONAL_NOTICE;
                 var suffix = isPersonal ? banner.PersonalNotice?.MessageID.ToString() : banner.NoticeContents;
-                if (TitleMsgIDTbl.TryGetValue($"{businessKbn}-{suffix}", out var messageId))
+                if (TitleMsgIDTbl.TryGetValue($"{(businessKbn == BusinessKbn.PersonalNotice ? nameof(BusinessKbn.PersonalNotice) : nameof(BusinessKbn.MenuLANDENIAList))}-{suffix}", out var messageId))
                 {
                     titles.Add(new NotificationTitle
                     {

@@ -376,7 +376,7 @@ namespace LANDENIA.ViewModels.Cscl07
             }
 
             // ④ビジネス種別が”通学定期券券面印刷”
-            if (bizInfo.BusinessKbn == BusinessKbn.CommuterPassReissue)
+            if (bizInfo.BusinessKbn == BusinessKbn.CommuterPassReissue || bizInfo.BusinessKbn == BusinessKbn.SfCharge)
             {
                 // || セッションキー ||
                 // ●戻り先一覧情報更新
@@ -430,12 +430,14 @@ namespace LANDENIA.ViewModels.Cscl07
             // （返却値チェック）返却されるScreenIDチェック
             if (startupInfo.StartupInfo.ScreenID == ScreenIDs.UPGRADE)
             {
+                bizInfo.BusinessKbn = BusinessKbn.MobileLandeniaUpgrade;
                 // ●　戻り値　
                 // (1)遷移先定義: Cscl020600:区間パス(外部ブラウザ版)画面
                 return Task.FromResult(new WebViewModelCommandResult(NavigateTo<Cscl020600ViewModel>()));
             }
             else
             {
+                bizInfo.BusinessKbn = BusinessKbn.MobileLandeniaInquiry;
                 // ●　戻り値　
                 // (1)遷移先定義: Cscl010300：メンバーオンデマンド認証状態画面
                 return Task.FromResult(new WebViewModelCommandResult(NavigateTo<Cscl010300ViewModel>()));

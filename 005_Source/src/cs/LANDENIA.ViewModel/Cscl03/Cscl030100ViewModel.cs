@@ -417,7 +417,7 @@ namespace LANDENIA.ViewModels.Cscl03
         private INavigationRequest ExecCmdRefundBtnClick()
         {
             var bizSessionData = BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>();
-            bizSessionData.BusinessKbn = BusinessKbn.Refund;
+            bizSessionData.BusinessKbn = BusinessKbn.CommuterPassRefund;
             return NavigateTo<Cscl013200ViewModel>();
         }
 

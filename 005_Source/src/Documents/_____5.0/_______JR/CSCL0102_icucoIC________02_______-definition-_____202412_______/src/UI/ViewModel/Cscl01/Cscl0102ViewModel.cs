@@ -173,7 +173,7 @@ namespace LANDENIA.ViewModels.Cscl01
         private INavigationRequest ExecCmdLinkRefund()
         {
             var bizSessionInfo = BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>();
-            bizSessionInfo.BusinessKbn = BusinessKbn.Refund;
+            bizSessionInfo.BusinessKbn = BusinessKbn.CardRefund;
             return this.NavigateTo<Cscl011900ViewModel>();
         }
 
