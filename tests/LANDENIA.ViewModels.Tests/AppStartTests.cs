@@ -26,7 +26,7 @@ public sealed class AppStartTests
 
         Assert.Equal(typeof(Cscl070100ViewModel), screen);
         Assert.Equal(AppErrorType.Reboot, errorType);
-        Assert.Equal(await _app.Phone.ReadAsync(() => AppFixture.Business.GetMessage("MECL000050003")), message);
+        Assert.Equal(await _app.Phone.ReadAsync(() => AppFixture.Business.GetMessage("MECL000010001")), message);
     }
 
     [Fact]

@@ -111,16 +111,15 @@ public sealed class CommandPipelineTests
 
         await TapAsync(probe);
 
-        var (active, errorInfo, expected, shown, generic) = await _app.Phone.ReadAsync(() => (
+        var (active, errorInfo, expected, shown) = await _app.Phone.ReadAsync(() => (
             _app.Phone.ActiveViewModel,
             AppFixture.Business.Session.Get<IBusinessSessionStore, BizSessionInfo>().ErrorCLInfo,
             AppFixture.Business.GetHandlingTypeAndMessageId(error).MessageId,
-            (_app.Phone.ActiveViewModel as Cscl070100ViewModel)?.Entity.ErrorMessage,
-            AppFixture.Business.GetMessage("MECL000050003")));
+            (_app.Phone.ActiveViewModel as Cscl070100ViewModel)?.Entity.ErrorMessage));
         Assert.IsType<Cscl070100ViewModel>(active);
         Assert.Equal(AppErrorType.AppAbort, errorInfo.ErrorType);
         Assert.Equal(expected, errorInfo.ErrorMessage);
-        Assert.Equal(generic, shown);
+        Assert.Equal(expected, shown);
         Assert.Single(_app.Phone.Navigator.Stack);
     }
 }
