@@ -3,13 +3,12 @@ using LANDENIA.Models.DataModel.DataClass;
 using LANDENIA.UICommon.Navigation;
 using LANDENIA.ViewModels.Cscl01;
 using LANDENIA.ViewModels.Cscl03;
-using LANDENIA.ViewModels.Cscl07;
 using TorvaRia.MitSdk;
 using Xunit;
 
 namespace LANDENIA.ViewModels.Tests;
 
-/// <summary>One business step, one value: what a screen sets passes the next screen's checks; the error screen by error type.</summary>
+/// <summary>One business step, one value: what a screen sets passes the next screen's checks and takes its branches.</summary>
 [Collection(nameof(AppCollection))]
 public sealed class BusinessStepTests
 {
@@ -67,22 +66,5 @@ public sealed class BusinessStepTests
         await _app.RunCommandAsync(() => input.CmdNextButtonClick.Execute(null));
 
         Assert.IsType<Cscl012800ViewModel>(await ActiveAsync());
-    }
-
-    [Fact]
-    public async Task A_forced_update_shows_the_update_button_without_later()
-    {
-        lock (_app.Landenia.State.Gate) _app.Landenia.State.MinimumAppVersion = "99.0.0";
-        try
-        {
-            await _app.RunCommandAsync(() => CompositionRoot.StartApplication(null));
-        }
-        finally
-        {
-            lock (_app.Landenia.State.Gate) _app.Landenia.State.MinimumAppVersion = null;
-        }
-
-        var error = Assert.IsType<Cscl070100ViewModel>(await ActiveAsync()).Entity;
-        Assert.Equal((AppErrorType.Update2, true, false), (error.ErrorType, error.UpdateVisable, error.LateVisable));
     }
 }

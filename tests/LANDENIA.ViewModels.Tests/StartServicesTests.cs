@@ -45,6 +45,9 @@ public sealed class StartServicesTests
         // the phone's app version is 1.0.0
         Assert.Equal(typeof(Cscl010100ViewModel), results["0.9.0"].Screen);
         Assert.Equal((typeof(Cscl070100ViewModel), AppErrorType.RequiredAppVersion), results["1.0.1"]);
+        // the error screen of a forced update offers the update, without "later"
+        var error = ((Cscl070100ViewModel)await _app.Phone.ReadAsync(() => _app.Phone.ActiveViewModel)).Entity;
+        Assert.Equal((true, false), (error.UpdateVisable, error.LateVisable));
     }
 
     [Fact]
@@ -67,16 +70,16 @@ public sealed class StartServicesTests
         await _app.Phone.SendAsync("tap CmdBtnMobileLandeniaReceive");
         await _app.Phone.SendAsync(member.Id);
 
-        var (nonce, accessToken, memberNumber, businessKbn) = await _app.Phone.ReadAsync(() => (
+        var (nonce, accessToken, memberNumber, screen) = await _app.Phone.ReadAsync(() => (
             AppFixture.Business.Session.Get<IAppSessionStore, AppInfo>().Nonce,
             AppFixture.Business.Session.Get<IUserSessionStore, UserInfo>().AccessToken,
             AppFixture.Business.AppMasterInfo.MemberNumber,
-            AppFixture.Business.Session.Get<IBusinessSessionStore, BizSessionInfo>().BusinessKbn));
+            _app.Phone.ActiveViewModel.GetType()));
         Assert.False(string.IsNullOrEmpty(nonce));
         lock (_app.Landenia.State.Gate)
             Assert.Same(member, _app.Landenia.State.MemberOfAccessToken(accessToken));
         Assert.Equal(linked.Number, memberNumber);
-        // the next screen's step (Cscl0123, unreceived cards)
-        Assert.Equal(BusinessKbn.MOBILE_LANDENIA_USAGE_RECEIVED_AND_BORNED_OR_REGISTERED, businessKbn);
+        // the next screen (Cscl0123, unreceived cards) takes the step the app menu sets
+        Assert.Equal(typeof(Cscl012300ViewModel), screen);
     }
 }
