@@ -19,13 +19,14 @@ namespace LANDENIA.Models.Cscl03
         }
 
         /// <summary>
-        /// 選択中ICカードの定期券運賃を取得します(結果は業務セッションに保存されます)。
+        /// 選択中ICカードの定期券運賃を業務区分による業務種別で取得します(結果は業務セッションに保存されます)。
         /// </summary>
         /// <returns>定期券運賃</returns>
         public async Task<GetCommuterPassFareResult> GetCommuterPassFareAsyncAsync()
         {
             return await this.BusinessManager.CallAsyncSdkApi(this.BusinessManager.MitSdkApiClient.GetCommuterPassFareAsync, new GetCommuterPassFareParameters
             {
+                BusinessType = this.BusinessManager.KnownRouteBusinessType(),
                 CardList = new GetCommuterPassFareParameters.CardListItem { MitCardIdentifier = this.BusinessManager.SelectedMitCardIdentifier() }
             });
         }
