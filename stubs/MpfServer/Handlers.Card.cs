@@ -280,7 +280,7 @@ namespace MpfServer
             var item = Items(req).FirstOrDefault();
             var c = CardOf(req, item);
             if (item.B("icChipAccess.access.inOut") == true) throw req.Error("3301", 1, "the card is inside a station");
-            return StartChipOp(req, c, "useDateRenew", () => c.LastRenewDate = Date(DateTime.Today));
+            return StartChipOp(req, c, "useDateRenew", () => c.LastRenewDate = Date(MpfState.Today));
         }
 
         // CMSB01: 未完了処理のリカバリ（同じ businessID で書込みデータを出し直す）
@@ -322,7 +322,7 @@ namespace MpfServer
                             completeInfo = new
                             {
                                 suicaPocketID = p.Id, requestID = p.RequestId, serviceName = p.ServiceName, shopName = p.ShopName, amount = p.Amount,
-                                limitDate = Date(p.Limit), completeDate = Date(p.Completed ?? DateTime.Today), addInfo = (string?)null,
+                                limitDate = Date(p.Limit), completeDate = Date(p.Completed ?? MpfState.Today), addInfo = (string?)null,
                                 isLinkButtonDisplay = false, returnUrl = (string?)null, createTransactionID = "T" + op.BusinessId,
                             },
                         },

@@ -32,7 +32,7 @@ namespace MpfServer
         {
             departureStationName1 = p.From, arrivalStationName1 = p.To, departureStationName2 = (string?)null, arrivalStationName2 = (string?)null,
             passType = p.PassType, termOfValidity = p.Term, startDate = PassDate(p.Start), endDate = PassDate(p.End), validDate = Date(p.End),
-            adjustmentDayCount = 0, expired = DateTime.Today > p.End ? 1 : 0, passNumber = $"{c.CardUserNumber:000000}{p.Start:MMdd}", fare = p.Fare, originalDate = Date(p.Start), continuedPassFlag = c.Pass != null && p != c.Pass && p.From == c.Pass.From && p.To == c.Pass.To,
+            adjustmentDayCount = 0, expired = MpfState.Today > p.End ? 1 : 0, passNumber = $"{c.CardUserNumber:000000}{p.Start:MMdd}", fare = p.Fare, originalDate = Date(p.Start), continuedPassFlag = c.Pass != null && p != c.Pass && p.From == c.Pass.From && p.To == c.Pass.To,
             lastNameKana = c.Owner?.Personal.S("lastNameKana"), firstNameKana = c.Owner?.Personal.S("firstNameKana"),
             routedStationSummaryDisplay = p.Via == null ? $"{p.From}～{p.To}" : $"{p.From}～{p.To}（{p.Via}経由）",
             routeDisplayInformation1 = p.Via == null ? null : $"経由：{p.Via}", routeDisplayInformation2 = (string?)null,
@@ -42,8 +42,8 @@ namespace MpfServer
         /// <summary>払戻額：開始前は全額、使用開始後は経過月を 1 か月定期の運賃で差し引き、手数料 220 円を引く。</summary>
         static int PassRefund(Pass p)
         {
-            if (DateTime.Today < p.Start) return Math.Max(0, p.Fare - MpfState.RefundFee);
-            var used = (int)Math.Ceiling((DateTime.Today - p.Start).TotalDays / 30.0 + 0.0001);
+            if (MpfState.Today < p.Start) return Math.Max(0, p.Fare - MpfState.RefundFee);
+            var used = (int)Math.Ceiling((MpfState.Today - p.Start).TotalDays / 30.0 + 0.0001);
             if (used >= p.Term) return 0;
             return Math.Max(0, p.Fare - used * MpfState.PassFare(p.From, p.To, 1, p.PassType) - MpfState.RefundFee);
         }
@@ -66,7 +66,7 @@ namespace MpfServer
                     condition = new
                     {
                         newPassPurchaseFlag = c.Pass == null && c.Reservation == null,
-                        continuePassPurchaseFlag = c.Pass != null && (c.Pass.End - DateTime.Today).TotalDays <= 14,
+                        continuePassPurchaseFlag = c.Pass != null && (c.Pass.End - MpfState.Today).TotalDays <= 14,
                         historyPurchaseFlag = c.LastPass != null && c.Pass == null,
                         // reDeliveryFlag: 再交付を申し込んだ（KHTK02 業務種別 06）まま書き込んでいない
                         changeSectionFlag = c.Pass != null, refundFlag = c.Pass != null, reDeliveryFlag = c.Pass != null && c.Quote?.Bt == "06",
@@ -132,7 +132,7 @@ namespace MpfServer
                             (from, to, via, passType) = (known.From, known.To, known.Via, known.PassType);
                         }
                         if (req.Bt == "08" && c.Pass == null) throw req.Error("3301", 8, "no commuter pass to change");
-                        var start = ParseDate(face.S("startDate")) ?? (req.Bt == "04" && c.Pass != null ? c.Pass.End.AddDays(1) : DateTime.Today);
+                        var start = ParseDate(face.S("startDate")) ?? (req.Bt == "04" && c.Pass != null ? c.Pass.End.AddDays(1) : MpfState.Today);
                         before = req.Bt is "04" or "08" ? c.Pass : null;
                         shown = c.Quote = new Pass { From = from, To = to, Via = via, PassType = passType, Term = term, Start = start, Bt = req.Bt };
                         if (req.Bt == "08") refund = PassRefundInfo(c, c.Pass!);
@@ -157,7 +157,7 @@ namespace MpfServer
             cardList = Items(req).Select(i => CardOf(req, i)).Select(c =>
             {
                 var q = c.Quote ?? (req.Bt switch { "03" => c.LastPass, "05" => c.SchoolReservation, _ => c.Pass }) ?? throw req.Error("3301", 1, "no route: get the pass info first");
-                var first = req.Bt == "04" && c.Pass != null ? c.Pass.End.AddDays(1) : DateTime.Today;
+                var first = req.Bt == "04" && c.Pass != null ? c.Pass.End.AddDays(1) : MpfState.Today;
                 return new
                 {
                     idm = c.Idm, cid = c.Cid,
@@ -174,7 +174,7 @@ namespace MpfServer
                             ticketFace = TicketFace(c, q),
                             startDateForUsing = Enumerable.Range(0, 14).Select(d => PassDate(first.AddDays(d))).ToList(),
                             fareList = new[] { 1, 3, 6 }.Select(t => new { termOfValidity = t, fare = MpfState.PassFare(q.From, q.To, t, q.PassType), schoolPassCertificateConfirmDate = CertificateConfirmDate(c, q), companyUniqueInfoPurchase = (string?)null }).ToList(),
-                            graduationDateList = q.PassType == MpfState.StudentPass ? Enumerable.Range(0, 4).Select(y => new { graduationDate = $"{DateTime.Today.Year + y + (DateTime.Today.Month > 3 ? 1 : 0)}0331" }).ToList() : [],
+                            graduationDateList = q.PassType == MpfState.StudentPass ? Enumerable.Range(0, 4).Select(y => new { graduationDate = $"{MpfState.Today.Year + y + (MpfState.Today.Month > 3 ? 1 : 0)}0331" }).ToList() : [],
                         },
                     },
                 };
@@ -183,16 +183,17 @@ namespace MpfServer
 
         /// <summary>学生証の確認日（通学定期のみ）：この日以降に始まる定期は学生証の確認（申込み）が要る。承認済みなら卒業日まで確認済み。</summary>
         static string? CertificateConfirmDate(Card c, Pass q) => q.PassType != MpfState.StudentPass ? null
-            : PassDate(c.SchoolApproved ? ParseDate(c.StudentInfo.S("graduationDate")) ?? q.End.AddDays(1) : DateTime.Today);
+            : PassDate(c.SchoolApproved ? ParseDate(c.StudentInfo.S("graduationDate")) ?? q.End.AddDays(1) : MpfState.Today);
 
-        // KHTK03: 定期券の購入（確定で券面をカードに書く。予約決済で開始日が先なら予約として残す）
+        // KHTK03: 定期券の購入（確定で券面をカードに書く。区間変更の予約は予約として残す）
         object RequestPassPurchase(MpfRequest req)
         {
             var item = Items(req).FirstOrDefault();
             var c = CardOf(req, item);
             var q = c.Quote ?? throw req.Error("3301", 1, "no pass was quoted for the card");
             if (item.S("settlementInfo.mode") == "creditCard" && c.CreditCard == null) throw req.Error("3301", 2, "no credit card is registered");
-            var reserve = item.B("ticketInfo.reservationInfo.reservationChangeSectionFlag") == true || (q.Bt == "05" && q.Start > DateTime.Today);
+            // 決済した予約（05）は開始日が先でも券面に書く（予約フラグは未決済の予約だけを示す）
+            var reserve = item.B("ticketInfo.reservationInfo.reservationChangeSectionFlag") == true;
             return StartChipOp(req, c, "passPurchase", () =>
             {
                 if (reserve) c.Reservation = q;
@@ -234,7 +235,8 @@ namespace MpfServer
         {
             var item = Items(req).FirstOrDefault();
             var c = CardOf(req, item);
-            var q = c.Quote ?? throw req.Error("3301", 1, "no route: get the pass info first");
+            // 経路は運賃を示した定期券（履歴購入・継続購入の運賃照会は KHTK02 を経ない）
+            var q = c.Quote ?? c.Pass ?? c.LastPass ?? throw req.Error("3301", 1, "no route: get the pass info first");
             var student = item.At("commuterPassInfo.studentInfo") as JsonObject;
             foreach (var k in new[] { "schoolName", "studentCardFront" })
             {

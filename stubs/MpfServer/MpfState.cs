@@ -78,7 +78,7 @@ namespace MpfServer
         public string? Via { get; init; }
         public int PassType { get; init; } = MpfState.CommuterPass;
         public int Term { get; set; } = 1;
-        public DateTime Start { get; set; } = DateTime.Today;
+        public DateTime Start { get; set; } = MpfState.Today;
         public DateTime End => Start.AddMonths(Term).AddDays(-1);
         public int Fare => MpfState.PassFare(From, To, Term, PassType);
         public string? Bt { get; set; }
@@ -94,7 +94,7 @@ namespace MpfServer
         public int Amount { get; init; }
         public DateTime Limit { get; init; }
         public DateTime? Completed { get; set; }
-        public string Status => Completed != null ? "received" : Limit < DateTime.Today ? "expired" : "unreceived";
+        public string Status => Completed != null ? "received" : Limit < MpfState.Today ? "expired" : "unreceived";
     }
 
     /// <summary>確認コード（メール送信）と、その確認後のワンタイムキー。</summary>
@@ -170,6 +170,8 @@ namespace MpfServer
 
         public int Next() => ++_seq;
         public static string Token(int bytes = 24) => Convert.ToBase64String(RandomNumberGenerator.GetBytes(bytes)).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+        /// <summary>カード基盤の今日（日本時間）。</summary>
+        public static DateTime Today => DateTime.UtcNow.AddHours(9).Date;
         public static string Digits(int n) => string.Concat(Enumerable.Range(0, n).Select(_ => RandomNumberGenerator.GetInt32(10)));
 
         // ---- master data ----
@@ -271,7 +273,7 @@ namespace MpfServer
         public int? GrantPocket(string idm, int amount, string service, string shop)
         {
             if (!Cards.TryGetValue(idm, out var c) || amount <= 0) return null;
-            var p = new Pocket { Id = Next(), RequestId = "R" + Next(), ServiceName = service, ShopName = shop, Amount = amount, Limit = DateTime.Today.AddDays(90) };
+            var p = new Pocket { Id = Next(), RequestId = "R" + Next(), ServiceName = service, ShopName = shop, Amount = amount, Limit = MpfState.Today.AddDays(90) };
             c.Pockets.Add(p);
             return p.Id;
         }
@@ -303,6 +305,14 @@ namespace MpfServer
         {
             if (!Cards.TryGetValue(idm, out var c) || c.SchoolReservation == null) return false;
             c.SchoolApproved = true;
+            return true;
+        }
+
+        /// <summary>定期券の使用開始から日が経つ（継続購入の時期を試す）。</summary>
+        public bool ElapsePass(string idm, int days)
+        {
+            if (!Cards.TryGetValue(idm, out var c) || c.Pass == null) return false;
+            c.Pass.Start = c.Pass.Start.AddDays(-days);
             return true;
         }
     }

@@ -89,6 +89,10 @@ namespace MpfServer
             {
                 lock (st) return st.ApproveSchoolPass(idm) ? Results.Ok() : Results.NotFound();
             });
+            app.MapPost("/_stub/pass/{idm}/elapse", (string idm, int days) =>
+            {
+                lock (st) return st.ElapsePass(idm, days) ? Results.Ok() : Results.NotFound();
+            });
         }
     }
 
