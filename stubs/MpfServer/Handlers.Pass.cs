@@ -51,7 +51,8 @@ namespace MpfServer
         object PassRefundInfo(Card c, Pass p) => new
         {
             contents = new { refundType = c.CreditCard != null ? "creditCard" : "bankAccount", refundPassFare = p.Fare, refundFee = MpfState.RefundFee, refundAmount = PassRefund(p) },
-            creditCard = c.CreditCard == null ? null : new { refundName = c.SuicaCardName, cardType = c.CreditCard.CardType, cardNumber = c.CreditCard.CardNumber },
+            // refundName: 払戻し先（SDK の RefundNames：creditCard / applePay）
+            creditCard = c.CreditCard == null ? null : new { refundName = "creditCard", cardType = c.CreditCard.CardType, cardNumber = c.CreditCard.CardNumber },
             lastDate = Date(p.End), transferAccountFlg = c.CreditCard == null, transitionalDisplayFlag = false, companyUniqueInfoRefund = (string?)null,
         };
 
