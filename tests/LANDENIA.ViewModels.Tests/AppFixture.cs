@@ -46,6 +46,9 @@ public sealed class AppFixture : Xunit.IAsyncLifetime
     /// <summary>The MPF stand-in's state (lock it while reading or changing it).</summary>
     public MpfState Mpf => _mpf.Services.GetRequiredService<MpfState>();
 
+    /// <summary>The chip's wallet file of the SDK created behind the licence.</summary>
+    public string WalletPath { get; private set; }
+
     /// <summary>The screen the start ended on, and the message it shows.</summary>
     public (Type Screen, string Message, AppErrorType ErrorType) StartResult { get; private set; }
 
@@ -83,6 +86,7 @@ public sealed class AppFixture : Xunit.IAsyncLifetime
     {
         var wallet = Path.Combine(Directory.CreateTempSubdirectory("landenia-wallet").FullName, "Wallet.json");
         File.Copy(Path.Combine(AppContext.BaseDirectory, "Wallet.json"), wallet);
+        WalletPath = wallet;
         if (!withCards)
         {
             var walletJson = JsonNode.Parse(File.ReadAllText(wallet))!;
