@@ -46,7 +46,12 @@ namespace LANDENIA.Models.Cscl04
             Debug.WriteLine("SDKメソッド[CallReceivePocketValueAsync]を呼び出しました。", TraceEventType.Information);
             await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.ReceivePocketValueAsync, new TorvaRia.MitSdk.ReceivePocketValueParameters
             {
-                CardList = new() { MitCardIdentifier = SelectedMitCardIdentifier }
+                CardList = new()
+                {
+                    MitCardIdentifier = SelectedMitCardIdentifier,
+                    // 画面に表示した未受取ポケット（ポケット情報取得結果の先頭）を受け取る
+                    PocketInfo = new() { PocketID = BusinessManager.Session.Get<IBusinessSessionStore, TorvaRia.MitSdk.GetPocketInfoResult>().CardList[0].PocketInfo.UnreceivedList[0].PocketID }
+                }
             });
         }
         #endregion
