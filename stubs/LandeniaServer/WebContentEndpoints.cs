@@ -80,6 +80,9 @@ public static class WebContentEndpoints
             else
             {
                 info.Append($"<p>会員ID {member.Id}</p>");
+                // クレジットカード登録: 入力したカードのワンタイムトークンでアプリに 3-D セキュア認証 URL を求め、認証後に完了する
+                if (id == "CSWV0213")
+                    commands.Add(("3-D セキュア認証へ", Request("get3DSecureUrl", new { Data = new { CardNumber = StubState.NewSecret(16) } })));
                 if (finish != null)
                     commands.Add(("完了", Request(finish, null)));
             }
