@@ -24,11 +24,27 @@ namespace LANDENIA.Models
         internal static async Task<CardListResult> GetDeviceCardListAsync(this BusinessManager businessManager, params string[] targets)
         {
             var appInfo = businessManager.Session.Get<IAppSessionStore, AppInfo>();
+            return await businessManager.RequestCardListAsync((appInfo.DeviceCardList ?? new ReadDeviceICCardIdentifiersResult.CardListItem[0]).Select(card => card.MitCardIdentifier), targets);
+        }
+
+        /// <summary>
+        /// 選択中ICカードだけを会員として一覧取得します(結果は業務セッションに保存されます)。
+        /// </summary>
+        internal static Task<CardListResult> GetSelectedCardListAsync(this BusinessManager businessManager)
+        {
+            return businessManager.RequestCardListAsync([businessManager.SelectedMitCardIdentifier()], []);
+        }
+
+        /// <summary>
+        /// 指定したICカードを会員として一覧取得します(結果は業務セッションに保存されます)。
+        /// </summary>
+        private static async Task<CardListResult> RequestCardListAsync(this BusinessManager businessManager, IEnumerable<string> mitCardIdentifiers, string[] targets)
+        {
             var parameters = new CardListRequestParameters
             {
                 BusinessType = CardListRequestParameters.BusinessTypes.AS_REGISTERED_USER,
-                CardList = (appInfo.DeviceCardList ?? new ReadDeviceICCardIdentifiersResult.CardListItem[0])
-                    .Select(card => new CardListRequestParameters.CardListItem { MitCardIdentifier = card.MitCardIdentifier })
+                CardList = mitCardIdentifiers
+                    .Select(mitCardIdentifier => new CardListRequestParameters.CardListItem { MitCardIdentifier = mitCardIdentifier })
                     .ToList(),
                 Target = targets.Length == 0 ? [CardListRequestParameters.Targets.ALL] : targets,
                 IsChipInfoResponse = true

@@ -8,11 +8,11 @@ namespace LANDENIA.Models.Cscl04
     public class Cscl040300Service : BaseModelService
     {
         /// <summary>
-        /// 端末内ICカードの一覧を取得し、選択中ICカード情報を更新します。
+        /// 選択中ICカードの情報を取得し(画面は一覧の先頭を選択中ICカードとする)、利用可能ICカード情報を更新します。
         /// </summary>
         public async Task GetCardListAsync()
         {
-            await this.BusinessManager.GetDeviceCardListAsync();
+            await this.BusinessManager.GetSelectedCardListAsync();
             this.BusinessManager.UpdateAvailableIcCardInfo();
         }
 

@@ -664,13 +664,7 @@ namespace LANDENIA.Models.Cscl04
         {
             var userInfo = BusinessManager.Session.Get<IUserSessionStore, UserInfo>();
 
-            var result = await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.GetCardListAsync, new CardListRequestParameters
-            {
-                BusinessType = CardListRequestParameters.BusinessTypes.AS_REGISTERED_USER,
-                CardList = [new CardListRequestParameters.CardListItem { MitCardIdentifier = userInfo.SelectedIcCardInfo.CardInfo.MitCardIdentifier }],
-                Target = [CardListRequestParameters.Targets.ALL],
-                IsChipInfoResponse = true
-            });
+            var result = await BusinessManager.GetSelectedCardListAsync();
 
             var card = result.CardList.Find(x => x.MitCardIdentifier == userInfo.SelectedIcCardInfo.CardInfo.MitCardIdentifier);
 
