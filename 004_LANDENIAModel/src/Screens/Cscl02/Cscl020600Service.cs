@@ -18,22 +18,15 @@ namespace LANDENIA.Models.Cscl02
         }
 
         /// <summary>
-        /// 連携認証(認可コード・PKCE)の結果で既存利用者をリンク会員として登録します。
+        /// 連携認証(認可コード・PKCE)の結果で、端末内の無記名ICカードの既存利用者をリンク会員にします(結果は業務セッションに保存されます)。
         /// </summary>
         public async Task RegisterTemporaryUserInfoAsLinkedUserAsync()
         {
             var appInfo = this.Session.Get<IAppSessionStore, AppInfo>();
-            var bizSessionInfo = this.Session.Get<IBusinessSessionStore, BizSessionInfo>();
-            await this.BusinessManager.CallAsyncSdkApi(this.BusinessManager.MitSdkApiClient.RegisterTemporaryUserInfoAsLinkedUserAsync, new RegisterTemporaryUserInfoAsLinkedUserParameters
+            await this.BusinessManager.CallAsyncSdkApi(this.BusinessManager.MitSdkApiClient.UpgradeUserAsLinkedUserAsync, new UpgradeUserAsLinkedUserParameters
             {
-                CardList = new RegisterTemporaryUserInfoAsLinkedUserParameters.CardListItem
-                {
-                    UserInfo = new RegisterTemporaryUserInfoAsLinkedUserParameters.CardListItem.UserDatailsInfo
-                    {
-                        Group = new RegisterTemporaryUserInfoAsLinkedUserParameters.CardListItem.UserDatailsInfo.GroupInfo { ICCardName = bizSessionInfo.NewIssue?.CardName }
-                    }
-                },
-                LinkAuthentication = new RegisterTemporaryUserInfoAsLinkedUserParameters.LinkAuthenticationInfo
+                CardList = new UpgradeUserAsLinkedUserParameters.CardListItem { MitCardIdentifier = appInfo.DeviceCardList[0].MitCardIdentifier },
+                Linkauthentication = new UpgradeUserAsLinkedUserParameters.LinkauthenticationDetailsInfo
                 {
                     AuthenticationCode = appInfo.AuthCode,
                     Nonce = appInfo.Nonce,
