@@ -397,6 +397,12 @@ namespace MpfServer
                 }
                 return new { cardList = Array.Empty<object>() };
             }
+            if (req.Bt is "52" or "53")
+            {
+                // 3-D セキュア認証エラー参照（カード追加・更新）：認証前の照会。会員のカードであること
+                foreach (var c in Items(req).Select(i => CardOf(req, i))) Member(req, c);
+                return new { cardList = Array.Empty<object>() };
+            }
             var number = req.Payload.S("creditCardRegisterInfo.creditCardRegisterNumber");
             var r = number != null && _st.ThreeDs.TryGetValue(number, out var x) ? x : throw req.Error("3301", 1, "unknown creditCardRegisterNumber");
             if (r.Result == null) throw req.Error("3301", 2, "3-D Secure authentication is not completed");

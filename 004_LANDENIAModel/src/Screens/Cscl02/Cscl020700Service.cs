@@ -31,11 +31,12 @@ namespace LANDENIA.Models.Cscl02
         }
 
         /// <summary>
-        /// 新しいクレジットカードの登録可否を確認します(結果は業務セッションに保存されます)。
+        /// 新しいクレジットカードの登録可否を確認し(結果は業務セッションに保存されます)、クレジットカード登録ページ(CSWV0213)の起動情報を設定します。
         /// </summary>
         public async Task CheckCreditCardInfoAsync_2()
         {
             await this.CheckCreditCardInfoAsync();
+            this.Session.Get<IBusinessSessionStore, BizSessionInfo>().WebViewCooperationInfo = new BizSessionInfo.WebViewCooperationInfoInnerClass { URL = "/cc/member/CSWV0213.do" };
         }
 
         /// <summary>
@@ -63,12 +64,13 @@ namespace LANDENIA.Models.Cscl02
         }
 
         /// <summary>
-        /// 選択中ICカードのクレジットカード情報を確認します。
+        /// 選択中ICカードのクレジットカード情報を確認します(クレジットカード更新時の3Dセキュア認証エラー参照: 3Dセキュア認証前で登録番号はまだない)。
         /// </summary>
         private async Task CheckCreditCardInfoAsync()
         {
             await this.BusinessManager.CallAsyncSdkApi(this.BusinessManager.MitSdkApiClient.CheckCreditCardInfoAsync, new CheckCreditCardInfoParameters
             {
+                BusinessType = CheckCreditCardInfoParameters.BusinessTypes.CHECK_CC_AUTH_Z_ERROR_FOR_CREDIT_CARD_UPDATE,
                 CardList = new CheckCreditCardInfoParameters.CardListItem { MitCardIdentifier = this.BusinessManager.SelectedMitCardIdentifier() }
             });
         }
