@@ -202,7 +202,7 @@ namespace LANDENIA.Phone
             container.RegisterInstance<IFwBiometricManager>(new PhoneBiometricManager(Console, _options.HasBiometrics));
             container.RegisterInstance<IFwKeyboardHelper>(new PhoneKeyboardHelper());
             container.RegisterInstance<IAppStore>(new PhoneAppStore(Console));
-            container.RegisterInstance<IExtractLaunchOptionsService>(new PhoneLaunchOptionsService(_options.LaunchLink == null
+            container.RegisterInstance<IExtractLaunchOptionsService>(new PhoneLaunchOptionsService(() => _options.LaunchLink == null
                 ? new Intent() : new Intent("android.intent.action.VIEW", Android.Net.Uri.Parse(_options.LaunchLink))));
             container.RegisterInstance<ICheckPackageService>(new PhoneCheckPackageService(Context));
             container.RegisterInstance<ILaunchExternalAppManager>(new PhoneLaunchExternalAppManager(Console));

@@ -39,6 +39,9 @@ public sealed class AppFixture : Xunit.IAsyncLifetime
 
     public PhoneHost Phone { get; private set; } = null!;
 
+    /// <summary>The phone's options: a test may set the link (<see cref="PhoneOptions.LaunchLink"/>) a later start is launched with.</summary>
+    public PhoneOptions Options { get; private set; } = null!;
+
     public StringWriter Output { get; } = new();
 
     public LandeniaStubServer Landenia { get; private set; } = null!;
@@ -66,6 +69,7 @@ public sealed class AppFixture : Xunit.IAsyncLifetime
             DataFolder = Directory.CreateTempSubdirectory("landenia-phone").FullName,
             InstalledPackages = { "com.torvaria.mfm.main", "com.torvaria.mfc" }
         };
+        Options = options;
         _sdkFactory = PhoneHost.LicensedSdkFactory(options);
         Phone = new PhoneHost(options, Output);
         await Phone.StartAsync(context => _sdkFactory(context));
