@@ -260,6 +260,8 @@ namespace LANDENIA.ViewModels.Cscl03
                 }
                 else
                 {
+                    // 再取得したカードのクレジットカードで利用可否を更新する
+                    _service.ItemTransfer5(Entity);
                     await _service.GetCommuterPassMenuAsync();
                     sessionData.BusinessKbn = _startUpBusinessKbn;
                 }
