@@ -19,6 +19,17 @@ namespace LANDENIA.Models
         }
 
         /// <summary>
+        /// 選択中ICカードに登録されたクレジットカード情報を取得します(結果は業務セッションに保存されます)。
+        /// </summary>
+        internal static async Task<GetRegisteredCreditCardInfoResult> GetRegisteredCreditCardInfoAsync(this BusinessManager businessManager)
+        {
+            return await businessManager.CallAsyncSdkApi(businessManager.MitSdkApiClient.GetRegisteredCreditCardInfoAsync, new GetRegisteredCreditCardInfoParameters
+            {
+                CardList = new GetRegisteredCreditCardInfoParameters.CardListItem { MitCardIdentifier = businessManager.SelectedMitCardIdentifier() }
+            });
+        }
+
+        /// <summary>
         /// 端末内ICカードを会員として一覧取得します(結果は業務セッションに保存されます)。
         /// </summary>
         internal static async Task<CardListResult> GetDeviceCardListAsync(this BusinessManager businessManager, params string[] targets)

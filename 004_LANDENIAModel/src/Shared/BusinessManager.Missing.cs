@@ -223,9 +223,12 @@ namespace LANDENIA.Models.BusinessCommon
 
                 this.AppMasterInfo.PublicNoticeListLastModified = response.LastModified;
 
-                // 未読件数を通知する
+                // 未読件数（掲載期間内のお知らせのみ）を通知する
                 var readList = await _dbAccess.FindAll<ReadPublicaNoticeRealm>();
-                await this.NoticeUnreadPublicNotificationCount(readList?.Count(r => !r.IsRead) ?? 0);
+                var execDate = this.GetBusinessDateString();
+                await this.NoticeUnreadPublicNotificationCount(readList?.Count(r => !r.IsRead && notices.Any(n => n.Id == r.Id
+                    && DateTimeUtility.Compare(execDate, "yyyyMMddHHmmss", n.StartDate) >= 0
+                    && DateTimeUtility.Compare(execDate, "yyyyMMddHHmmss", n.EndDate) <= 0)) ?? 0);
 
                 return UPDATE_PUBLIC_NOTIFICATION_RESULT_NEWDATA;
             }
@@ -286,6 +289,14 @@ namespace LANDENIA.Models.BusinessCommon
             await this.CallAsyncSdkApi(this.MitSdkApiClient.GetCardListAsync, parameters);
             this.UpdateAvailableIcCardInfo();
         }
+
+        /// <summary>
+        /// 画面ID別 ICカード一覧データクラス操作処理制御テーブルから、端末内ICカードを取得し直すかを判定する
+        /// </summary>
+        /// <param name="viewId">ICカード一覧連携元画面ID</param>
+        /// <returns>取得し直す場合は true</returns>
+        public bool IsAcquireICCardList(string viewId)
+            => viewId != null && LandeniaListProcessControlTbl.TryGetValue(viewId, out var info) && info.AcquisitionCode == ICCardListAcquisitionCode.AcquireCards;
 
         /// <summary>
         /// 選択中ICカードのお知らせ（バナー）のタイトル一覧を取得する

@@ -30,13 +30,32 @@ namespace LANDENIA.Models.Cscl01
         }
 
         /// <summary>
-        /// 画面の入力内容(カード名称入力有無)を業務引継情報に転記します。
+        /// 選択中ICカードの会員に登録済みのクレジットカード情報を取得します(結果は業務セッションに保存されます)。
+        /// </summary>
+        public async Task GetRegisteredCreditCardInfoAsync()
+        {
+            await this.BusinessManager.GetRegisteredCreditCardInfoAsync();
+        }
+
+        /// <summary>
+        /// 画面の入力内容(カード名称入力有無、選択したクレジットカード)を業務引継情報に転記します。
         /// </summary>
         public void ItemTransferToMobileLandeniaToken(Cscl010300Entity entity)
         {
             var bizSessionInfo = this.Session.Get<IBusinessSessionStore, BizSessionInfo>();
             bizSessionInfo.NewIssue ??= new BizSessionInfo.NewIssueInnerClass();
             bizSessionInfo.NewIssue.LANDENIANameInputFlag = entity.LANDENIANameInputFlag;
+
+            // 登録済みのクレジットカードを流用／新しいクレジットカードを登録／後日登録
+            bizSessionInfo.NewIssue.CreditCardRegistInfomation = entity.CreditCardInfoIns != null ? CreditCardRegistInfomation.Deversion
+                : entity.NewCreditCardIns != null ? CreditCardRegistInfomation.NewRegist
+                : CreditCardRegistInfomation.None;
+            if (entity.CreditCardInfoIns != null)
+            {
+                bizSessionInfo.NewIssue.CreditCardNum = entity.CreditCardInfoIns.CardNumber;
+                bizSessionInfo.NewIssue.CreditCardType = entity.CreditCardInfoIns.CardTypeNotBanding;
+                bizSessionInfo.NewIssue.CardUserNum = entity.CreditCardInfoIns.CardUserNumber.ToString();
+            }
         }
 
         /// <summary>

@@ -1,5 +1,3 @@
-using LANDENIA.Common.Session;
-using LANDENIA.Models.DataModel.DataClass;
 using TorvaRia.MitSdk;
 
 namespace LANDENIA.Models.Cscl01
@@ -10,22 +8,14 @@ namespace LANDENIA.Models.Cscl01
     public class Cscl012200Service : BaseModelService
     {
         /// <summary>
-        /// 払いもどし対象ICカード(アップロード済み)の払いもどし情報を取得します(結果は業務セッションに保存されます)。
+        /// 払いもどし対象ICカード(選択中の端末内ICカード)の払いもどし情報を取得します(結果は業務セッションに保存されます)。
         /// </summary>
         /// <returns>払いもどし情報</returns>
-        public async Task<GetRefundInfoOfUploadedICCardResult> GetRefundInfoAsync()
+        public async Task<GetRefundInfoResult> GetRefundInfoAsync()
         {
-            var bizSessionInfo = this.Session.Get<IBusinessSessionStore, BizSessionInfo>();
-            return await this.BusinessManager.CallGetRefundInfoOfUploadedICCard(new GetRefundInfoOfUploadedICCardParameters
+            return await this.BusinessManager.CallAsyncSdkApi(this.BusinessManager.MitSdkApiClient.GetRefundInfoAsync, new GetRefundInfoParameters
             {
-                CardList = new GetRefundInfoOfUploadedICCardParameters.CardListItem
-                {
-                    MitCardIdentifier = bizSessionInfo.Refund.MitCardIdentifier,
-                    UserInfo = new GetRefundInfoOfUploadedICCardParameters.CardListItem.UserDetaisInfo
-                    {
-                        UserNumber = bizSessionInfo.Refund.UserNumber ?? 0
-                    }
-                }
+                CardList = new GetRefundInfoParameters.CardListItem { MitCardIdentifier = this.BusinessManager.SelectedMitCardIdentifier() }
             });
         }
     }

@@ -15,10 +15,7 @@ namespace LANDENIA.Models.Cscl02
         /// <returns>クレジットカードが登録されている場合は True</returns>
         public async Task<bool> GetRegisteredCreditCardInfoAsync()
         {
-            var result = await this.BusinessManager.CallAsyncSdkApi(this.BusinessManager.MitSdkApiClient.GetRegisteredCreditCardInfoAsync, new GetRegisteredCreditCardInfoParameters
-            {
-                CardList = new GetRegisteredCreditCardInfoParameters.CardListItem { MitCardIdentifier = this.BusinessManager.SelectedMitCardIdentifier() }
-            });
+            var result = await this.BusinessManager.GetRegisteredCreditCardInfoAsync();
             return result?.CardList?.CreditCard != null;
         }
 

@@ -1249,10 +1249,16 @@ namespace LANDENIA.ViewModels.Cscl01
         /// <summary>
         /// ナビゲーション初期化処理(進行方向用)。
         /// </summary>
-        protected override Task<NavigationInitilizeResult> OnFrontNavigatingInitialize()
+        protected override async Task<NavigationInitilizeResult> OnFrontNavigatingInitialize()
         {
             BusinessManager.ValidateDataClass("Cscl0103", BusinessManager.EventFrontNavigate);
-            return Task.FromResult(NavigationInitilizeResult.Succeed);
+
+            // ICOCA追加発行の場合、登録済みのクレジットカード情報を取得する
+            if (BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>().BusinessKbn == BusinessKbn.LANDENIAReIssue)
+            {
+                await _cscl010300Service.GetRegisteredCreditCardInfoAsync();
+            }
+            return NavigationInitilizeResult.Succeed;
         }
     }
 }

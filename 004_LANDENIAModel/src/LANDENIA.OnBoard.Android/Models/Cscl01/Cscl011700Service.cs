@@ -39,6 +39,7 @@ namespace LANDENIA.Models.Cscl01
                 {
                     case "2101":
                         ItemTransferToView4(entity);
+                        ItemTransferToView7(entity);
                         break;
                     default:
                         break;
@@ -50,8 +51,6 @@ namespace LANDENIA.Models.Cscl01
             {
                 ItemTransferToView3(entity, result);
             }
-
-            ItemTransferToView7(entity);
         }
 
         /// <summary>

@@ -178,6 +178,8 @@ namespace LANDENIA.ViewModels.Cscl01
             else
             {
                 bizSessionInfo.BusinessKbn = BusinessKbn.PersonalInfoSettings;
+                // 重要なお知らせ情報リスト取得
+                BusinessManager.GetListOfImportantNotification();
                 return NavigateTo(typeof(Cscl060100ViewModel));
             }
         }
@@ -312,6 +314,8 @@ namespace LANDENIA.ViewModels.Cscl01
             _cscl010100Service.UpdateSelectedCardInfo(Entity.SelectedObject.MitCardIdentifier);
             BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>().BusinessKbn = BusinessKbn.PersonalInfoSettings;
 
+            // 重要なお知らせ情報リスト取得
+            BusinessManager.GetListOfImportantNotification();
             return NavigateTo(typeof(Cscl060100ViewModel));
         }
 
@@ -323,6 +327,8 @@ namespace LANDENIA.ViewModels.Cscl01
             _cscl010100Service.UpdateSelectedCardInfo(Entity.SelectedObject.MitCardIdentifier);
             BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>().BusinessKbn = BusinessKbn.PersonalInfoSettings;
 
+            // 重要なお知らせ情報リスト取得
+            BusinessManager.GetListOfImportantNotification();
             return Task.FromResult(NavigateTo(typeof(Cscl060100ViewModel)));
         }
 

@@ -33,7 +33,22 @@ namespace LANDENIA.Models.Cscl01
         /// <returns></returns>
         public async Task UpdateICCardServiceInfoAsync(Cscl010600Entity cscl010600Entity)
         {
-
+            // 選択中ICカードの「音声案内」「SF残額利用」を画面の選択（先頭項目＝ON）で更新
+            await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.UpdateICCardServiceInfoAsync, new UpdateICCardServiceInfoParameters
+            {
+                CardList = new UpdateICCardServiceInfoParameters.CardListItem
+                {
+                    MitCardIdentifier = BusinessManager.SelectedMitCardIdentifier(),
+                    ServiceInfo = new UpdateICCardServiceInfoParameters.CardListItem.ServiceInputInfo
+                    {
+                        InputInfo = new UpdateICCardServiceInfoParameters.CardListItem.ServiceInputInfo.UserInputInfo
+                        {
+                            VoiceGuidance = cscl010600Entity.LstVoiceGuidances[0].ItemIsSelected,
+                            SfUsable = cscl010600Entity.LstSfAvailability[0].ItemIsSelected
+                        }
+                    }
+                }
+            });
 
         }
     }
