@@ -140,7 +140,8 @@ namespace MpfServer
                     var sub = LinkedSubject(req.Payload.At("linkauthentication")) ?? throw req.Error("3301", 2, "linkauthentication.code is required");
                     u = _st.Users.Values.FirstOrDefault(x => x.LinkedSubject == sub) ?? NewUser();
                     u.LinkedSubject = sub;
-                    e = new ConfirmEntry { OneTimeCode = MpfState.Token(), Bt = req.Bt, Verified = true, OneTimeKey = MpfState.Token() };
+                    // 連携認証で発行したコード（確認コード送信 KAMD04 の業務種別と混ざらないよう API 名を付ける）
+                    e = new ConfirmEntry { OneTimeCode = MpfState.Token(), Bt = "EN" + req.Bt, Verified = true, OneTimeKey = MpfState.Token() };
                     _st.Confirms[e.OneTimeCode] = e;
                     break;
                 case "11":
@@ -377,7 +378,7 @@ namespace MpfServer
         object Get3DSecure(MpfRequest req)
         {
             if (req.Payload.I("userInfoTemp.userNumberTemp") is { } n && !_st.Users.ContainsKey(n)) throw req.Error("3301", 1, "unknown temporary user");
-            foreach (var item in Items(req)) CardOf(req, item);
+            foreach (var item in Items(req).Where(i => i.S("idm") != null)) CardOf(req, item);
             var r = new ThreeDsRegistration { Number = MpfState.Digits(16), OneTimeToken = req.Payload.S("creditCardRegisterInfo.oneTimeToken") };
             _st.ThreeDs[r.Number] = r;
             var authRequest = Convert.ToBase64String(Encoding.UTF8.GetBytes($"{{\"creditCardRegisterNumber\":\"{r.Number}\",\"oneTimeToken\":\"{r.OneTimeToken}\"}}"));
@@ -397,10 +398,12 @@ namespace MpfServer
                 }
                 return new { cardList = Array.Empty<object>() };
             }
+            // 51/52/53 3-D セキュア認証エラーの参照（このスタンドインは認証エラーを残さないので、登録に進める）
+            if (req.Bt is "51" or "52" or "53") return new { cardList = Array.Empty<object>() };
             var number = req.Payload.S("creditCardRegisterInfo.creditCardRegisterNumber");
             var r = number != null && _st.ThreeDs.TryGetValue(number, out var x) ? x : throw req.Error("3301", 1, "unknown creditCardRegisterNumber");
             if (r.Result == null) throw req.Error("3301", 2, "3-D Secure authentication is not completed");
-            var cards = Items(req).Select(i => CardOf(req, i)).ToList();
+            var cards = Items(req).Where(i => i.S("idm") != null).Select(i => CardOf(req, i)).ToList();
             return new
             {
                 cardList = cards.Count == 0 ? [new { idm = (string?)null, cid = (string?)null, userInfo = new { creditCard = CreditCardOf(r.Result) } }]

@@ -30,6 +30,31 @@ namespace LANDENIA.Models
         }
 
         /// <summary>
+        /// 連携認証(認可コード・PKCE)の結果で利用者をリンク会員として仮登録します(結果は業務セッションに保存されます)。
+        /// </summary>
+        internal static async Task<RegisterTemporaryUserInfoAsLinkedUserResult> RegisterTemporaryUserInfoAsLinkedUserAsync(this BusinessManager businessManager)
+        {
+            var appInfo = businessManager.Session.Get<IAppSessionStore, AppInfo>();
+            var bizSessionInfo = businessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>();
+            return await businessManager.CallAsyncSdkApi(businessManager.MitSdkApiClient.RegisterTemporaryUserInfoAsLinkedUserAsync, new RegisterTemporaryUserInfoAsLinkedUserParameters
+            {
+                CardList = new RegisterTemporaryUserInfoAsLinkedUserParameters.CardListItem
+                {
+                    UserInfo = new RegisterTemporaryUserInfoAsLinkedUserParameters.CardListItem.UserDatailsInfo
+                    {
+                        Group = new RegisterTemporaryUserInfoAsLinkedUserParameters.CardListItem.UserDatailsInfo.GroupInfo { ICCardName = bizSessionInfo.NewIssue?.CardName }
+                    }
+                },
+                LinkAuthentication = new RegisterTemporaryUserInfoAsLinkedUserParameters.LinkAuthenticationInfo
+                {
+                    AuthenticationCode = appInfo.AuthCode,
+                    Nonce = appInfo.Nonce,
+                    CodeVerifier = appInfo.CodeVerifier
+                }
+            });
+        }
+
+        /// <summary>
         /// 端末内ICカードを会員として一覧取得します(結果は業務セッションに保存されます)。
         /// </summary>
         internal static async Task<CardListResult> GetDeviceCardListAsync(this BusinessManager businessManager, params string[] targets)

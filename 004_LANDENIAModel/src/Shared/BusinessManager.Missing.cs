@@ -293,12 +293,15 @@ namespace LANDENIA.Models.BusinessCommon
         }
 
         /// <summary>
-        /// 画面ID別 ICカード一覧データクラス操作処理制御テーブルから、端末内ICカードを取得し直すかを判定する
+        /// 画面ID別 ICカード一覧データクラス操作処理制御テーブル（連携元画面が拡張情報でICカード登録・会員登録を伝えた場合はその指定）から、
+        /// 端末内ICカードを取得し直すかを判定する
         /// </summary>
-        /// <param name="viewId">ICカード一覧連携元画面ID</param>
+        /// <param name="landeniaListInfo">ICカード一覧連携情報</param>
         /// <returns>取得し直す場合は true</returns>
-        public bool IsAcquireICCardList(string viewId)
-            => viewId != null && LandeniaListProcessControlTbl.TryGetValue(viewId, out var info) && info.AcquisitionCode == ICCardListAcquisitionCode.AcquireCards;
+        public bool IsAcquireICCardList(UserInfo.LandeniaListInfoInnerClass landeniaListInfo)
+            => landeniaListInfo?.ViewId != null && LandeniaListProcessControlTbl.TryGetValue(landeniaListInfo.ViewId, out var info)
+                && (info.AcquisitionCode == ICCardListAcquisitionCode.AcquireCards
+                    || landeniaListInfo.ExtensionInfo?.ICCardListAcquisitionCode is ICCardListAcquisitionCode.ICRegister or ICCardListAcquisitionCode.MembershopTopics);
 
         /// <summary>
         /// 選択中ICカードのお知らせ（バナー）のタイトル一覧を取得する

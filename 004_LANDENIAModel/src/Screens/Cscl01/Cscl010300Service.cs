@@ -10,21 +10,12 @@ namespace LANDENIA.Models.Cscl01
     public class Cscl010300Service : BaseModelService
     {
         /// <summary>
-        /// 発行するICカードの名称で仮会員を登録し、仮会員番号を業務引継情報に保存します。
+        /// 発行するICカードの名称で(サインインした利用者を)仮会員として登録し、仮会員番号を業務引継情報に保存します。
         /// </summary>
         public async Task GetRegisteredTempMenberInfoAsync()
         {
             var bizSessionInfo = this.Session.Get<IBusinessSessionStore, BizSessionInfo>();
-            var result = await this.BusinessManager.CallAsyncSdkApi(this.BusinessManager.MitSdkApiClient.RegisterTemporaryUserInfoAsync, new RegisterTemporaryUserInfoParameters
-            {
-                CardList = new RegisterTemporaryUserInfoParameters.CardListItem
-                {
-                    UserInfo = new RegisterTemporaryUserInfoParameters.CardListItem.UserDetailsInfo
-                    {
-                        Group = new RegisterTemporaryUserInfoParameters.CardListItem.UserDetailsInfo.GroupInfo { ICCardName = bizSessionInfo.NewIssue?.CardName }
-                    }
-                }
-            });
+            var result = await this.BusinessManager.RegisterTemporaryUserInfoAsLinkedUserAsync();
             bizSessionInfo.NewIssue ??= new BizSessionInfo.NewIssueInnerClass();
             bizSessionInfo.NewIssue.CardUserNum = result?.UserInfoTemp?.UserNumberTemp.ToString();
         }
@@ -67,6 +58,10 @@ namespace LANDENIA.Models.Cscl01
             var bizSessionInfo = this.Session.Get<IBusinessSessionStore, BizSessionInfo>();
             return await this.BusinessManager.CallAsyncSdkApi(this.BusinessManager.MitSdkApiClient.CheckCreditCardInfoAsync, new CheckCreditCardInfoParameters
             {
+                // 3Dセキュア認証前：会員登録時／カード追加時のクレジットカード3Dセキュア認証エラー参照
+                BusinessType = bizSessionInfo.BusinessKbn == BusinessKbn.NewIssue
+                    ? CheckCreditCardInfoParameters.BusinessTypes.CHECK_CC_AUTH_Z_ERROR_FOR_MEMBER_REGISTRATION
+                    : CheckCreditCardInfoParameters.BusinessTypes.CHECK_CC_AUTH_Z_ERROR_FOR_CARD_ADDITION,
                 CardList = new CheckCreditCardInfoParameters.CardListItem { MitCardIdentifier = this.BusinessManager.SelectedMitCardIdentifier() },
                 UserInfoTemp = new CheckCreditCardInfoParameters.UserInfoTemporary
                 {

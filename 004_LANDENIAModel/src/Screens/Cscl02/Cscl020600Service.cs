@@ -22,24 +22,7 @@ namespace LANDENIA.Models.Cscl02
         /// </summary>
         public async Task RegisterTemporaryUserInfoAsLinkedUserAsync()
         {
-            var appInfo = this.Session.Get<IAppSessionStore, AppInfo>();
-            var bizSessionInfo = this.Session.Get<IBusinessSessionStore, BizSessionInfo>();
-            await this.BusinessManager.CallAsyncSdkApi(this.BusinessManager.MitSdkApiClient.RegisterTemporaryUserInfoAsLinkedUserAsync, new RegisterTemporaryUserInfoAsLinkedUserParameters
-            {
-                CardList = new RegisterTemporaryUserInfoAsLinkedUserParameters.CardListItem
-                {
-                    UserInfo = new RegisterTemporaryUserInfoAsLinkedUserParameters.CardListItem.UserDatailsInfo
-                    {
-                        Group = new RegisterTemporaryUserInfoAsLinkedUserParameters.CardListItem.UserDatailsInfo.GroupInfo { ICCardName = bizSessionInfo.NewIssue?.CardName }
-                    }
-                },
-                LinkAuthentication = new RegisterTemporaryUserInfoAsLinkedUserParameters.LinkAuthenticationInfo
-                {
-                    AuthenticationCode = appInfo.AuthCode,
-                    Nonce = appInfo.Nonce,
-                    CodeVerifier = appInfo.CodeVerifier
-                }
-            });
+            await this.BusinessManager.RegisterTemporaryUserInfoAsLinkedUserAsync();
         }
 
         /// <summary>
@@ -70,6 +53,7 @@ namespace LANDENIA.Models.Cscl02
         {
             var bizSessionInfo = this.Session.Get<IBusinessSessionStore, BizSessionInfo>();
             var newIssue = bizSessionInfo.NewIssue ?? new BizSessionInfo.NewIssueInnerClass();
+            var confirmCode = this.Session.Get<IBusinessSessionStore, RegisterTemporaryUserInfoAsLinkedUserResult>()?.Authentication?.ConfirmCode;
             await this.BusinessManager.CallAsyncSdkApi(this.BusinessManager.MitSdkApiClient.SignUpAndIssueICCardAsync, new SignUpAndIssueICCardParameters
             {
                 CardList = new SignUpAndIssueICCardParameters.CardListItem
@@ -85,10 +69,20 @@ namespace LANDENIA.Models.Cscl02
                 {
                     UserNumberTemp = int.TryParse(newIssue.CardUserNum, out var number) ? number : 0
                 },
+                Authentication = new SignUpAndIssueICCardParameters.AuthenticationInfo
+                {
+                    ConfirmCode = new SignUpAndIssueICCardParameters.AuthenticationInfo.IssuedCardConfirmCode
+                    {
+                        OneTimeCode = confirmCode?.OneTimeCode,
+                        OneTimeKey = confirmCode?.OneTimeKey
+                    }
+                },
                 CreditCardRegisterInfo = new SignUpAndIssueICCardParameters.CreditCardInfo
                 {
                     CreditCardRegisterSelect = newIssue.CreditCardRegistInfomation != CreditCardRegistInfomation.None,
-                    CreditCardRegisterNumber = newIssue.CreditCardNum
+                    CreditCardRegisterNumber = newIssue.CreditCardRegistInfomation == CreditCardRegistInfomation.NewRegist
+                        ? this.Session.Get<IBusinessSessionStore, Get3DSecureAuthenticationInfoResult>()?.CreditCardRegisterInfo?.CreditCardRegisterNumber
+                        : null
                 }
             });
         }

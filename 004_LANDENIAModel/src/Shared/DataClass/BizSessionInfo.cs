@@ -100,7 +100,7 @@ namespace LANDENIA.Models.DataModel.DataClass
             public bool? LANDENIANameInputFlag { get; set; }
 
             /// <summary>券種</summary>
-            public TicketType? TicketType { get; set; }
+            public TicketType TicketType { get; set; }
 
             /// <summary>ウォレット起動フラグ</summary>
             public bool? WalletStartupFlag { get; set; }

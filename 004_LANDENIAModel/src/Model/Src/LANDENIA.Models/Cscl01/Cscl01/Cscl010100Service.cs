@@ -48,8 +48,8 @@ namespace LANDENIA.Models.Cscl01
             AppInfo appInfo = BusinessManager.Session.Get<IAppSessionStore, AppInfo>();
             UserInfo userInfo = BusinessManager.Session.Get<IUserSessionStore, UserInfo>();
 
-            // 連携元画面の処理制御が再取得の場合は端末内ICカード識別情報を読み直す（払いもどし・追加発行・更新後）
-            if (BusinessManager.IsAcquireICCardList(userInfo.LandeniaListInfo?.ViewId))
+            // 連携元画面の処理制御が再取得の場合は端末内ICカード識別情報を読み直す（払いもどし・追加発行・会員登録・更新後）
+            if (BusinessManager.IsAcquireICCardList(userInfo.LandeniaListInfo))
             {
                 ReadDeviceICCardIdentifiersResult deviceCards = await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.ReadDeviceICCardIdentifiersAsync);
                 appInfo.DeviceCardList = deviceCards?.CardList?.ToArray() ?? [];
