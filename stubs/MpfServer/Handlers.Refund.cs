@@ -96,21 +96,25 @@ namespace MpfServer
             }, after: new JsonObject { ["Balance"] = 0 });
         }
 
-        // KAQT04: 銀行名で銀行を探す
+        // KAQT04: 銀行名で銀行を探す（該当なしは 2101）
         object GetBankList(MpfRequest req)
         {
             var name = Items(req).FirstOrDefault().S("refundInfo.bankAccount.bankName") ?? "";
-            return new { cardList = new[] { new { refundInfo = new { bankList = MpfState.Banks.Where(b => b.Name.Contains(name)).Select(b => new { bankCode = b.Code, bankName = b.Name }).ToList() } } } };
+            var banks = MpfState.Banks.Where(b => b.Name.Contains(name)).Select(b => new { bankCode = b.Code, bankName = b.Name }).ToList();
+            if (banks.Count == 0) throw req.Error("2101", 1, "no bank matches the name");
+            return new { cardList = new[] { new { refundInfo = new { bankList = banks } } } };
         }
 
-        // KAQT05: 銀行コードと支店名で支店を探す（応答は refundInfo.bankList に入る）
+        // KAQT05: 銀行コードと支店名で支店を探す（応答は refundInfo.bankList に入る。該当なしは 2101）
         object GetBranchList(MpfRequest req)
         {
             var cond = Items(req).FirstOrDefault().At("refundInfo.searchCondition");
             var bank = MpfState.Banks.FirstOrDefault(b => b.Code == cond.S("bankCode"));
             if (bank.Code == null) throw req.Error("3301", 1, "unknown bankCode");
             var name = cond.S("branchName") ?? "";
-            return new { cardList = new[] { new { refundInfo = new { bankList = bank.Branches.Where(x => x.Name.Contains(name)).Select(x => new { branchCode = x.Code, branchName = x.Name }).ToList() } } } };
+            var branches = bank.Branches.Where(x => x.Name.Contains(name)).Select(x => new { branchCode = x.Code, branchName = x.Name }).ToList();
+            if (branches.Count == 0) throw req.Error("2101", 2, "no branch matches the name");
+            return new { cardList = new[] { new { refundInfo = new { bankList = branches } } } };
         }
 
         /// <summary>口座名義の正規化：ひらがなをカタカナに、英字を大文字に、空白を除く。</summary>
