@@ -409,6 +409,7 @@ namespace LANDENIA.ViewModels.Cscl06
         private void ItemTransferToUserInfo4()
         {
             var userSessionInfo = BusinessManager.Session.Get<IUserSessionStore, UserInfo>();
+            userSessionInfo.LandeniaListInfo.ExtensionInfo ??= new UserInfo.ExtensionInfoInnerClass();
             userSessionInfo.LandeniaListInfo.ExtensionInfo.InterruptedMitCardIdentifier = userSessionInfo.SelectedIcCardInfo.CardInfo.MitCardIdentifier;
         }
 
