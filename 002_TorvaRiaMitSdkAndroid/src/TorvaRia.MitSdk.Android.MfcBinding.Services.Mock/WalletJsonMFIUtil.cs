@@ -654,13 +654,13 @@ namespace TorvaRia.MitSdk.Android.MfcBinding.Services.Mock
                     {
                         if (CheckMfiClientStarted(observer))
                         {
-                            // ウォレットにまだない IDm（会員IDの末尾）を割り当てる
-                            var number = 1;
-                            var idm = "0123456789000001";
-                            while (Wallet!.CardList.Any(c => c.Cid?.EndsWith(idm) == true))
+                            // ウォレットにまだない IDm（会員IDの末尾）を割り当てる。チップの IDm は端末ごとに異なるので、他の端末と重ならない値にする
+                            string idm;
+                            do
                             {
-                                idm = $"01234567890{++number:00000}";
+                                idm = $"0123{Random.Shared.Next(0x1000000):X6}{Random.Shared.Next(0x1000000):X6}";
                             }
+                            while (Wallet!.CardList.Any(c => c.Cid?.EndsWith(idm) == true));
 
                             var cid = new string('0', 47) + idm;
 
