@@ -1,0 +1,271 @@
+using LandeniaServer;
+using LANDENIA.Common.Session;
+using LANDENIA.Models.DataModel.DataClass;
+using LANDENIA.ViewModels.Cscl01;
+using LANDENIA.ViewModels.Cscl06;
+using TorvaRia.MitSdk;
+using Xunit;
+
+namespace LANDENIA.ViewModels.Tests;
+
+/// <summary>
+/// The card jobs from the card list as a user does them on the phone behind the licence: card detail, service settings, adding a card,
+/// refund, receiving an uploaded card on a new phone, notices. Jobs that change the sample cards on the card platform put them back.
+/// </summary>
+[Collection(nameof(AppCollection))]
+public sealed class CardJobsTests
+{
+    private const string SampleCard1 = "01010A10E41B2C01";
+
+    private readonly AppFixture _app;
+
+    public CardJobsTests(AppFixture app)
+    {
+        _app = app;
+    }
+
+    private Task<T> ReadAsync<T>(Func<T> read) => _app.Phone.ReadAsync(read);
+
+    private Task<T> ScreenAsync<T>() where T : class => ReadAsync(() => _app.Phone.ActiveViewModel as T);
+
+    private async Task SendAsync(params string[] lines)
+    {
+        foreach (var line in lines)
+        {
+            await _app.Phone.SendAsync(line);
+        }
+    }
+
+    /// <summary>Starts the app on a phone with the sample cards, or on a new phone: no card, no one signed in.</summary>
+    private async Task StartAsync(bool withCards = true)
+    {
+        _app.UseSdkBehindLicence(withCards);
+        if (!withCards)
+        {
+            await _app.OnUiAsync(async () =>
+            {
+                await AppFixture.Business.ClearAllToken();
+                return true;
+            });
+        }
+        await _app.RunCommandAsync(() => CompositionRoot.StartApplication(null));
+    }
+
+    /// <summary>Turns the card list's carousel to the card whose id ends with the given one.</summary>
+    private async Task SelectCardAsync(Func<Models.Cscl01.Cscl010100CardFace, bool> card)
+    {
+        var list = await ScreenAsync<Cscl010100ViewModel>();
+        await SendAsync($"set Entity.BindSelectedCardPosition {await ReadAsync(() => list!.Entity.ICCards.FindIndex(c => card(c)))}");
+    }
+
+    /// <summary>The card list: name and balance of each card.</summary>
+    private async Task<(string Name, int Amount)[]> CardListAsync()
+    {
+        var list = await ScreenAsync<Cscl010100ViewModel>();
+        return await ReadAsync(() => list.Entity.ICCards.Select(card => (card.Name, card.Amount)).OrderBy(card => card.Name).ToArray());
+    }
+
+    /// <summary>On Cscl010300: names the card, registers a new credit card through 3-D Secure (Cscl070200) and pays the first charge with it (Cscl010400).</summary>
+    private async Task IssueWithNewCreditCardAsync(string name, string creditCardNumber, int charge)
+    {
+        await SendAsync("set Entity.IssuanceItemSelected @Entity.RegisterTypes[0]", "tap CmdIssuingMethodSettingCharge",
+            "set Entity.NewCreditCardIns @Entity.NewCreditCardList[0]", "tap CmdCreditCardSettingCharge", $"set Entity.CardNameText {name}",
+            "tap CmdNextButtonClickedAsync",
+            "tap CmdWebViewJavascriptLinkCalled {\"commandName\":\"get3DSecureUrl\",\"parameter\":{\"data\":{\"cardNumber\":\"" + creditCardNumber + "\"}}}");
+        var registerNumber = await ReadAsync(() => AppFixture.Business.Session.Get<IBusinessSessionStore, Get3DSecureAuthenticationInfoResult>().CreditCardRegisterInfo.CreditCardRegisterNumber);
+        // the user authenticates on the card company's 3-D Secure page
+        lock (_app.Mpf)
+            Assert.True(_app.Mpf.CompleteThreeDSecure(registerNumber, creditCardNumber, "1229", null));
+        await SendAsync("tap CmdWebViewJavascriptLinkCalled {\"commandName\":\"finishRegisterCreditCardWebView\",\"parameter\":{}}",
+            $"set Entity.ChargeAmount {charge}", "tap CmdSettlementCreditCardButtonClick", "yes");
+    }
+
+    /// <summary>A new member on a phone without cards: sign-in from the app menu, a card with a new credit card and a first charge; ends on the card list.</summary>
+    private async Task SignUpAsync(string name, int charge)
+    {
+        await StartAsync(withCards: false);
+        await SendAsync("tap CmdBtnCreateLandeniaOrPass", "tap CmdBtnRegisterContinue", "tap CmdBtnLogin", "");
+        await IssueWithNewCreditCardAsync(name, "4111111111111111", charge);
+        await SendAsync("tap CmdOkBtnClick");
+    }
+
+    [Fact]
+    public async Task The_card_detail_shows_the_card_chosen_on_the_card_list()
+    {
+        await StartAsync();
+
+        await SelectCardAsync(card => card.MitCardIdentifier.EndsWith("01010A10E41B2C02"));
+        await SendAsync("tap CmdLANDENIAClick @Entity.SelectedObject");
+
+        var detail = (await ScreenAsync<Cscl010200ViewModel>())!.Entity;
+        lock (_app.Mpf)
+            Assert.Equal(_app.Mpf.Cards["01010A10E41B2C02"].SuicaCardId, detail.LandeniaIdNumberText);
+    }
+
+    [Fact]
+    public async Task The_service_settings_chosen_on_the_screen_are_written_to_the_chip()
+    {
+        await StartAsync();
+        bool sfUsable, voiceGuidance;
+        lock (_app.Mpf)
+            (sfUsable, voiceGuidance) = (_app.Mpf.Cards[SampleCard1].SfUsable, _app.Mpf.Cards[SampleCard1].VoiceGuidance);
+        try
+        {
+            await SelectCardAsync(card => card.MitCardIdentifier.EndsWith(SampleCard1));
+            await SendAsync("tap CmdLANDENIAManagementClick @Entity.SelectedObject", "tap CmdBtnSettingServiceInfo",
+                "tap CmdItemVoiceGuidanceSelected @Entity.LstVoiceGuidances[1]", "tap CmdItemSfAvailabilitySelected @Entity.LstSfAvailability[1]", "tap CmdBtnEnter");
+
+            // the card list read the chip again
+            var chip = await ReadAsync(() => AppFixture.Business.Session.Get<IBusinessSessionStore, ReadDeviceLocalICCardInfoResult>().CardList.Single(card => card.MitCardIdentifier.EndsWith(SampleCard1)));
+            Assert.NotNull(await ScreenAsync<Cscl010100ViewModel>());
+            Assert.Equal((false, false), (chip.IsLowBalanceGateNotificationEnabled, chip.IsBalanceAllowedForCommute));
+        }
+        finally
+        {
+            lock (_app.Mpf)
+                (_app.Mpf.Cards[SampleCard1].SfUsable, _app.Mpf.Cards[SampleCard1].VoiceGuidance) = (sfUsable, voiceGuidance);
+        }
+    }
+
+    [Fact]
+    public async Task Cards_added_from_the_app_menu_and_from_the_card_list_show_on_the_card_list_with_their_first_charge()
+    {
+        await SignUpAsync("マイカード", 3000);
+        await SendAsync("tap CmdCardAddClick");
+        await IssueWithNewCreditCardAsync("サブカード", "5555444433332222", 2000);
+        await SendAsync("tap CmdHomeButtonClicked");
+
+        // a third card paid with the credit card already registered for the second one
+        await SelectCardAsync(card => card.Name == "サブカード");
+        await SendAsync("tap CmdCardAddClick", "set Entity.IssuanceItemSelected @Entity.RegisterTypes[0]",
+            "tap CmdIssuingMethodSettingCharge", "set Entity.CreditCardInfoIns @Entity.CreditCardList[0]", "tap CmdCreditCardSettingCharge",
+            "set Entity.CardNameText サードカード", "tap CmdNextButtonClickedAsync");
+        var charge = (await ScreenAsync<Cscl010400ViewModel>())!.Entity;
+        var offered = await ReadAsync(() => (charge.SettlementCreditCardButtonIsVisible, charge.CreditCardNumber));
+        await SendAsync("set Entity.ChargeAmount 1000", "tap CmdSettlementCreditCardButtonClick", "yes", "tap CmdHomeButtonClicked");
+
+        Assert.Equal((true, "2222"), offered);
+        Assert.Equal(new[] { ("サードカード", 1000), ("サブカード", 2000), ("マイカード", 3000) }, await CardListAsync());
+    }
+
+    [Fact]
+    public async Task A_refund_to_a_bank_account_pays_the_balance_less_the_fee_and_the_card_leaves_the_card_list()
+    {
+        await StartAsync();
+        try
+        {
+            await SelectCardAsync(card => card.MitCardIdentifier.EndsWith(SampleCard1));
+            await SendAsync("tap CmdLANDENIAManagementClick @Entity.SelectedObject", "tap CmdLinkRefund", "tap CmdAgreeButtonClicked",
+                "set Entity.BankNameSearchText ミズ", "tap CmdSearchBarTextChanged", "tap CmdBankNameItem @Entity.BankNameList[0]",
+                "set Entity.BranchNameSearchText ジンジャ", "tap CmdSearchBarTextChanged");
+            var branches = (await ScreenAsync<Cscl011700ViewModel>())!.Entity;
+            var noHit = await ReadAsync(() => (branches.SearchResultsZeroLabelDisplayFlag, branches.SearchResultsListDisplayFlag));
+            await SendAsync("set Entity.BranchNameSearchText シン", "tap CmdSearchBarTextChanged");
+            var hit = await ReadAsync(() => (branches.SearchResultsZeroLabelDisplayFlag, branches.SearchResultsListDisplayFlag));
+            await SendAsync("tap CmdBranchNameItem @Entity.BranchNameList[0]", "tap CmdAtListChange @Entity.AccountTypeList[0]",
+                "set Entity.AccountNumber 1234567", "set Entity.AccountLastName ヤマダ", "set Entity.AccountFirstName タロウ", "tap CmdNextButtonClick");
+            var confirm = (await ScreenAsync<Cscl012200ViewModel>())!.Entity;
+            var amounts = await ReadAsync(() => (confirm.Balance, confirm.FeesRefund, confirm.RefundAmount));
+            await SendAsync("tap CmdRefundCardDeleteButtonClick");
+
+            Assert.Equal(((true, false), (false, true)), (noHit, hit));
+            Assert.Equal((1500, 220, 1280), amounts);
+            Assert.Equal(new[] { 320 }, (await CardListAsync()).Select(card => card.Amount));
+            lock (_app.Mpf)
+                Assert.Equal("1234567", (string)_app.Mpf.Cards[SampleCard1].Refunds.Single()["bankAccount"]!["accountNumber"]!);
+        }
+        finally
+        {
+            lock (_app.Mpf)
+            {
+                var card = _app.Mpf.Cards[SampleCard1];
+                (card.Refunded, card.Deleted, card.SfBalance) = (false, false, 1500);
+                card.Refunds.Clear();
+            }
+        }
+    }
+
+    [Fact]
+    public async Task A_card_uploaded_from_the_old_phone_is_received_on_a_new_phone_with_its_balance()
+    {
+        await SignUpAsync("マイカード", 3000);
+        var list = await ScreenAsync<Cscl010100ViewModel>();
+        var idm = (await ReadAsync(() => list!.Entity.SelectedObject.MitCardIdentifier))[^16..];
+        // the model change uploads the card; the card platform first links it through the wallet app
+        string memberId;
+        lock (_app.Mpf)
+        {
+            memberId = _app.Mpf.Cards[idm].Owner!.LinkedSubject!;
+            Assert.True(_app.Mpf.UploadCard(idm, 2500, walletLinkage: true));
+        }
+
+        await StartAsync(withCards: false);
+        await SendAsync("tap CmdBtnMobileLandeniaReceive", memberId, "tap CmdItemUnreceivedLandeniaSelected @Entity.LstUnreceivedLandenia[0]", "tap CmdReceive");
+        var walletGuide = await ScreenAsync<Cscl013100ViewModel>();
+        lock (_app.Mpf)
+            _app.Mpf.UploadCard(idm, null, walletLinkage: false);
+        await SendAsync("tap CmdBtnConfirm", "tap CmdItemUnreceivedLandeniaSelected @Entity.LstUnreceivedLandenia[0]", "tap CmdReceive", "tap CmdItemFinishProcedureLink");
+
+        Assert.NotNull(walletGuide);
+        Assert.Equal(new[] { ("マイカード", 2500) }, await CardListAsync());
+    }
+
+    [Fact]
+    public async Task The_notice_list_counts_and_shows_only_notices_in_their_period_and_opens_the_detail()
+    {
+        var now = DateTimeOffset.Now;
+        lock (_app.Landenia.State.Gate)
+        {
+            _app.Landenia.State.Notices.AddRange(new[]
+            {
+                new PublicNotice { Id = "N1", OrderRow = 1, Title = "運休", Message = "運休のお知らせ", StartDate = now.AddDays(-10), EndDate = now.AddDays(10) },
+                new PublicNotice { Id = "N2", OrderRow = 2, Title = "終了", Message = "終わったお知らせ", StartDate = now.AddDays(-30), EndDate = now.AddDays(-20) },
+                new PublicNotice { Id = "N3", OrderRow = 3, Title = "新サービス", Message = "ポイント開始", StartDate = now.AddDays(-1), EndDate = now.AddDays(30) },
+            });
+            _app.Landenia.State.NoticesLastModified = _app.Landenia.State.NoticesLastModified.AddSeconds(1);
+        }
+        try
+        {
+            await StartAsync();
+            await SendAsync("tap CmdNoticesClick");
+            var notices = await ReadAsync(() => (string.Join(",", ((Cscl060300ViewModel)_app.Phone.ActiveViewModel).Entity.Notices.Select(n => n.Id)), AppFixture.Business.AppMasterInfo.PublicaNoticeUnReadCount));
+            await SendAsync("tap CmdNoticeClick @Entity.Notices[1]");
+            var detail = (await ScreenAsync<Cscl060400ViewModel>())!.Entity;
+
+            Assert.Equal(("N1,N3", 2), notices);
+            Assert.Equal(("新サービス", "ポイント開始", 1), await ReadAsync(() => (detail.NotificationTitle, detail.HTMLString, AppFixture.Business.AppMasterInfo.PublicaNoticeUnReadCount)));
+        }
+        finally
+        {
+            // later starts find no notice to pop up
+            lock (_app.Landenia.State.Gate)
+            {
+                _app.Landenia.State.Notices.Clear();
+                _app.Landenia.State.NoticesLastModified = _app.Landenia.State.NoticesLastModified.AddSeconds(1);
+            }
+            await _app.OnUiAsync(() => AppFixture.Business.UpdatePublicNotification());
+        }
+    }
+
+    [Fact]
+    public async Task The_personal_notice_link_of_the_card_list_opens_the_card_notice()
+    {
+        await StartAsync();
+        lock (_app.Mpf)
+            Assert.True(_app.Mpf.AddNotice(SampleCard1, 2, "改札のご案内", "改札機にタッチしてください", false, null));
+        try
+        {
+            await SendAsync("tap CmdRestartApplication");
+            await SelectCardAsync(card => card.MitCardIdentifier.EndsWith(SampleCard1));
+            await SendAsync("tap CmdPersonalNoticeLinkClick");
+
+            var notice = (await ScreenAsync<Cscl060200ViewModel>())!.Entity;
+            Assert.Equal(("改札のご案内", "改札機にタッチしてください"), await ReadAsync(() => (notice.ImportantNotificationLabel, notice.HTMLString)));
+        }
+        finally
+        {
+            lock (_app.Mpf)
+                _app.Mpf.Cards[SampleCard1].Notices.Clear();
+        }
+    }
+}
