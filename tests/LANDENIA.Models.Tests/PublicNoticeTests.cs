@@ -38,8 +38,9 @@ public class PublicNoticeTests
         Assert.Equal(["N-1", "N-2"], (await db.FindAll<PublicaNoticeRealm>()).Select(n => n.Id).Order());
         Assert.Equal([1, 2, 3], (await db.FindById<PublicaNoticeIconRealm>("N-1")).ImageBody);
         Assert.All(await db.FindAll<ReadPublicaNoticeRealm>(), r => Assert.False(r.IsRead));
-        Assert.Equal(2, TestHost.BM.AppMasterInfo.PublicaNoticeUnReadCount);
-        Assert.Equal(2, TestHost.Badges.Last());
+        // the unread count takes only the notices in their period (N-2 starts next year)
+        Assert.Equal(1, TestHost.BM.AppMasterInfo.PublicaNoticeUnReadCount);
+        Assert.Equal(1, TestHost.Badges.Last());
 
         // unchanged list: 304, nothing new
         Assert.Equal(BusinessManager.UPDATE_PUBLIC_NOTIFICATION_RESULT_NODATA, await TestHost.BM.UpdatePublicNotification());
