@@ -248,18 +248,20 @@ public sealed class CardJobsTests
     }
 
     [Fact]
-    public async Task The_personal_notice_link_of_the_card_list_opens_the_card_notice()
+    public async Task A_personal_notice_given_while_the_card_list_shows_is_linked_after_a_refresh_and_opens_its_detail()
     {
         await StartAsync();
+        await SelectCardAsync(card => card.MitCardIdentifier.EndsWith(SampleCard1));
         lock (_app.Mpf)
             Assert.True(_app.Mpf.AddNotice(SampleCard1, 2, "改札のご案内", "改札機にタッチしてください", false, null));
         try
         {
-            await SendAsync("tap CmdRestartApplication");
-            await SelectCardAsync(card => card.MitCardIdentifier.EndsWith(SampleCard1));
+            await SendAsync("tap CmdRefleshClick");
+            var linked = await ReadAsync(() => ((Cscl010100ViewModel)_app.Phone.ActiveViewModel).Entity.IsVisibleAnnouncementLinkText);
             await SendAsync("tap CmdPersonalNoticeLinkClick");
 
             var notice = (await ScreenAsync<Cscl060200ViewModel>())!.Entity;
+            Assert.True(linked);
             Assert.Equal(("改札のご案内", "改札機にタッチしてください"), await ReadAsync(() => (notice.ImportantNotificationLabel, notice.HTMLString)));
         }
         finally

@@ -77,6 +77,13 @@ namespace LANDENIA.Models.Cscl01
             }
             await BusinessManager.ReadDeviceLocalICCardInfoAsync(cardList.CardList);
 
+            // 選択中カードの情報は取得し直した一覧のものにする（更新・戻り時のお知らせ表示）
+            string selectedMitCardIdentifier = userInfo.SelectedIcCardInfo?.CardInfo?.MitCardIdentifier;
+            if (cardList.CardList.Any(card => card.MitCardIdentifier == selectedMitCardIdentifier))
+            {
+                UpdateSelectedCardInfo(selectedMitCardIdentifier);
+            }
+
             // 利用可能カード・パーソナルお知らせ抑止情報を更新
             BusinessManager.UpdateAvailableIcCardInfo();
             if (userInfo.AvailableIcCardInfo?.CardInfo != null)
