@@ -10,33 +10,43 @@ namespace LANDENIA.Models.Cscl01
     public class Cscl010300Service : BaseModelService
     {
         /// <summary>
-        /// 発行するICカードの名称で仮会員を登録し、仮会員番号を業務引継情報に保存します。
+        /// 発行するICカードの名称で(サインインした利用者を)仮会員として登録し、仮会員番号を業務引継情報に保存します。
         /// </summary>
         public async Task GetRegisteredTempMenberInfoAsync()
         {
             var bizSessionInfo = this.Session.Get<IBusinessSessionStore, BizSessionInfo>();
-            var result = await this.BusinessManager.CallAsyncSdkApi(this.BusinessManager.MitSdkApiClient.RegisterTemporaryUserInfoAsync, new RegisterTemporaryUserInfoParameters
-            {
-                CardList = new RegisterTemporaryUserInfoParameters.CardListItem
-                {
-                    UserInfo = new RegisterTemporaryUserInfoParameters.CardListItem.UserDetailsInfo
-                    {
-                        Group = new RegisterTemporaryUserInfoParameters.CardListItem.UserDetailsInfo.GroupInfo { ICCardName = bizSessionInfo.NewIssue?.CardName }
-                    }
-                }
-            });
+            var result = await this.BusinessManager.RegisterTemporaryUserInfoAsLinkedUserAsync();
             bizSessionInfo.NewIssue ??= new BizSessionInfo.NewIssueInnerClass();
             bizSessionInfo.NewIssue.CardUserNum = result?.UserInfoTemp?.UserNumberTemp.ToString();
         }
 
         /// <summary>
-        /// 画面の入力内容(カード名称入力有無)を業務引継情報に転記します。
+        /// 選択中ICカードの会員に登録済みのクレジットカード情報を取得します(結果は業務セッションに保存されます)。
+        /// </summary>
+        public async Task GetRegisteredCreditCardInfoAsync()
+        {
+            await this.BusinessManager.GetRegisteredCreditCardInfoAsync();
+        }
+
+        /// <summary>
+        /// 画面の入力内容(カード名称入力有無、選択したクレジットカード)を業務引継情報に転記します。
         /// </summary>
         public void ItemTransferToMobileLandeniaToken(Cscl010300Entity entity)
         {
             var bizSessionInfo = this.Session.Get<IBusinessSessionStore, BizSessionInfo>();
             bizSessionInfo.NewIssue ??= new BizSessionInfo.NewIssueInnerClass();
             bizSessionInfo.NewIssue.LANDENIANameInputFlag = entity.LANDENIANameInputFlag;
+
+            // 登録済みのクレジットカードを流用／新しいクレジットカードを登録／後日登録
+            bizSessionInfo.NewIssue.CreditCardRegistInfomation = entity.CreditCardInfoIns != null ? CreditCardRegistInfomation.Deversion
+                : entity.NewCreditCardIns != null ? CreditCardRegistInfomation.NewRegist
+                : CreditCardRegistInfomation.None;
+            if (entity.CreditCardInfoIns != null)
+            {
+                bizSessionInfo.NewIssue.CreditCardNum = entity.CreditCardInfoIns.CardNumber;
+                bizSessionInfo.NewIssue.CreditCardType = entity.CreditCardInfoIns.CardTypeNotBanding;
+                bizSessionInfo.NewIssue.CardUserNum = entity.CreditCardInfoIns.CardUserNumber.ToString();
+            }
         }
 
         /// <summary>
@@ -48,6 +58,10 @@ namespace LANDENIA.Models.Cscl01
             var bizSessionInfo = this.Session.Get<IBusinessSessionStore, BizSessionInfo>();
             return await this.BusinessManager.CallAsyncSdkApi(this.BusinessManager.MitSdkApiClient.CheckCreditCardInfoAsync, new CheckCreditCardInfoParameters
             {
+                // 3Dセキュア認証前：会員登録時／カード追加時のクレジットカード3Dセキュア認証エラー参照
+                BusinessType = bizSessionInfo.BusinessKbn == BusinessKbn.NewIssue
+                    ? CheckCreditCardInfoParameters.BusinessTypes.CHECK_CC_AUTH_Z_ERROR_FOR_MEMBER_REGISTRATION
+                    : CheckCreditCardInfoParameters.BusinessTypes.CHECK_CC_AUTH_Z_ERROR_FOR_CARD_ADDITION,
                 CardList = new CheckCreditCardInfoParameters.CardListItem { MitCardIdentifier = this.BusinessManager.SelectedMitCardIdentifier() },
                 UserInfoTemp = new CheckCreditCardInfoParameters.UserInfoTemporary
                 {
