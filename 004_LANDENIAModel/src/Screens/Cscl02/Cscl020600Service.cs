@@ -63,6 +63,7 @@ namespace LANDENIA.Models.Cscl02
         {
             var bizSessionInfo = this.Session.Get<IBusinessSessionStore, BizSessionInfo>();
             var newIssue = bizSessionInfo.NewIssue ?? new BizSessionInfo.NewIssueInnerClass();
+            var confirmCode = this.Session.Get<IBusinessSessionStore, RegisterTemporaryUserInfoAsLinkedUserResult>()?.Authentication?.ConfirmCode;
             await this.BusinessManager.CallAsyncSdkApi(this.BusinessManager.MitSdkApiClient.SignUpAndIssueICCardAsync, new SignUpAndIssueICCardParameters
             {
                 CardList = new SignUpAndIssueICCardParameters.CardListItem
@@ -78,10 +79,20 @@ namespace LANDENIA.Models.Cscl02
                 {
                     UserNumberTemp = int.TryParse(newIssue.CardUserNum, out var number) ? number : 0
                 },
+                Authentication = new SignUpAndIssueICCardParameters.AuthenticationInfo
+                {
+                    ConfirmCode = new SignUpAndIssueICCardParameters.AuthenticationInfo.IssuedCardConfirmCode
+                    {
+                        OneTimeCode = confirmCode?.OneTimeCode,
+                        OneTimeKey = confirmCode?.OneTimeKey
+                    }
+                },
                 CreditCardRegisterInfo = new SignUpAndIssueICCardParameters.CreditCardInfo
                 {
                     CreditCardRegisterSelect = newIssue.CreditCardRegistInfomation != CreditCardRegistInfomation.None,
-                    CreditCardRegisterNumber = newIssue.CreditCardNum
+                    CreditCardRegisterNumber = newIssue.CreditCardRegistInfomation == CreditCardRegistInfomation.NewRegist
+                        ? this.Session.Get<IBusinessSessionStore, Get3DSecureAuthenticationInfoResult>()?.CreditCardRegisterInfo?.CreditCardRegisterNumber
+                        : null
                 }
             });
         }
