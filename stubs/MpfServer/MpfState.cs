@@ -244,6 +244,8 @@ namespace MpfServer
             if (from != null)
             {
                 card.Pass = from.Pass; card.Points = from.Points; card.CreditCard = from.CreditCard; card.LastPass = from.LastPass;
+                // 預けたカードの定期券は新しいチップへ再交付するまで書かれていない（再交付待ち：KHTK02 業務種別 06 の見積り）
+                if (from.Pass is { } p) card.Quote = new Pass { From = p.From, To = p.To, Via = p.Via, PassType = p.PassType, Term = p.Term, Start = p.Start, Bt = "06" };
                 card.Pockets.AddRange(from.Pockets);
                 from.Deleted = true;
                 Cards.Remove(from.Idm);
