@@ -76,7 +76,7 @@ public class ChipJobTests
         var result = await rig.Client.RenewDateOfUsageAsync(new() { CardList = new() { MitCardIdentifier = MainCid } });
 
         Assert.Equal(MainCid, result.CardList.Single().MitCardIdentifier);
-        Assert.Equal(DateTime.Today.ToString("yyyyMMdd"), rig.Server(s => s.Cards["01010A10E41B2C01"].LastRenewDate));
+        Assert.Equal(MpfServer.MpfState.Today.ToString("yyyyMMdd"), rig.Server(s => s.Cards["01010A10E41B2C01"].LastRenewDate));
     }
 
     [Fact]
