@@ -105,6 +105,7 @@ namespace MpfServer
         static JsonObject PersonalOf(User u)
         {
             var p = (JsonObject)u.Personal.DeepClone();
+            if (p.S("birthday") is { Length: 8 } birthday) p["birthday"] = $"{birthday[..4]}-{birthday[4..6]}-{birthday[6..]}";
             p["mailAddress"] = u.MailAddress;
             p["mailAddress2"] = u.MailAddress2;
             p["creditCardExpiredMail"] = u.CreditCardExpiredMail ? "1" : "0";
@@ -203,7 +204,7 @@ namespace MpfServer
             {
                 firstTimeFlg = !_st.Users.Values.Any(u => u.ReplacesCard == c), cardStatusCode = _st.Users.Values.Any(u => u.ReplacesCard == c) ? "Z100" : "0000",
                 walletLinkStatus = c.WalletLinkage ? "walletLinkage" : "apiLinkage",
-                appDisplayMessage = (string?)null, suicaType = CardType(c), sfBalance = c.SfBalance, sfBalanceFlg = true,
+                appDisplayMessage = (string?)null, suicaType = CardType(c), sfBalance = c.SfBalance, sfBalanceFlg = false,
             },
         };
 

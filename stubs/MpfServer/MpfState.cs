@@ -303,6 +303,14 @@ namespace MpfServer
             return true;
         }
 
+        /// <summary>カードの会員の個人情報（連携会員が会員サイトで登録したもの）。birthday = yyyyMMdd。</summary>
+        public bool SetPersonal(string idm, string lastNameKana, string firstNameKana, string birthday)
+        {
+            if (!Cards.TryGetValue(idm, out var c) || c.Owner == null) return false;
+            (c.Owner.Personal["lastNameKana"], c.Owner.Personal["firstNameKana"], c.Owner.Personal["birthday"]) = (lastNameKana, firstNameKana, birthday);
+            return true;
+        }
+
         public bool ApproveSchoolPass(string idm)
         {
             if (!Cards.TryGetValue(idm, out var c) || c.SchoolReservation == null) return false;

@@ -85,6 +85,10 @@ namespace MpfServer
             {
                 lock (st) return st.AddNotice(idm, messageID, title ?? "お知らせ", detail, popup == true, url) ? Results.Ok() : Results.NotFound();
             });
+            app.MapPost("/_stub/personal/{idm}", (string idm, string lastNameKana, string firstNameKana, string birthday) =>
+            {
+                lock (st) return st.SetPersonal(idm, lastNameKana, firstNameKana, birthday) ? Results.Ok() : Results.NotFound();
+            });
             app.MapPost("/_stub/school/{idm}/approve", (string idm) =>
             {
                 lock (st) return st.ApproveSchoolPass(idm) ? Results.Ok() : Results.NotFound();

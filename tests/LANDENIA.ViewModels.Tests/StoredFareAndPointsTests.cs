@@ -56,9 +56,9 @@ public sealed class StoredFareAndPointsTests
     }
 
     /// <summary>The web view's page (its StartUri with the screen's headers): the script request of the button that calls the command.</summary>
-    private async Task<string> PageRequestAsync(string command, string query = "")
+    internal static async Task<string> PageRequestAsync(AppFixture app, string command, string query = "")
     {
-        var web = (Cscl070200ViewModel)await ActiveAsync();
+        var web = (Cscl070200ViewModel)await app.Phone.ReadAsync(() => app.Phone.ActiveViewModel);
         using var http = new HttpClient();
         foreach (var (name, value) in web.Headers)
         {
@@ -87,18 +87,18 @@ public sealed class StoredFareAndPointsTests
             _app.Options.LaunchLink = "landenia://launch?TYPE=upgrade&PARAM=1";
             await _app.RunCommandAsync(() => CompositionRoot.StartApplication(null));
             await SendAsync("tap CmdBtnRegisterUseMobileLandenia", "tap CmdBtnRegisterContinue", "tap CmdBtnWhoHave");
-            await CallAppAsync(await PageRequestAsync("finishRegisterUserWebView", "&agree=1"));
+            await CallAppAsync(await PageRequestAsync(_app, "finishRegisterUserWebView", "&agree=1"));
             Assert.IsType<Cscl020600ViewModel>(await ActiveAsync());
             _app.Options.LaunchLink = null;
             // SF charge without a credit card: the credit-card page, its 3-D Secure, and back to the charge
             await SendAsync("tap CmdOkBtnClick", "set Entity.BindSelectedCardPosition 0", "tap CmdChargeClick @Entity.SelectedObject", "tap CmdRegisterCreditCardButtonClick",
                 "set Entity.NewCreditCardIns @Entity.NewCreditCardList[0]", "tap CmdIssuingMethodSettingCharge2", "tap CmdNextButtonClicked");
-            var secure = JObject.FromObject((await CallAppAsync(await PageRequestAsync("get3DSecureUrl"))).Content);
+            var secure = JObject.FromObject((await CallAppAsync(await PageRequestAsync(_app, "get3DSecureUrl"))).Content);
             using (var http = new HttpClient())
             {
                 (await http.PostAsync($"{secure["ThreeDSecureAuthUrl"]}?cardNumber=4111111111111111&cardPeriod=1230", null)).EnsureSuccessStatusCode();
             }
-            await CallAppAsync(await PageRequestAsync("finishRegisterCreditCardWebView"));
+            await CallAppAsync(await PageRequestAsync(_app, "finishRegisterCreditCardWebView"));
             var charge = (Cscl040100ViewModel)await ActiveAsync();
             Assert.Equal("************1111", charge.Entity.CreditCardNumber);
 
