@@ -26,7 +26,7 @@ namespace LANDENIA.Models.Cscl02
         {
             await this.BusinessManager.CallAsyncSdkApi(this.BusinessManager.MitSdkApiClient.UpdateUserInfoAsync, new UpdateUserInfoParameters
             {
-                BusinessType = UpdateUserInfoParameters.BusinessTypes.UPDATE_USER_INFO,
+                BusinessType = UpdateUserInfoParameters.BusinessTypes.UPDATE_IC_CARD_NAME,
                 CardList = new UpdateUserInfoParameters.CarListItems
                 {
                     MitCardIdentifier = this.BusinessManager.SelectedMitCardIdentifier(),
