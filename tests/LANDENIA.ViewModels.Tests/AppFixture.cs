@@ -124,6 +124,36 @@ public sealed class AppFixture : Xunit.IAsyncLifetime
         return true;
     });
 
+    /// <summary>Sends the lines to the phone, one after the other.</summary>
+    public async Task SendAsync(params string[] lines)
+    {
+        foreach (var line in lines)
+        {
+            await Phone.SendAsync(line);
+        }
+    }
+
+    /// <summary>On the credit-card page (CSWV0213 in Cscl070200): 3-D Secure on the card company's page, then the page's finish.</summary>
+    public async Task RegisterCreditCardAsync(string creditCardNumber)
+    {
+        await SendAsync("tap CmdWebViewJavascriptLinkCalled {\"commandName\":\"get3DSecureUrl\",\"parameter\":{\"data\":{\"cardNumber\":\"" + creditCardNumber + "\"}}}");
+        var registerNumber = await Phone.ReadAsync(() => Business.Session.Get<IBusinessSessionStore, Get3DSecureAuthenticationInfoResult>().CreditCardRegisterInfo.CreditCardRegisterNumber);
+        // the user authenticates on the card company's 3-D Secure page
+        lock (Mpf)
+            Xunit.Assert.True(Mpf.CompleteThreeDSecure(registerNumber, creditCardNumber, "1229", null));
+        await SendAsync("tap CmdWebViewJavascriptLinkCalled {\"commandName\":\"finishRegisterCreditCardWebView\",\"parameter\":{}}");
+    }
+
+    /// <summary>On Cscl010300: names the card, registers a new credit card through 3-D Secure (Cscl070200) and pays the first charge with it (Cscl010400).</summary>
+    public async Task IssueWithNewCreditCardAsync(string name, string creditCardNumber, int charge)
+    {
+        await SendAsync("set Entity.IssuanceItemSelected @Entity.RegisterTypes[0]", "tap CmdIssuingMethodSettingCharge",
+            "set Entity.NewCreditCardIns @Entity.NewCreditCardList[0]", "tap CmdCreditCardSettingCharge", $"set Entity.CardNameText {name}",
+            "tap CmdNextButtonClickedAsync");
+        await RegisterCreditCardAsync(creditCardNumber);
+        await SendAsync($"set Entity.ChargeAmount {charge}", "tap CmdSettlementCreditCardButtonClick", "yes");
+    }
+
     public async Task DisposeAsync()
     {
         Phone.Dispose();

@@ -65,27 +65,12 @@ public sealed class CardJobsTests
         return await ReadAsync(() => list.Entity.ICCards.Select(card => (card.Name, card.Amount)).OrderBy(card => card.Name).ToArray());
     }
 
-    /// <summary>On Cscl010300: names the card, registers a new credit card through 3-D Secure (Cscl070200) and pays the first charge with it (Cscl010400).</summary>
-    private async Task IssueWithNewCreditCardAsync(string name, string creditCardNumber, int charge)
-    {
-        await SendAsync("set Entity.IssuanceItemSelected @Entity.RegisterTypes[0]", "tap CmdIssuingMethodSettingCharge",
-            "set Entity.NewCreditCardIns @Entity.NewCreditCardList[0]", "tap CmdCreditCardSettingCharge", $"set Entity.CardNameText {name}",
-            "tap CmdNextButtonClickedAsync",
-            "tap CmdWebViewJavascriptLinkCalled {\"commandName\":\"get3DSecureUrl\",\"parameter\":{\"data\":{\"cardNumber\":\"" + creditCardNumber + "\"}}}");
-        var registerNumber = await ReadAsync(() => AppFixture.Business.Session.Get<IBusinessSessionStore, Get3DSecureAuthenticationInfoResult>().CreditCardRegisterInfo.CreditCardRegisterNumber);
-        // the user authenticates on the card company's 3-D Secure page
-        lock (_app.Mpf)
-            Assert.True(_app.Mpf.CompleteThreeDSecure(registerNumber, creditCardNumber, "1229", null));
-        await SendAsync("tap CmdWebViewJavascriptLinkCalled {\"commandName\":\"finishRegisterCreditCardWebView\",\"parameter\":{}}",
-            $"set Entity.ChargeAmount {charge}", "tap CmdSettlementCreditCardButtonClick", "yes");
-    }
-
     /// <summary>A new member on a phone without cards: sign-in from the app menu, a card with a new credit card and a first charge; ends on the card list.</summary>
     private async Task SignUpAsync(string name, int charge)
     {
         await StartAsync(withCards: false);
         await SendAsync("tap CmdBtnCreateLandeniaOrPass", "tap CmdBtnRegisterContinue", "tap CmdBtnLogin", "");
-        await IssueWithNewCreditCardAsync(name, "4111111111111111", charge);
+        await _app.IssueWithNewCreditCardAsync(name, "4111111111111111", charge);
         await SendAsync("tap CmdOkBtnClick");
     }
 
@@ -132,7 +117,7 @@ public sealed class CardJobsTests
     {
         await SignUpAsync("マイカード", 3000);
         await SendAsync("tap CmdCardAddClick");
-        await IssueWithNewCreditCardAsync("サブカード", "5555444433332222", 2000);
+        await _app.IssueWithNewCreditCardAsync("サブカード", "5555444433332222", 2000);
         await SendAsync("tap CmdHomeButtonClicked");
 
         // a third card paid with the credit card already registered for the second one

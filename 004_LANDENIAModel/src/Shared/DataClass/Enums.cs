@@ -51,7 +51,6 @@ namespace LANDENIA.Models.DataModel.DataClass
         SfCharge = 193,
         SfHistory = 194,
         TicketTypeIndefiniteHistoryPurchace = 196,
-        UROAfterRegist5YearsApply = 197,
         USE_GUIDE = 198,
         UnreceivedPoint = 199,
         UpdatesChargeReceipt = 200,
@@ -134,6 +133,7 @@ namespace LANDENIA.Models.DataModel.DataClass
         通学定期券支払_利用開始日前 = SchoolCommuterPassHistoryPurchace,
         SFCharge = SfCharge,
         SFHistory = SfHistory,
+        UROAfterRegist5YearsApply = CreditCardSetting,
     }
 
     /// <summary>
