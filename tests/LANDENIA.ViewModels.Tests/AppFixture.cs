@@ -124,6 +124,19 @@ public sealed class AppFixture : Xunit.IAsyncLifetime
         return true;
     });
 
+    /// <summary>Starts the app with the SDK behind the licence and no one signed in (a sign-in another test left behind is dropped).</summary>
+    /// <param name="withCards">False: a new phone without cards.</param>
+    public async Task StartSignedOutAsync(bool withCards = true)
+    {
+        UseSdkBehindLicence(withCards);
+        await OnUiAsync(async () =>
+        {
+            await Business.ClearAllToken();
+            return true;
+        });
+        await RunCommandAsync(() => CompositionRoot.StartApplication(null));
+    }
+
     /// <summary>Sends the lines to the phone, one after the other.</summary>
     public async Task SendAsync(params string[] lines)
     {

@@ -36,20 +36,8 @@ public sealed class CardJobsTests
         }
     }
 
-    /// <summary>Starts the app on a phone with the sample cards, or on a new phone: no card, no one signed in.</summary>
-    private async Task StartAsync(bool withCards = true)
-    {
-        _app.UseSdkBehindLicence(withCards);
-        if (!withCards)
-        {
-            await _app.OnUiAsync(async () =>
-            {
-                await AppFixture.Business.ClearAllToken();
-                return true;
-            });
-        }
-        await _app.RunCommandAsync(() => CompositionRoot.StartApplication(null));
-    }
+    /// <summary>Starts the app, no one signed in, on a phone with the sample cards or on a new phone without cards.</summary>
+    private Task StartAsync(bool withCards = true) => _app.StartSignedOutAsync(withCards);
 
     /// <summary>Turns the card list's carousel to the card whose id ends with the given one.</summary>
     private async Task SelectCardAsync(Func<Models.Cscl01.Cscl010100CardFace, bool> card)

@@ -29,14 +29,7 @@ public sealed class MemberRegistrationJobsTests
     [Fact]
     public async Task A_user_registered_on_the_member_page_signs_up_and_the_new_card_shows_on_the_card_list_with_its_first_charge()
     {
-        // a new phone: no card, no one signed in
-        _app.UseSdkBehindLicence(withCards: false);
-        await _app.OnUiAsync(async () =>
-        {
-            await AppFixture.Business.ClearAllToken();
-            return true;
-        });
-        await _app.RunCommandAsync(() => CompositionRoot.StartApplication(null));
+        await _app.StartSignedOutAsync(withCards: false);
         await _app.SendAsync("tap CmdBtnCreateLandeniaOrPass", "tap CmdBtnRegisterContinue", "tap CmdBtnWhoNotHave");
 
         // the member page: agreeing registers the member, whose finish button hands the sign-in over to the app
@@ -57,8 +50,7 @@ public sealed class MemberRegistrationJobsTests
     [Fact]
     public async Task A_credit_card_set_from_the_card_detail_of_a_member_card_is_registered_and_the_card_list_shows_the_result()
     {
-        _app.UseSdkBehindLicence();
-        await _app.RunCommandAsync(() => CompositionRoot.StartApplication(null));
+        await _app.StartSignedOutAsync();
         lock (_app.Mpf)
             _app.Mpf.Cards[SampleCard1].Owner = new User { Number = _app.Mpf.Next(), Temp = false };
         try
