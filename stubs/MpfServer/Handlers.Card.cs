@@ -75,7 +75,7 @@ namespace MpfServer
                 {
                     userNumber = c.CardUserNumber, suicaCardID = c.SuicaCardId,
                     group = new { groupUserNumber = c.Owner?.Temp == false ? c.Owner.Number : (int?)null, suicaCardName = c.SuicaCardName ?? "LANDENIA", suicaType = CardType(c) },
-                    personal = c.Owner?.Temp == false ? PersonalOf(c.Owner) : null,
+                    personal = c.Owner?.Temp == false ? PersonalOf(c.Owner) : new JsonObject(),
                     status = new { generalInfoPermit = c.Owner?.Temp == false, creditCardRegistered = c.CreditCard != null },
                     creditCard = CreditCardOf(c.CreditCard),
                 },

@@ -137,6 +137,9 @@ public sealed class AppFixture : Xunit.IAsyncLifetime
         await RunCommandAsync(() => CompositionRoot.StartApplication(null));
     }
 
+    /// <summary>The phone's active screen as a <typeparamref name="T"/> (null when it is another screen).</summary>
+    public Task<T> ScreenAsync<T>() where T : class => Phone.ReadAsync(() => Phone.ActiveViewModel as T);
+
     /// <summary>Sends the lines to the phone, one after the other.</summary>
     public async Task SendAsync(params string[] lines)
     {

@@ -20,15 +20,13 @@ public sealed class BusinessStepTests
         _app.UseSdkBehindLicence();
     }
 
-    private Task<IViewModel> ActiveAsync() => _app.Phone.ReadAsync(() => _app.Phone.ActiveViewModel);
-
     /// <summary>Starts the app behind the licence (the card list) and opens the commuter-pass menu of the selected card.</summary>
     private async Task<IViewModel> OpenCommuterPassMenuAsync()
     {
         await _app.RunCommandAsync(() => CompositionRoot.StartApplication(null));
-        var list = (Cscl010100ViewModel)await ActiveAsync();
+        var list = (Cscl010100ViewModel)await _app.ScreenAsync<IViewModel>();
         await _app.RunCommandAsync(() => list.CmdCommuterPassClick.Execute(list.Entity.SelectedObject));
-        return await ActiveAsync();
+        return await _app.ScreenAsync<IViewModel>();
     }
 
     [Fact]
@@ -61,10 +59,10 @@ public sealed class BusinessStepTests
             await _app.Phone.Navigator.ExecuteNavigation(_app.Phone.Navigator.NavigateTo(typeof(Cscl011300ViewModel)));
             return true;
         });
-        var input = (Cscl011300ViewModel)await ActiveAsync();
+        var input = (Cscl011300ViewModel)await _app.ScreenAsync<IViewModel>();
 
         await _app.RunCommandAsync(() => input.CmdNextButtonClick.Execute(null));
 
-        Assert.IsType<Cscl012800ViewModel>(await ActiveAsync());
+        Assert.IsType<Cscl012800ViewModel>(await _app.ScreenAsync<IViewModel>());
     }
 }

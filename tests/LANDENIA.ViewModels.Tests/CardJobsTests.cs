@@ -24,17 +24,7 @@ public sealed class CardJobsTests
         _app = app;
     }
 
-    private Task<T> ReadAsync<T>(Func<T> read) => _app.Phone.ReadAsync(read);
 
-    private Task<T> ScreenAsync<T>() where T : class => ReadAsync(() => _app.Phone.ActiveViewModel as T);
-
-    private async Task SendAsync(params string[] lines)
-    {
-        foreach (var line in lines)
-        {
-            await _app.Phone.SendAsync(line);
-        }
-    }
 
     /// <summary>Starts the app, no one signed in, on a phone with the sample cards or on a new phone without cards.</summary>
     private Task StartAsync(bool withCards = true) => _app.StartSignedOutAsync(withCards);
@@ -42,24 +32,24 @@ public sealed class CardJobsTests
     /// <summary>Turns the card list's carousel to the card whose id ends with the given one.</summary>
     private async Task SelectCardAsync(Func<Models.Cscl01.Cscl010100CardFace, bool> card)
     {
-        var list = await ScreenAsync<Cscl010100ViewModel>();
-        await SendAsync($"set Entity.BindSelectedCardPosition {await ReadAsync(() => list!.Entity.ICCards.FindIndex(c => card(c)))}");
+        var list = await _app.ScreenAsync<Cscl010100ViewModel>();
+        await _app.SendAsync($"set Entity.BindSelectedCardPosition {await _app.Phone.ReadAsync(() => list!.Entity.ICCards.FindIndex(c => card(c)))}");
     }
 
     /// <summary>The card list: name and balance of each card.</summary>
     private async Task<(string Name, int Amount)[]> CardListAsync()
     {
-        var list = await ScreenAsync<Cscl010100ViewModel>();
-        return await ReadAsync(() => list.Entity.ICCards.Select(card => (card.Name, card.Amount)).OrderBy(card => card.Name).ToArray());
+        var list = await _app.ScreenAsync<Cscl010100ViewModel>();
+        return await _app.Phone.ReadAsync(() => list.Entity.ICCards.Select(card => (card.Name, card.Amount)).OrderBy(card => card.Name).ToArray());
     }
 
     /// <summary>A new member on a phone without cards: sign-in from the app menu, a card with a new credit card and a first charge; ends on the card list.</summary>
     private async Task SignUpAsync(string name, int charge)
     {
         await StartAsync(withCards: false);
-        await SendAsync("tap CmdBtnCreateLandeniaOrPass", "tap CmdBtnRegisterContinue", "tap CmdBtnLogin", "");
+        await _app.SendAsync("tap CmdBtnCreateLandeniaOrPass", "tap CmdBtnRegisterContinue", "tap CmdBtnLogin", "");
         await _app.IssueWithNewCreditCardAsync(name, "4111111111111111", charge);
-        await SendAsync("tap CmdOkBtnClick");
+        await _app.SendAsync("tap CmdOkBtnClick");
     }
 
     [Fact]
@@ -68,9 +58,9 @@ public sealed class CardJobsTests
         await StartAsync();
 
         await SelectCardAsync(card => card.MitCardIdentifier.EndsWith("01010A10E41B2C02"));
-        await SendAsync("tap CmdLANDENIAClick @Entity.SelectedObject");
+        await _app.SendAsync("tap CmdLANDENIAClick @Entity.SelectedObject");
 
-        var detail = (await ScreenAsync<Cscl010200ViewModel>())!.Entity;
+        var detail = (await _app.ScreenAsync<Cscl010200ViewModel>())!.Entity;
         lock (_app.Mpf)
             Assert.Equal(_app.Mpf.Cards["01010A10E41B2C02"].SuicaCardId, detail.LandeniaIdNumberText);
     }
@@ -85,12 +75,12 @@ public sealed class CardJobsTests
         try
         {
             await SelectCardAsync(card => card.MitCardIdentifier.EndsWith(SampleCard1));
-            await SendAsync("tap CmdLANDENIAManagementClick @Entity.SelectedObject", "tap CmdBtnSettingServiceInfo",
+            await _app.SendAsync("tap CmdLANDENIAManagementClick @Entity.SelectedObject", "tap CmdBtnSettingServiceInfo",
                 "tap CmdItemVoiceGuidanceSelected @Entity.LstVoiceGuidances[1]", "tap CmdItemSfAvailabilitySelected @Entity.LstSfAvailability[1]", "tap CmdBtnEnter");
 
             // the card list read the chip again
-            var chip = await ReadAsync(() => AppFixture.Business.Session.Get<IBusinessSessionStore, ReadDeviceLocalICCardInfoResult>().CardList.Single(card => card.MitCardIdentifier.EndsWith(SampleCard1)));
-            Assert.NotNull(await ScreenAsync<Cscl010100ViewModel>());
+            var chip = await _app.Phone.ReadAsync(() => AppFixture.Business.Session.Get<IBusinessSessionStore, ReadDeviceLocalICCardInfoResult>().CardList.Single(card => card.MitCardIdentifier.EndsWith(SampleCard1)));
+            Assert.NotNull(await _app.ScreenAsync<Cscl010100ViewModel>());
             Assert.Equal((false, false), (chip.IsLowBalanceGateNotificationEnabled, chip.IsBalanceAllowedForCommute));
         }
         finally
@@ -104,18 +94,18 @@ public sealed class CardJobsTests
     public async Task Cards_added_from_the_app_menu_and_from_the_card_list_show_on_the_card_list_with_their_first_charge()
     {
         await SignUpAsync("マイカード", 3000);
-        await SendAsync("tap CmdCardAddClick");
+        await _app.SendAsync("tap CmdCardAddClick");
         await _app.IssueWithNewCreditCardAsync("サブカード", "5555444433332222", 2000);
-        await SendAsync("tap CmdHomeButtonClicked");
+        await _app.SendAsync("tap CmdHomeButtonClicked");
 
         // a third card paid with the credit card already registered for the second one
         await SelectCardAsync(card => card.Name == "サブカード");
-        await SendAsync("tap CmdCardAddClick", "set Entity.IssuanceItemSelected @Entity.RegisterTypes[0]",
+        await _app.SendAsync("tap CmdCardAddClick", "set Entity.IssuanceItemSelected @Entity.RegisterTypes[0]",
             "tap CmdIssuingMethodSettingCharge", "set Entity.CreditCardInfoIns @Entity.CreditCardList[0]", "tap CmdCreditCardSettingCharge",
             "set Entity.CardNameText サードカード", "tap CmdNextButtonClickedAsync");
-        var charge = (await ScreenAsync<Cscl010400ViewModel>())!.Entity;
-        var offered = await ReadAsync(() => (charge.SettlementCreditCardButtonIsVisible, charge.CreditCardNumber));
-        await SendAsync("set Entity.ChargeAmount 1000", "tap CmdSettlementCreditCardButtonClick", "yes", "tap CmdHomeButtonClicked");
+        var charge = (await _app.ScreenAsync<Cscl010400ViewModel>())!.Entity;
+        var offered = await _app.Phone.ReadAsync(() => (charge.SettlementCreditCardButtonIsVisible, charge.CreditCardNumber));
+        await _app.SendAsync("set Entity.ChargeAmount 1000", "tap CmdSettlementCreditCardButtonClick", "yes", "tap CmdHomeButtonClicked");
 
         Assert.Equal((true, "2222"), offered);
         Assert.Equal(new[] { ("サードカード", 1000), ("サブカード", 2000), ("マイカード", 3000) }, await CardListAsync());
@@ -128,18 +118,18 @@ public sealed class CardJobsTests
         try
         {
             await SelectCardAsync(card => card.MitCardIdentifier.EndsWith(SampleCard1));
-            await SendAsync("tap CmdLANDENIAManagementClick @Entity.SelectedObject", "tap CmdLinkRefund", "tap CmdAgreeButtonClicked",
+            await _app.SendAsync("tap CmdLANDENIAManagementClick @Entity.SelectedObject", "tap CmdLinkRefund", "tap CmdAgreeButtonClicked",
                 "set Entity.BankNameSearchText ミズ", "tap CmdSearchBarTextChanged", "tap CmdBankNameItem @Entity.BankNameList[0]",
                 "set Entity.BranchNameSearchText ジンジャ", "tap CmdSearchBarTextChanged");
-            var branches = (await ScreenAsync<Cscl011700ViewModel>())!.Entity;
-            var noHit = await ReadAsync(() => (branches.SearchResultsZeroLabelDisplayFlag, branches.SearchResultsListDisplayFlag));
-            await SendAsync("set Entity.BranchNameSearchText シン", "tap CmdSearchBarTextChanged");
-            var hit = await ReadAsync(() => (branches.SearchResultsZeroLabelDisplayFlag, branches.SearchResultsListDisplayFlag));
-            await SendAsync("tap CmdBranchNameItem @Entity.BranchNameList[0]", "tap CmdAtListChange @Entity.AccountTypeList[0]",
+            var branches = (await _app.ScreenAsync<Cscl011700ViewModel>())!.Entity;
+            var noHit = await _app.Phone.ReadAsync(() => (branches.SearchResultsZeroLabelDisplayFlag, branches.SearchResultsListDisplayFlag));
+            await _app.SendAsync("set Entity.BranchNameSearchText シン", "tap CmdSearchBarTextChanged");
+            var hit = await _app.Phone.ReadAsync(() => (branches.SearchResultsZeroLabelDisplayFlag, branches.SearchResultsListDisplayFlag));
+            await _app.SendAsync("tap CmdBranchNameItem @Entity.BranchNameList[0]", "tap CmdAtListChange @Entity.AccountTypeList[0]",
                 "set Entity.AccountNumber 1234567", "set Entity.AccountLastName ヤマダ", "set Entity.AccountFirstName タロウ", "tap CmdNextButtonClick");
-            var confirm = (await ScreenAsync<Cscl012200ViewModel>())!.Entity;
-            var amounts = await ReadAsync(() => (confirm.Balance, confirm.FeesRefund, confirm.RefundAmount));
-            await SendAsync("tap CmdRefundCardDeleteButtonClick");
+            var confirm = (await _app.ScreenAsync<Cscl012200ViewModel>())!.Entity;
+            var amounts = await _app.Phone.ReadAsync(() => (confirm.Balance, confirm.FeesRefund, confirm.RefundAmount));
+            await _app.SendAsync("tap CmdRefundCardDeleteButtonClick");
 
             Assert.Equal(((true, false), (false, true)), (noHit, hit));
             Assert.Equal((1500, 220, 1280), amounts);
@@ -162,8 +152,8 @@ public sealed class CardJobsTests
     public async Task A_card_uploaded_from_the_old_phone_is_received_on_a_new_phone_with_its_balance()
     {
         await SignUpAsync("マイカード", 3000);
-        var list = await ScreenAsync<Cscl010100ViewModel>();
-        var idm = (await ReadAsync(() => list!.Entity.SelectedObject.MitCardIdentifier))[^16..];
+        var list = await _app.ScreenAsync<Cscl010100ViewModel>();
+        var idm = (await _app.Phone.ReadAsync(() => list!.Entity.SelectedObject.MitCardIdentifier))[^16..];
         // the model change uploads the card; the card platform first links it through the wallet app
         string memberId;
         lock (_app.Mpf)
@@ -173,11 +163,11 @@ public sealed class CardJobsTests
         }
 
         await StartAsync(withCards: false);
-        await SendAsync("tap CmdBtnMobileLandeniaReceive", memberId, "tap CmdItemUnreceivedLandeniaSelected @Entity.LstUnreceivedLandenia[0]", "tap CmdReceive");
-        var walletGuide = await ScreenAsync<Cscl013100ViewModel>();
+        await _app.SendAsync("tap CmdBtnMobileLandeniaReceive", memberId, "tap CmdItemUnreceivedLandeniaSelected @Entity.LstUnreceivedLandenia[0]", "tap CmdReceive");
+        var walletGuide = await _app.ScreenAsync<Cscl013100ViewModel>();
         lock (_app.Mpf)
             _app.Mpf.UploadCard(idm, null, walletLinkage: false);
-        await SendAsync("tap CmdBtnConfirm", "tap CmdItemUnreceivedLandeniaSelected @Entity.LstUnreceivedLandenia[0]", "tap CmdReceive", "tap CmdItemFinishProcedureLink");
+        await _app.SendAsync("tap CmdBtnConfirm", "tap CmdItemUnreceivedLandeniaSelected @Entity.LstUnreceivedLandenia[0]", "tap CmdReceive", "tap CmdItemFinishProcedureLink");
 
         Assert.NotNull(walletGuide);
         Assert.Equal(new[] { ("マイカード", 2500) }, await CardListAsync());
@@ -200,13 +190,13 @@ public sealed class CardJobsTests
         try
         {
             await StartAsync();
-            await SendAsync("tap CmdNoticesClick");
-            var notices = await ReadAsync(() => (string.Join(",", ((Cscl060300ViewModel)_app.Phone.ActiveViewModel).Entity.Notices.Select(n => n.Id)), AppFixture.Business.AppMasterInfo.PublicaNoticeUnReadCount));
-            await SendAsync("tap CmdNoticeClick @Entity.Notices[1]");
-            var detail = (await ScreenAsync<Cscl060400ViewModel>())!.Entity;
+            await _app.SendAsync("tap CmdNoticesClick");
+            var notices = await _app.Phone.ReadAsync(() => (string.Join(",", ((Cscl060300ViewModel)_app.Phone.ActiveViewModel).Entity.Notices.Select(n => n.Id)), AppFixture.Business.AppMasterInfo.PublicaNoticeUnReadCount));
+            await _app.SendAsync("tap CmdNoticeClick @Entity.Notices[1]");
+            var detail = (await _app.ScreenAsync<Cscl060400ViewModel>())!.Entity;
 
             Assert.Equal(("N1,N3", 2), notices);
-            Assert.Equal(("新サービス", "ポイント開始", 1), await ReadAsync(() => (detail.NotificationTitle, detail.HTMLString, AppFixture.Business.AppMasterInfo.PublicaNoticeUnReadCount)));
+            Assert.Equal(("新サービス", "ポイント開始", 1), await _app.Phone.ReadAsync(() => (detail.NotificationTitle, detail.HTMLString, AppFixture.Business.AppMasterInfo.PublicaNoticeUnReadCount)));
         }
         finally
         {
@@ -229,13 +219,13 @@ public sealed class CardJobsTests
             Assert.True(_app.Mpf.AddNotice(SampleCard1, 2, "改札のご案内", "改札機にタッチしてください", false, null));
         try
         {
-            await SendAsync("tap CmdRefleshClick");
-            var linked = await ReadAsync(() => ((Cscl010100ViewModel)_app.Phone.ActiveViewModel).Entity.IsVisibleAnnouncementLinkText);
-            await SendAsync("tap CmdPersonalNoticeLinkClick");
+            await _app.SendAsync("tap CmdRefleshClick");
+            var linked = await _app.Phone.ReadAsync(() => ((Cscl010100ViewModel)_app.Phone.ActiveViewModel).Entity.IsVisibleAnnouncementLinkText);
+            await _app.SendAsync("tap CmdPersonalNoticeLinkClick");
 
-            var notice = (await ScreenAsync<Cscl060200ViewModel>())!.Entity;
+            var notice = (await _app.ScreenAsync<Cscl060200ViewModel>())!.Entity;
             Assert.True(linked);
-            Assert.Equal(("改札のご案内", "改札機にタッチしてください"), await ReadAsync(() => (notice.ImportantNotificationLabel, notice.HTMLString)));
+            Assert.Equal(("改札のご案内", "改札機にタッチしてください"), await _app.Phone.ReadAsync(() => (notice.ImportantNotificationLabel, notice.HTMLString)));
         }
         finally
         {

@@ -47,16 +47,9 @@ public sealed class CommuterPassJobTests : IDisposable
             card.CreditCard = new CreditCard("01", "1", "************1111", "203012");
             before?.Invoke(card);
         }
-        await SendAsync("tap CmdRefleshClick");
+        await _app.SendAsync("tap CmdRefleshClick");
     }
 
-    private async Task SendAsync(params string[] lines)
-    {
-        foreach (var line in lines)
-            await _app.Phone.SendAsync(line);
-    }
-
-    private Task<IViewModel> ScreenAsync() => _app.Phone.ReadAsync(() => _app.Phone.ActiveViewModel);
 
     private T OnCard<T>(Func<Card, T> read)
     {
@@ -70,19 +63,19 @@ public sealed class CommuterPassJobTests : IDisposable
         var token = await _app.Phone.ReadAsync(() => AppFixture.Business.Session.Get<IBusinessSessionStore, GenerateCommuterPassTokenResult>().CardList[0].TokenInfo.Token);
         lock (_app.Mpf)
             _app.Mpf.ChooseRoute(token, from, to, null, passType);
-        await SendAsync("tap CmdWebViewJavascriptLinkCalled {\"commandName\":\"finishCommuterPassWebView\",\"parameter\":null}");
+        await _app.SendAsync("tap CmdWebViewJavascriptLinkCalled {\"commandName\":\"finishCommuterPassWebView\",\"parameter\":null}");
     }
 
     /// <summary>Card list → commuter-pass menu → purchase → route page → confirmation → credit card.</summary>
     private async Task BuyNewPassAsync(string from, string to)
     {
-        await SendAsync("tap CmdCommuterPassClick @Entity.SelectedObject", "tap CmdPurchaceBtnClick");
+        await _app.SendAsync("tap CmdCommuterPassClick @Entity.SelectedObject", "tap CmdPurchaceBtnClick");
         await ChooseRouteAsync(from, to);
-        await SendAsync("tap CmdBtnCreaditCardPayment", "yes");
+        await _app.SendAsync("tap CmdBtnCreaditCardPayment", "yes");
     }
 
     /// <summary>On Cscl030500: the start date (index of the offered days) and the months.</summary>
-    private Task ChooseStartAndPeriodAsync(int day, int months) => SendAsync(
+    private Task ChooseStartAndPeriodAsync(int day, int months) => _app.SendAsync(
         $"set Entity.UsageStartDateSelectedItem @Entity.UsageStartDateList[{day}]", $"set Entity.ValidityPeriodRadioSelectedValue {months}", "tap CmdNextBtn");
 
     private Task<Cscl010100CardFace> CardFaceAsync() => _app.Phone.ReadAsync(() => ((Cscl010100ViewModel)_app.Phone.ActiveViewModel).Entity.SelectedObject);
@@ -105,12 +98,12 @@ public sealed class CommuterPassJobTests : IDisposable
         await StartAsync();
         await BuyNewPassAsync("東京", "横浜");
         var end = OnCard(c => c.Pass.Start = c.Pass.Start.AddDays(-20)).AddMonths(1).AddDays(-1);
-        await SendAsync("tap CmdRefleshClick", "tap CmdCommuterPassClick @Entity.SelectedObject", "tap CmdContinuePurchaceBtnClick");
+        await _app.SendAsync("tap CmdRefleshClick", "tap CmdCommuterPassClick @Entity.SelectedObject", "tap CmdContinuePurchaceBtnClick");
 
         await ChooseStartAndPeriodAsync(day: 2, months: 6);
-        await SendAsync("tap CmdBtnCreaditCardPayment", "yes");
+        await _app.SendAsync("tap CmdBtnCreaditCardPayment", "yes");
 
-        Assert.IsType<Cscl010100ViewModel>(await ScreenAsync());
+        Assert.IsType<Cscl010100ViewModel>(await _app.ScreenAsync<IViewModel>());
         Assert.Equal((end.AddDays(3), 6, "04"), OnCard(c => (c.Pass.Start, c.Pass.Term, c.Pass.Bt)));
     }
 
@@ -119,20 +112,20 @@ public sealed class CommuterPassJobTests : IDisposable
     {
         // the member's last pass was a student pass (bought and refunded earlier)
         await StartAsync(card => card.LastPass = new Pass { From = "東京", To = "川崎", PassType = MpfState.StudentPass });
-        await SendAsync("tap CmdCommuterPassClick @Entity.SelectedObject", "tap CmdHistoryPurchaceBtnClick");
+        await _app.SendAsync("tap CmdCommuterPassClick @Entity.SelectedObject", "tap CmdHistoryPurchaceBtnClick");
         await ChooseStartAndPeriodAsync(day: 1, months: 3);
-        await SendAsync("set Entity.SchoolNameText 東京大学", "set Entity.SchoolAddressText 東京都文京区", "set Entity.UserAddressText 川崎市", "tap CmdApplyButtonClicked", "yes");
+        await _app.SendAsync("set Entity.SchoolNameText 東京大学", "set Entity.SchoolAddressText 東京都文京区", "set Entity.UserAddressText 川崎市", "tap CmdApplyButtonClicked", "yes");
         var reserved = OnCard(c => (School: c.StudentInfo["schoolName"]?.ToString(), c.SchoolReservation.Start));
         Assert.Equal("東京大学", reserved.School);
         Assert.True(reserved.Start > MpfState.Today);
-        await SendAsync("tap CmdUploadButtonClick");
+        await _app.SendAsync("tap CmdUploadButtonClick");
         lock (_app.Mpf)
             _app.Mpf.ApproveSchoolPass(Idm);
 
-        await SendAsync("tap CmdCommuterPassClick @Entity.SelectedObject");
-        Assert.IsType<Cscl030500ViewModel>(await ScreenAsync());
+        await _app.SendAsync("tap CmdCommuterPassClick @Entity.SelectedObject");
+        Assert.IsType<Cscl030500ViewModel>(await _app.ScreenAsync<IViewModel>());
         await ChooseStartAndPeriodAsync(day: 1, months: 3);
-        await SendAsync("tap CmdBtnCreaditCardPayment", "yes");
+        await _app.SendAsync("tap CmdBtnCreaditCardPayment", "yes");
 
         Assert.Equal(("川崎", MpfState.StudentPass, reserved.Start, 3), OnCard(c => (c.Pass.To, c.Pass.PassType, c.Pass.Start, c.Pass.Term)));
         Assert.True((await CardFaceAsync()).IsStudentPass);
@@ -143,12 +136,12 @@ public sealed class CommuterPassJobTests : IDisposable
     {
         await StartAsync();
         await BuyNewPassAsync("東京", "横浜");
-        await SendAsync("tap CmdCommuterPassClick @Entity.SelectedObject", "tap CmdSectionChangeBtnClick", "set Entity.AgreeCheck true", "tap CmdAgreeAndNextClick");
+        await _app.SendAsync("tap CmdCommuterPassClick @Entity.SelectedObject", "tap CmdSectionChangeBtnClick", "set Entity.AgreeCheck true", "tap CmdAgreeAndNextClick");
         await ChooseRouteAsync("東京", "立川");
-        var screen = (Cscl031200ViewModel)await ScreenAsync();
+        var screen = (Cscl031200ViewModel)await _app.ScreenAsync<IViewModel>();
         Assert.Equal(("横浜", "立川"), (screen.Entity.TicketFaceBefore.ArrivalStationName1, screen.Entity.TicketFace.ArrivalStationName1));
 
-        await SendAsync("tap CmdCreditSettlementClick", "yes");
+        await _app.SendAsync("tap CmdCreditSettlementClick", "yes");
 
         Assert.Equal(("立川", "08", 1), OnCard(c => (c.Pass.To, c.Pass.Bt, c.Refunds.Count)));
         Assert.Equal("立川", (await CardFaceAsync()).Section1.ArrivalStation);
@@ -164,11 +157,11 @@ public sealed class CommuterPassJobTests : IDisposable
             card.Quote = new Pass { From = "品川", To = "川崎", Term = 3, Bt = "06" };
         });
 
-        await SendAsync("tap CmdCommuterPassClick @Entity.SelectedObject");
-        Assert.IsType<Cscl031400ViewModel>(await ScreenAsync());
-        await SendAsync("tap CmdBtnReissuanceProcedure", "yes");
+        await _app.SendAsync("tap CmdCommuterPassClick @Entity.SelectedObject");
+        Assert.IsType<Cscl031400ViewModel>(await _app.ScreenAsync<IViewModel>());
+        await _app.SendAsync("tap CmdBtnReissuanceProcedure", "yes");
 
-        Assert.IsType<Cscl010100ViewModel>(await ScreenAsync());
+        Assert.IsType<Cscl010100ViewModel>(await _app.ScreenAsync<IViewModel>());
         Assert.Equal(("川崎", 3, "06", null), OnCard(c => (c.Pass.To, c.Pass.Term, c.Pass.Bt, c.Quote)));
     }
 
@@ -178,9 +171,9 @@ public sealed class CommuterPassJobTests : IDisposable
         var start = MpfState.Today.AddMonths(2);
         await StartAsync(card => card.Pass = new Pass { From = "東京", To = "三鷹", Term = 6, Start = start });
 
-        await SendAsync("tap CmdCommuterPassClick @Entity.SelectedObject", "tap CmdRefundBtnClick", "tap CmdAgreeAndNext");
-        Assert.Equal(MpfState.PassFare("東京", "三鷹", 6, MpfState.CommuterPass) - MpfState.RefundFee, ((Cscl012800ViewModel)await ScreenAsync()).Entity.RefundAmount);
-        await SendAsync("tap CmdBtnRefundProcedure");
+        await _app.SendAsync("tap CmdCommuterPassClick @Entity.SelectedObject", "tap CmdRefundBtnClick", "tap CmdAgreeAndNext");
+        Assert.Equal(MpfState.PassFare("東京", "三鷹", 6, MpfState.CommuterPass) - MpfState.RefundFee, ((Cscl012800ViewModel)await _app.ScreenAsync<IViewModel>()).Entity.RefundAmount);
+        await _app.SendAsync("tap CmdBtnRefundProcedure");
 
         Assert.Equal((null, "三鷹"), OnCard(c => (c.Pass, c.LastPass.To)));
         Assert.Equal("personalized", (await CardFaceAsync()).ICCardType);
@@ -190,11 +183,11 @@ public sealed class CommuterPassJobTests : IDisposable
     public async Task A_route_the_route_page_refused_reaches_no_confirmation()
     {
         await StartAsync();
-        await SendAsync("tap CmdCommuterPassClick @Entity.SelectedObject", "tap CmdPurchaceBtnClick");
+        await _app.SendAsync("tap CmdCommuterPassClick @Entity.SelectedObject", "tap CmdPurchaceBtnClick");
 
         await ChooseRouteAsync("東京", "東京");
 
-        Assert.IsType<Cscl070100ViewModel>(await ScreenAsync());
+        Assert.IsType<Cscl070100ViewModel>(await _app.ScreenAsync<IViewModel>());
         Assert.Null(OnCard(c => c.Pass));
     }
 
@@ -202,11 +195,11 @@ public sealed class CommuterPassJobTests : IDisposable
     public async Task A_continuation_without_a_start_date_stays_on_the_date_screen_with_its_message()
     {
         await StartAsync(card => card.Pass = new Pass { From = "東京", To = "横浜", Start = MpfState.Today.AddDays(-20) });
-        await SendAsync("tap CmdCommuterPassClick @Entity.SelectedObject", "tap CmdContinuePurchaceBtnClick");
+        await _app.SendAsync("tap CmdCommuterPassClick @Entity.SelectedObject", "tap CmdContinuePurchaceBtnClick");
 
-        await SendAsync("tap CmdNextBtn");
+        await _app.SendAsync("tap CmdNextBtn");
 
-        var screen = (Cscl030500ViewModel)await ScreenAsync();
+        var screen = (Cscl030500ViewModel)await _app.ScreenAsync<IViewModel>();
         Assert.True(screen.Entity.UsageStartDateErrorMessageIsVisiable);
         Assert.Equal(AppFixture.Business.GetMessage("MECL000040019"), screen.Entity.UsageStartDateErrorMessage);
     }
@@ -221,7 +214,7 @@ public sealed class CommuterPassJobTests : IDisposable
 
         await BuyNewPassAsync("東京", "横浜");
 
-        Assert.Equal(AppFixture.Business.GetMessage("MECL000050007"), ((Cscl070100ViewModel)await ScreenAsync()).Entity.ErrorMessage);
+        Assert.Equal(AppFixture.Business.GetMessage("MECL000050007"), ((Cscl070100ViewModel)await _app.ScreenAsync<IViewModel>()).Entity.ErrorMessage);
         Assert.Null(OnCard(c => c.Pass));
     }
 }

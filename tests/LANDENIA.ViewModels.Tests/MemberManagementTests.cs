@@ -22,17 +22,7 @@ public sealed class MemberManagementTests : IAsyncLifetime
         _app.UseSdkBehindLicence();
     }
 
-    private Task<T> ReadAsync<T>(Func<T> read) => _app.Phone.ReadAsync(read);
 
-    private Task<T> ScreenAsync<T>() where T : class => ReadAsync(() => _app.Phone.ActiveViewModel as T);
-
-    private async Task SendAsync(params string[] lines)
-    {
-        foreach (var line in lines)
-        {
-            await _app.Phone.SendAsync(line);
-        }
-    }
 
     /// <summary>The upgrade hand-over: the member registration page makes the phone's first card the member's; ends on the card list.</summary>
     public async Task InitializeAsync()
@@ -40,15 +30,15 @@ public sealed class MemberManagementTests : IAsyncLifetime
         _app.Options.LaunchLink = "landenia://launch?TYPE=upgrade&PARAM=1";
         await _app.RunCommandAsync(() => CompositionRoot.StartApplication(null));
         _app.Options.LaunchLink = null;
-        await SendAsync("tap CmdBtnRegisterUseMobileLandenia", "tap CmdBtnRegisterContinue", "tap CmdBtnWhoHave");
-        await SendAsync("tap CmdWebViewJavascriptLinkCalled " + await StoredFareAndPointsTests.PageRequestAsync(_app, "finishRegisterUserWebView", "&agree=1"));
+        await _app.SendAsync("tap CmdBtnRegisterUseMobileLandenia", "tap CmdBtnRegisterContinue", "tap CmdBtnWhoHave");
+        await _app.SendAsync("tap CmdWebViewJavascriptLinkCalled " + await StoredFareAndPointsTests.PageRequestAsync(_app, "finishRegisterUserWebView", "&agree=1"));
         lock (_app.Mpf)
             Assert.True(_app.Mpf.SetPersonal(Card1, "ヤマダ", "タロウ", "19900401"));
-        await SendAsync("tap CmdOkBtnClick");
+        await _app.SendAsync("tap CmdOkBtnClick");
     }
 
     /// <summary>From the refund agreement (Cscl011900): agrees, enters the member's bank account and confirms the refund.</summary>
-    private Task RefundToBankAccountAsync() => SendAsync("tap CmdAgreeButtonClicked",
+    private Task RefundToBankAccountAsync() => _app.SendAsync("tap CmdAgreeButtonClicked",
         "set Entity.BankNameSearchText ミズ", "tap CmdSearchBarTextChanged", "tap CmdBankNameItem @Entity.BankNameList[0]",
         "set Entity.BranchNameSearchText シン", "tap CmdSearchBarTextChanged", "tap CmdBranchNameItem @Entity.BranchNameList[0]",
         "tap CmdAtListChange @Entity.AccountTypeList[0]", "set Entity.AccountNumber 7654321", "set Entity.AccountLastName ヤマダ",
@@ -78,21 +68,21 @@ public sealed class MemberManagementTests : IAsyncLifetime
     [Fact]
     public async Task Member_management_shows_the_member_name_and_birthday()
     {
-        await SendAsync("tap CmdMemberManagementClick");
+        await _app.SendAsync("tap CmdMemberManagementClick");
 
-        var entity = (await ScreenAsync<Cscl021100ViewModel>())!.Entity;
-        Assert.Equal(("ヤマダ タロウ", "1990年4月1日"), await ReadAsync(() => (entity.NameText, entity.BirthdayText)));
+        var entity = (await _app.ScreenAsync<Cscl021100ViewModel>())!.Entity;
+        Assert.Equal(("ヤマダ タロウ", "1990年4月1日"), await _app.Phone.ReadAsync(() => (entity.NameText, entity.BirthdayText)));
     }
 
     [Fact]
     public async Task The_biometric_setting_is_turned_on_and_off_only_after_the_confirmation()
     {
-        await SendAsync("tap CmdMemberManagementClick", "tap CmdBiometricsSettingBtnClick");
+        await _app.SendAsync("tap CmdMemberManagementClick", "tap CmdBiometricsSettingBtnClick");
         var settings = new List<bool>();
         foreach (var (value, answer) in new[] { ("True", "show"), ("False", "no"), ("False", "yes") })
         {
-            await SendAsync($"set Entity.BiometricSetting {value}", "tap CmdBiometricSettingToggled", answer);
-            settings.Add(await ReadAsync(() => AppFixture.Business.AppMasterInfo.BiometricSetting));
+            await _app.SendAsync($"set Entity.BiometricSetting {value}", "tap CmdBiometricSettingToggled", answer);
+            settings.Add(await _app.Phone.ReadAsync(() => AppFixture.Business.AppMasterInfo.BiometricSetting));
         }
 
         Assert.Equal(new[] { true, true, false }, settings);
@@ -110,29 +100,35 @@ public sealed class MemberManagementTests : IAsyncLifetime
             Assert.True(_app.Mpf.UploadCard(oldCard, 1800, walletLinkage: false));
         }
 
-        await SendAsync("tap CmdMemberManagementClick", "tap CmdUploadedIcCardRefundRecieptBtnClick");
-        var list = (await ScreenAsync<Cscl012300ViewModel>())!.Entity;
-        var deposited = await ReadAsync(() => list.LstUnreceivedLandenia.Single());
-        await SendAsync("tap CmdItemUnreceivedLandeniaSelected @Entity.LstUnreceivedLandenia[0]", "tap CmdRefund");
+        await _app.SendAsync("tap CmdMemberManagementClick", "tap CmdUploadedIcCardRefundRecieptBtnClick");
+        var list = (await _app.ScreenAsync<Cscl012300ViewModel>())!.Entity;
+        var deposited = await _app.Phone.ReadAsync(() => list.LstUnreceivedLandenia.Single());
+        await _app.SendAsync("tap CmdItemUnreceivedLandeniaSelected @Entity.LstUnreceivedLandenia[0]", "tap CmdRefund");
         await RefundToBankAccountAsync();
 
         Assert.Equal(("旧スマホ", "1800", true), (deposited.LandeniaNameText, deposited.BalanceText, deposited.BalanceIsVisible));
-        var after = (await ScreenAsync<Cscl012300ViewModel>())!.Entity;
-        Assert.Empty(await ReadAsync(() => after.LstUnreceivedLandenia));
+        var after = (await _app.ScreenAsync<Cscl012300ViewModel>())!.Entity;
+        Assert.Empty(await _app.Phone.ReadAsync(() => after.LstUnreceivedLandenia));
         lock (_app.Mpf)
             Assert.Equal(1800 - 220, (int)_app.Mpf.Cards[oldCard].Refunds.Single()["sf"]!);
     }
 
     [Fact]
-    public async Task The_card_name_is_changed_from_the_card_menu_and_a_half_width_kana_name_is_refused()
+    public async Task The_card_name_is_changed_from_the_card_menu_and_an_empty_or_half_width_kana_name_is_refused()
     {
-        await SendAsync("tap CmdLANDENIAManagementClick @Entity.SelectedObject", "tap CmdBtnChangeLandeniaName", "set Entity.Name ﾂｳｷﾝ", "tap CmdChangeBtnClick");
-        var refused = await ReadAsync(() => (_app.Phone.ActiveViewModel as Cscl020900ViewModel)!.Entity.ErrMessage);
-        await SendAsync("set Entity.Name 通勤用カード", "tap CmdChangeBtnClick");
+        await _app.SendAsync("tap CmdLANDENIAManagementClick @Entity.SelectedObject", "tap CmdBtnChangeLandeniaName");
+        var refused = new List<string>();
+        foreach (var name in new[] { "null", "ﾂｳｷﾝ" })
+        {
+            await _app.SendAsync($"set Entity.Name {name}", "tap CmdChangeBtnClick");
+            refused.Add((await _app.ScreenAsync<Cscl020900ViewModel>())!.Entity.ErrMessage);
+        }
+        await _app.SendAsync("set Entity.Name 通勤用カード", "tap CmdChangeBtnClick");
 
-        var list = (await ScreenAsync<Cscl010100ViewModel>())!.Entity;
-        Assert.Equal(await ReadAsync(() => AppFixture.Business.GetMessage("MECL000040014", AppFixture.Business.GetMessage("MICL000000425"))), refused);
-        Assert.Equal("通勤用カード", await ReadAsync(() => list.ICCards.Single(card => card.MitCardIdentifier.EndsWith(Card1)).Name));
+        var list = (await _app.ScreenAsync<Cscl010100ViewModel>())!.Entity;
+        var cardName = await _app.Phone.ReadAsync(() => AppFixture.Business.GetMessage("MICL000000425"));
+        Assert.Equal(await _app.Phone.ReadAsync(() => new[] { AppFixture.Business.GetMessage("MECL000040001", cardName), AppFixture.Business.GetMessage("MECL000040014", cardName) }), refused);
+        Assert.Equal("通勤用カード", await _app.Phone.ReadAsync(() => list.ICCards.Single(card => card.MitCardIdentifier.EndsWith(Card1)).Name));
     }
 
     [Fact]
@@ -142,11 +138,11 @@ public sealed class MemberManagementTests : IAsyncLifetime
         lock (_app.Mpf)
             memberId = _app.Mpf.Cards[Card1].Owner!.LinkedSubject!;
 
-        await SendAsync("tap CmdLANDENIAManagementClick @Entity.SelectedObject", "tap CmdLinkRefund");
+        await _app.SendAsync("tap CmdLANDENIAManagementClick @Entity.SelectedObject", "tap CmdLinkRefund");
         await RefundToBankAccountAsync();
 
-        var done = (await ScreenAsync<Cscl012100ViewModel>())!.Entity;
-        Assert.True(await ReadAsync(() => done.TitleUnsubscribeIsVisible));
+        var done = (await _app.ScreenAsync<Cscl012100ViewModel>())!.Entity;
+        Assert.True(await _app.Phone.ReadAsync(() => done.TitleUnsubscribeIsVisible));
         lock (_app.Landenia.State.Gate)
             Assert.True(_app.Landenia.State.Members[memberId].Withdrawn);
     }

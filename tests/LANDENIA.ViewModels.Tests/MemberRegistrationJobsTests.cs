@@ -24,8 +24,6 @@ public sealed class MemberRegistrationJobsTests
         _app = app;
     }
 
-    private Task<T> ScreenAsync<T>() where T : class => _app.Phone.ReadAsync(() => _app.Phone.ActiveViewModel as T);
-
     [Fact]
     public async Task A_user_registered_on_the_member_page_signs_up_and_the_new_card_shows_on_the_card_list_with_its_first_charge()
     {
@@ -33,7 +31,7 @@ public sealed class MemberRegistrationJobsTests
         await _app.SendAsync("tap CmdBtnCreateLandeniaOrPass", "tap CmdBtnRegisterContinue", "tap CmdBtnWhoNotHave");
 
         // the member page: agreeing registers the member, whose finish button hands the sign-in over to the app
-        var page = await ScreenAsync<Cscl070200ViewModel>();
+        var page = await _app.ScreenAsync<Cscl070200ViewModel>();
         using (var http = new HttpClient())
         {
             var html = await http.GetStringAsync(page!.StartUri + "&agree=1");
@@ -43,7 +41,7 @@ public sealed class MemberRegistrationJobsTests
         await _app.IssueWithNewCreditCardAsync("マイカード", "4111111111111111", 2000);
         await _app.SendAsync("tap CmdOkBtnClick");
 
-        var list = await ScreenAsync<Cscl010100ViewModel>();
+        var list = await _app.ScreenAsync<Cscl010100ViewModel>();
         Assert.Equal(new[] { ("マイカード", 2000) }, await _app.Phone.ReadAsync(() => list!.Entity.ICCards.Select(card => (card.Name, card.Amount)).ToArray()));
     }
 
@@ -55,16 +53,18 @@ public sealed class MemberRegistrationJobsTests
             _app.Mpf.Cards[SampleCard1].Owner = new User { Number = _app.Mpf.Next(), Temp = false };
         try
         {
-            var list = await ScreenAsync<Cscl010100ViewModel>();
+            var list = await _app.ScreenAsync<Cscl010100ViewModel>();
             var position = await _app.Phone.ReadAsync(() => list!.Entity.ICCards.FindIndex(card => card.MitCardIdentifier.EndsWith(SampleCard1)));
             await _app.SendAsync($"set Entity.BindSelectedCardPosition {position}", "tap CmdLANDENIAManagementClick @Entity.SelectedObject", "tap CmdBtnSettingCreditCardInfo",
                 "set Entity.NewCreditCardIns @Entity.NewCreditCardList[0]", "tap CmdIssuingMethodSettingCharge2", "tap CmdNextButtonClicked");
+            // the credit-card page is told the phone's OS, as the card issue's page is
+            Assert.EndsWith("/cc/member/CSWV0213.do?TerminalOs=2", (await _app.ScreenAsync<Cscl070200ViewModel>())!.StartUri);
             await _app.RegisterCreditCardAsync("3566002020360505");
 
-            list = await ScreenAsync<Cscl010100ViewModel>();
+            list = await _app.ScreenAsync<Cscl010100ViewModel>();
             Assert.Equal(await _app.Phone.ReadAsync(() => AppFixture.Business.GetMessage("MICL000000314")), await _app.Phone.ReadAsync(() => list!.Entity.DialogTitle));
             await _app.SendAsync("tap CmdLANDENIAManagementClick @Entity.SelectedObject", "tap CmdBtnSettingCreditCardInfo");
-            Assert.Equal("************0505", (await ScreenAsync<Cscl020700ViewModel>())!.Entity.CardNo);
+            Assert.Equal("************0505", (await _app.ScreenAsync<Cscl020700ViewModel>())!.Entity.CardNo);
         }
         finally
         {

@@ -46,7 +46,7 @@ public sealed class StartServicesTests
         Assert.Equal(typeof(Cscl010100ViewModel), results["0.9.0"].Screen);
         Assert.Equal((typeof(Cscl070100ViewModel), AppErrorType.RequiredAppVersion), results["1.0.1"]);
         // the error screen of a forced update offers the update, without "later"
-        var error = ((Cscl070100ViewModel)await _app.Phone.ReadAsync(() => _app.Phone.ActiveViewModel)).Entity;
+        var error = (await _app.ScreenAsync<Cscl070100ViewModel>())!.Entity;
         Assert.Equal((true, false), (error.UpdateVisable, error.LateVisable));
     }
 

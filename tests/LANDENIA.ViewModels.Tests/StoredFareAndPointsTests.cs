@@ -27,38 +27,28 @@ public sealed class StoredFareAndPointsTests
         _app.UseSdkBehindLicence();
     }
 
-    private Task<IViewModel> ActiveAsync() => _app.Phone.ReadAsync(() => _app.Phone.ActiveViewModel);
-
     private Task<string> MessageAsync(string id, params object[] args) => _app.Phone.ReadAsync(() => AppFixture.Business.GetMessage(id, args));
 
     /// <summary>Starts the app (the card list), selects the card at the position and does what the lines say.</summary>
     private async Task<IViewModel> FromCardListAsync(int position, params string[] lines)
     {
         await _app.RunCommandAsync(() => CompositionRoot.StartApplication(null));
-        await SendAsync($"set Entity.BindSelectedCardPosition {position}");
-        await SendAsync(lines);
-        return await ActiveAsync();
-    }
-
-    private async Task SendAsync(params string[] lines)
-    {
-        foreach (var line in lines)
-        {
-            await _app.Phone.SendAsync(line);
-        }
+        await _app.SendAsync($"set Entity.BindSelectedCardPosition {position}");
+        await _app.SendAsync(lines);
+        return await _app.ScreenAsync<IViewModel>();
     }
 
     /// <summary>The balances the card list shows, card 1 first.</summary>
     private async Task<int[]> CardListBalancesAsync()
     {
-        var list = (Cscl010100ViewModel)await ActiveAsync();
+        var list = (Cscl010100ViewModel)await _app.ScreenAsync<IViewModel>();
         return await _app.Phone.ReadAsync(() => list.Entity.BindICCards.OrderBy(c => c.MitCardIdentifier).Select(c => c.Amount).ToArray());
     }
 
     /// <summary>The web view's page (its StartUri with the screen's headers): the script request of the button that calls the command.</summary>
     internal static async Task<string> PageRequestAsync(AppFixture app, string command, string query = "")
     {
-        var web = (Cscl070200ViewModel)await app.Phone.ReadAsync(() => app.Phone.ActiveViewModel);
+        var web = (await app.ScreenAsync<Cscl070200ViewModel>())!;
         using var http = new HttpClient();
         foreach (var (name, value) in web.Headers)
         {
@@ -72,7 +62,7 @@ public sealed class StoredFareAndPointsTests
     /// <summary>The page calls the app through the web view's script bridge and gets its answer.</summary>
     private async Task<JavaScriptResponseEntity> CallAppAsync(string request)
     {
-        var web = (Cscl070200ViewModel)await ActiveAsync();
+        var web = (Cscl070200ViewModel)await _app.ScreenAsync<IViewModel>();
         var bridge = new JavaScriptBridgeData { RequestParamJson = request, NativeTaskCompletionSource = new() };
         await _app.RunCommandAsync(() => web.CmdWebViewJavascriptLinkCalled.Execute(bridge));
         return await bridge.NativeTaskCompletionSource.Task;
@@ -86,12 +76,12 @@ public sealed class StoredFareAndPointsTests
             // the sign-in hand-over of an upgrade: member registration page → the phone's card becomes the member's
             _app.Options.LaunchLink = "landenia://launch?TYPE=upgrade&PARAM=1";
             await _app.RunCommandAsync(() => CompositionRoot.StartApplication(null));
-            await SendAsync("tap CmdBtnRegisterUseMobileLandenia", "tap CmdBtnRegisterContinue", "tap CmdBtnWhoHave");
+            await _app.SendAsync("tap CmdBtnRegisterUseMobileLandenia", "tap CmdBtnRegisterContinue", "tap CmdBtnWhoHave");
             await CallAppAsync(await PageRequestAsync(_app, "finishRegisterUserWebView", "&agree=1"));
-            Assert.IsType<Cscl020600ViewModel>(await ActiveAsync());
+            Assert.IsType<Cscl020600ViewModel>(await _app.ScreenAsync<IViewModel>());
             _app.Options.LaunchLink = null;
             // SF charge without a credit card: the credit-card page, its 3-D Secure, and back to the charge
-            await SendAsync("tap CmdOkBtnClick", "set Entity.BindSelectedCardPosition 0", "tap CmdChargeClick @Entity.SelectedObject", "tap CmdRegisterCreditCardButtonClick",
+            await _app.SendAsync("tap CmdOkBtnClick", "set Entity.BindSelectedCardPosition 0", "tap CmdChargeClick @Entity.SelectedObject", "tap CmdRegisterCreditCardButtonClick",
                 "set Entity.NewCreditCardIns @Entity.NewCreditCardList[0]", "tap CmdIssuingMethodSettingCharge2", "tap CmdNextButtonClicked");
             var secure = JObject.FromObject((await CallAppAsync(await PageRequestAsync(_app, "get3DSecureUrl"))).Content);
             using (var http = new HttpClient())
@@ -99,15 +89,15 @@ public sealed class StoredFareAndPointsTests
                 (await http.PostAsync($"{secure["ThreeDSecureAuthUrl"]}?cardNumber=4111111111111111&cardPeriod=1230", null)).EnsureSuccessStatusCode();
             }
             await CallAppAsync(await PageRequestAsync(_app, "finishRegisterCreditCardWebView"));
-            var charge = (Cscl040100ViewModel)await ActiveAsync();
+            var charge = (Cscl040100ViewModel)await _app.ScreenAsync<IViewModel>();
             Assert.Equal("************1111", charge.Entity.CreditCardNumber);
 
-            await SendAsync("tap CmdChargeAmountButtonClick @Entity.ChargeAmountButton3", "tap CmdSettlementCreditCardButtonClick", "yes");
+            await _app.SendAsync("tap CmdChargeAmountButtonClick @Entity.ChargeAmountButton3", "tap CmdSettlementCreditCardButtonClick", "yes");
 
             var amount = charge.Entity.ChargeAmountButton3;
             Assert.Equal(new[] { 1500 + amount, 320 }, await CardListBalancesAsync());
-            await SendAsync("tap CmdSFHistoryClick");
-            var newest = ((Cscl050100ViewModel)await ActiveAsync()).Entity.SfHistoryListItem[0];
+            await _app.SendAsync("tap CmdSFHistoryClick");
+            var newest = ((Cscl050100ViewModel)await _app.ScreenAsync<IViewModel>()).Entity.SfHistoryListItem[0];
             Assert.Equal((amount, 1500 + amount), (newest.AmountText, newest.BalanceText));
         }
         finally
@@ -138,7 +128,7 @@ public sealed class StoredFareAndPointsTests
 
         foreach (var amount in new[] { entity.ChargeMinAmount - entity.ChargeUnitAmount, entity.MaxChargeAmount + entity.ChargeUnitAmount })
         {
-            await SendAsync($"set Entity.ChargeAmount {amount}", "tap CmdPaymentButtonClicked");
+            await _app.SendAsync($"set Entity.ChargeAmount {amount}", "tap CmdPaymentButtonClicked");
             refused.Add(entity.ChargeAmountErrorMessage);
         }
 
@@ -148,7 +138,7 @@ public sealed class StoredFareAndPointsTests
             await MessageAsync("MECL000040011", item, entity.ChargeMinAmount, entity.ChargeMaxAmount),
             await MessageAsync("MECL000040016", item, entity.SfLimitValue),
         }, refused);
-        Assert.Same(charge, await ActiveAsync());
+        Assert.Same(charge, await _app.ScreenAsync<IViewModel>());
     }
 
     [Fact]
@@ -160,14 +150,14 @@ public sealed class StoredFareAndPointsTests
             _app.Mpf.GrantPocket(Card2, 500, "キャンペーン", "LANDENIA");
         }
 
-        await SendAsync("tap CmdPointChargeClick");
+        await _app.SendAsync("tap CmdPointChargeClick");
 
-        var menu = (Cscl040300ViewModel)await ActiveAsync();
+        var menu = (Cscl040300ViewModel)await _app.ScreenAsync<IViewModel>();
 
         Assert.Equal(await MessageAsync("MICL000000049"), menu.Entity.BusinessMessageText);
         Assert.EndsWith(Card2[2..], await _app.Phone.ReadAsync(() =>
             AppFixture.Business.Session.Get<IUserSessionStore, UserInfo>().SelectedIcCardInfo.CardInfo.MitCardIdentifier));
-        await SendAsync("tap CmdBtnGoToTop");
+        await _app.SendAsync("tap CmdBtnGoToTop");
         Assert.Equal(new[] { 1500, 320 + 500 }, await CardListBalancesAsync());
     }
 
@@ -179,11 +169,11 @@ public sealed class StoredFareAndPointsTests
         {
             _app.Mpf.GrantPoints(Card1, 700);
         }
-        await SendAsync("tap CmdPointChargeClick");
-        var menu = (Cscl040300ViewModel)await ActiveAsync();
+        await _app.SendAsync("tap CmdPointChargeClick");
+        var menu = (Cscl040300ViewModel)await _app.ScreenAsync<IViewModel>();
         Assert.Equal(700, menu.Entity.ChargeablePointsText);
 
-        await SendAsync("tap CmdBtnChargePoint", "yes");
+        await _app.SendAsync("tap CmdBtnChargePoint", "yes");
 
         Assert.Equal(new[] { 1500 + 700, 320 }, await CardListBalancesAsync());
     }
@@ -200,13 +190,13 @@ public sealed class StoredFareAndPointsTests
         }
         try
         {
-            await SendAsync("tap CmdPointChargeClick");
-            var guide = (Cscl040200ViewModel)await ActiveAsync();
+            await _app.SendAsync("tap CmdPointChargeClick");
+            var guide = (Cscl040200ViewModel)await _app.ScreenAsync<IViewModel>();
             Assert.Equal(pocket, guide.Entity.UnreceivedPoints);
 
-            await SendAsync("tap CmdOkButtonClick");
+            await _app.SendAsync("tap CmdOkButtonClick");
 
-            Assert.Equal(pocket, ((Cscl040300ViewModel)await ActiveAsync()).Entity.NumberOfUnreceivedPoints);
+            Assert.Equal(pocket, ((Cscl040300ViewModel)await _app.ScreenAsync<IViewModel>()).Entity.NumberOfUnreceivedPoints);
         }
         finally
         {
@@ -241,6 +231,6 @@ public sealed class StoredFareAndPointsTests
         var answer = await CallAppAsync("{\"commandName\":\"finishPointChargeApplyWebView\",\"parameter\":null}");
 
         Assert.True(answer.IsSuccess);
-        Assert.Equal(await MessageAsync("MICL000000338"), ((Cscl040300ViewModel)await ActiveAsync()).Entity.BusinessMessageText);
+        Assert.Equal(await MessageAsync("MICL000000338"), ((Cscl040300ViewModel)await _app.ScreenAsync<IViewModel>()).Entity.BusinessMessageText);
     }
 }

@@ -33,7 +33,12 @@ namespace LANDENIA.Models.Cscl02
         public async Task CheckCreditCardInfoAsync_2()
         {
             await this.CheckCreditCardInfoAsync();
-            this.Session.Get<IBusinessSessionStore, BizSessionInfo>().WebViewCooperationInfo = new BizSessionInfo.WebViewCooperationInfoInnerClass { URL = "/cc/member/CSWV0213.do" };
+            this.Session.Get<IBusinessSessionStore, BizSessionInfo>().WebViewCooperationInfo = new BizSessionInfo.WebViewCooperationInfoInnerClass
+            {
+                URL = "/cc/member/CSWV0213.do",
+                // OS端末情報
+                StartupParam = new[] { new BizSessionInfo.StartupParamInnerClass { Key = "TerminalOs", Value = this.Session.Get<IAppSessionStore, AppInfo>().TerminalInfo.TerminalOs } }
+            };
         }
 
         /// <summary>
