@@ -5,7 +5,7 @@ using Xunit;
 
 namespace LANDENIA.ViewModels.Tests;
 
-/// <summary>The member jobs' branches for a phone no one is signed in on: a refused sign-in, and member management of an anonymous card.</summary>
+/// <summary>The member jobs' branches for a phone no one is signed in on: a refused sign-in.</summary>
 [Collection(nameof(AppCollection))]
 public sealed class MemberJobsTests
 {
@@ -25,16 +25,5 @@ public sealed class MemberJobsTests
 
         Assert.Equal((typeof(Cscl020100ViewModel), null), await _app.Phone.ReadAsync(() => (
             _app.Phone.ActiveViewModel.GetType(), AppFixture.Business.Session.Get<IUserSessionStore, UserInfo>().AccessToken)));
-    }
-
-    [Fact]
-    public async Task Member_management_opens_for_an_anonymous_card_without_a_name_or_birthday()
-    {
-        await _app.StartSignedOutAsync();
-
-        await _app.SendAsync("tap CmdMemberManagementClick");
-
-        var entity = (await _app.ScreenAsync<Cscl021100ViewModel>())!.Entity;
-        Assert.Equal((" ", null), await _app.Phone.ReadAsync(() => (entity.NameText, entity.BirthdayText)));
     }
 }

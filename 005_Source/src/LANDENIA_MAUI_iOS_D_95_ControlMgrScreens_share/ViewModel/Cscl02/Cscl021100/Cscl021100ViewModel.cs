@@ -239,11 +239,7 @@ namespace LANDENIA.ViewModels.Cscl02
 
             // 氏名カナと生年月日を表示する
             Entity.NameText = userSession.AvailableIcCardInfo.CardInfo.UserInfo.Personal.LastNameKana + SPACE + userSession.AvailableIcCardInfo.CardInfo.UserInfo.Personal.FirstNameKana;
-            // 無記名カードは生年月日を持たない
-            if (userSession.AvailableIcCardInfo.CardInfo.UserInfo.Personal.Birthday != null)
-            {
-                Entity.BirthdayText = BusinessManager.GetDateString(userSession.AvailableIcCardInfo.CardInfo.UserInfo.Personal.Birthday, false, "yyyy年M月d日");
-            }
+            Entity.BirthdayText = BusinessManager.GetDateString(userSession.AvailableIcCardInfo.CardInfo.UserInfo.Personal.Birthday, false, "yyyy年M月d日");
 
             // フラグによるViewの表示非表示更新
             UpdateViewToView();
