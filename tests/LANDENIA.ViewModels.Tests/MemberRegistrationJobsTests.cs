@@ -1,4 +1,6 @@
 using System.Text.RegularExpressions;
+using LANDENIA.Common.Session;
+using LANDENIA.Models.DataModel.DataClass;
 using LANDENIA.ViewModels.Cscl01;
 using LANDENIA.ViewModels.Cscl02;
 using LANDENIA.ViewModels.Cscl07;
@@ -10,7 +12,8 @@ namespace LANDENIA.ViewModels.Tests;
 
 /// <summary>
 /// Registering on the web pages as a user does on the phone behind the licence: sign-up after the member page (CSWV0201),
-/// and a credit card set from the card detail (CSWV0213 with 3-D Secure).
+/// a credit card set from the card detail (CSWV0213 with 3-D Secure),
+/// and a sign-in with a wrong member id, refused.
 /// </summary>
 [Collection(nameof(AppCollection))]
 public sealed class MemberRegistrationJobsTests
@@ -72,5 +75,16 @@ public sealed class MemberRegistrationJobsTests
             lock (_app.Mpf)
                 (_app.Mpf.Cards[SampleCard1].Owner, _app.Mpf.Cards[SampleCard1].CreditCard) = (null, null);
         }
+    }
+
+    [Fact]
+    public async Task A_wrong_member_id_at_the_sign_in_stays_on_the_app_menu_signed_out()
+    {
+        await _app.StartSignedOutAsync(withCards: false);
+
+        await _app.SendAsync("tap CmdBtnMobileLandeniaReceive", "M99999999");
+
+        Assert.Equal((typeof(Cscl020100ViewModel), null), await _app.Phone.ReadAsync(() => (
+            _app.Phone.ActiveViewModel.GetType(), AppFixture.Business.Session.Get<IUserSessionStore, UserInfo>().AccessToken)));
     }
 }
