@@ -211,7 +211,7 @@ public sealed class CardJobsTests
     }
 
     [Fact]
-    public async Task A_personal_notice_given_while_the_card_list_shows_is_linked_after_a_refresh_and_opens_its_detail()
+    public async Task A_personal_notice_given_while_the_card_list_shows_is_linked_or_popped_up_after_a_refresh_and_opens_its_detail()
     {
         await StartAsync();
         await SelectCardAsync(card => card.MitCardIdentifier.EndsWith(SampleCard1));
@@ -226,6 +226,15 @@ public sealed class CardJobsTests
             var notice = (await _app.ScreenAsync<Cscl060200ViewModel>())!.Entity;
             Assert.True(linked);
             Assert.Equal(("改札のご案内", "改札機にタッチしてください"), await _app.Phone.ReadAsync(() => (notice.ImportantNotificationLabel, notice.HTMLString)));
+
+            // a popup notice of the phone's first usable card opens its detail at the next refresh, with the other card selected
+            await _app.SendAsync("tap CmdBackToTopkBtnClick");
+            await SelectCardAsync(card => !card.MitCardIdentifier.EndsWith(SampleCard1));
+            lock (_app.Mpf)
+                Assert.True(_app.Mpf.AddNotice(SampleCard1, 5, "運休のご案内", "本日は運休です", true, null));
+            await _app.SendAsync("tap CmdRefleshClick");
+            var popup = (await _app.ScreenAsync<Cscl060200ViewModel>())!.Entity;
+            Assert.Equal(("運休のご案内", "本日は運休です"), await _app.Phone.ReadAsync(() => (popup.ImportantNotificationLabel, popup.HTMLString)));
         }
         finally
         {

@@ -92,7 +92,9 @@ public sealed class StoredFareAndPointsTests
             var charge = (Cscl040100ViewModel)await _app.ScreenAsync<IViewModel>();
             Assert.Equal("************1111", charge.Entity.CreditCardNumber);
 
-            await _app.SendAsync("tap CmdChargeAmountButtonClick @Entity.ChargeAmountButton3", "tap CmdSettlementCreditCardButtonClick", "yes");
+            await _app.SendAsync("tap CmdChargeAmountButtonClick @Entity.ChargeAmountButton3");
+            // the user retypes the amount the button put in with a thousands comma
+            await _app.SendAsync($"set Entity.ChargeAmount {int.Parse(charge.Entity.ChargeAmount):#,0}", "tap CmdSettlementCreditCardButtonClick", "yes");
 
             var amount = charge.Entity.ChargeAmountButton3;
             Assert.Equal(new[] { 1500 + amount, 320 }, await CardListBalancesAsync());

@@ -331,12 +331,13 @@ namespace LANDENIA.Models.BusinessCommon
         /// <summary>
         /// 選択中ICカードのお知らせ（バナー）から取扱注意案内情報リストを作成し、業務セッションに設定する
         /// </summary>
-        public void GetListOfImportantNotification()
+        /// <param name="card">お知らせを取得するICカード（省略時は選択中ICカード）</param>
+        public void GetListOfImportantNotification(CardListResult.CardListItem? card = null)
         {
-            var cardInfo = this.Session.Get<IUserSessionStore, UserInfo>()?.SelectedIcCardInfo?.CardInfo;
+            var cardInfo = card ?? this.Session.Get<IUserSessionStore, UserInfo>()?.SelectedIcCardInfo?.CardInfo;
             var bizSessionInfo = this.Session.Get<IBusinessSessionStore, BizSessionInfo>();
             bizSessionInfo.CriticalNoticeInfoList ??= new BizSessionInfo.CriticalNoticeInfoListInnerClass();
-            bizSessionInfo.CriticalNoticeInfoList.CriticalNoticeInfo = this.GetSelectedCardBanners()
+            bizSessionInfo.CriticalNoticeInfoList.CriticalNoticeInfo = this.GetSelectedCardBanners(card)
                 .Select(banner => new BizSessionInfo.CriticalNoticeInfoInnerClass
                 {
                     MessageID = banner.PersonalNotice?.MessageID.ToString(),
@@ -353,11 +354,12 @@ namespace LANDENIA.Models.BusinessCommon
         /// <summary>
         /// 選択中ICカードのお知らせ（バナー）一覧を表示順で取得する
         /// </summary>
+        /// <param name="card">お知らせを取得するICカード（省略時は選択中ICカード）</param>
         /// <returns>バナー一覧</returns>
-        private IEnumerable<CardListResult.CardListItem.BannerListItem> GetSelectedCardBanners()
+        private IEnumerable<CardListResult.CardListItem.BannerListItem> GetSelectedCardBanners(CardListResult.CardListItem? card = null)
         {
             var userInfo = this.Session.Get<IUserSessionStore, UserInfo>();
-            var cardInfo = userInfo?.SelectedIcCardInfo?.CardInfo ?? userInfo?.AvailableIcCardInfo?.CardInfo;
+            var cardInfo = card ?? userInfo?.SelectedIcCardInfo?.CardInfo ?? userInfo?.AvailableIcCardInfo?.CardInfo;
             return cardInfo?.BannerList?.OrderBy(banner => banner.Order) ?? Enumerable.Empty<CardListResult.CardListItem.BannerListItem>();
         }
 

@@ -471,6 +471,8 @@ namespace LANDENIA.ViewModels.Cscl01
 
                 bizSessionInfo.PersonalMessageId = dialogInfo.Id;
                 bizSessionInfo.BusinessKbn = BusinessKbn.PersonalInfoSettings;
+                // 重要なお知らせ情報リスト取得（ポップアップのお知らせは利用可能ICカードのもの）
+                BusinessManager.GetListOfImportantNotification(BusinessManager.Session.Get<IUserSessionStore, UserInfo>().AvailableIcCardInfo.CardInfo);
                 return NavigateTo(typeof(Cscl060200ViewModel));
             }
 

@@ -689,7 +689,7 @@ namespace LANDENIA.Models.Cscl04
                 CardList = new()
                 {
                     MitCardIdentifier = userInfo.SelectedIcCardInfo.CardInfo.MitCardIdentifier,
-                    SfInfo = new() { ChargedAmount = int.Parse(entity.ChargeAmount) },
+                    SfInfo = new() { ChargedAmount = int.Parse(entity.ChargeAmount.Replace(@",", "")) },
                     SettlementInfo = new() { Mode = settlementInfo.SettlementMode, Token = settlementInfo.SettlementToken }
                 }
             });
