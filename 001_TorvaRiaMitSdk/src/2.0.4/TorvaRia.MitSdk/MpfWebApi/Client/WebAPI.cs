@@ -184,10 +184,10 @@ namespace TorvaRia.MitSdk.MpfWebApi.Client
                     requestMessage.Headers.Authorization = new AuthenticationHeaderValue("Bearer", _accessToken);
                 }
 
-                await _mitSdkLogger.BeforeSendRequestMessage(requestMessage);
+                if (_mitSdkLogger != null) await _mitSdkLogger.BeforeSendRequestMessage(requestMessage);
                 using (var responseMessage = await _httpClient.SendAsync(requestMessage))
                 {
-                    await _mitSdkLogger.ResponseMessage(responseMessage);
+                    if (_mitSdkLogger != null) await _mitSdkLogger.ResponseMessage(responseMessage);
                     if (responseMessage.StatusCode == HttpStatusCode.ServiceUnavailable)
                     {
                         _logger?.Warn(TAG, $"{uri} : 503 Service Unavailable");
@@ -606,7 +606,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.Client
 
             _mitSdkLogger?.BeforeSendGetRequestMessage(requestMessage);
             var responseMessage = await _httpClient.SendAsync(requestMessage);
-            await _mitSdkLogger.ResponseMessage(responseMessage);
+            if (_mitSdkLogger != null) await _mitSdkLogger.ResponseMessage(responseMessage);
             return responseMessage;
         }
 
