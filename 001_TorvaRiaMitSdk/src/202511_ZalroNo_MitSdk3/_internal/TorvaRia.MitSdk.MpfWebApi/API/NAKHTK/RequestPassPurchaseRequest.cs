@@ -41,10 +41,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NAKHTK
                     settlementInfo,
                     refundInfo = new
                     {
-                        contents = new
-                        {
-                            contents,
-                        },
+                        contents,
                         bankAccount,
                     }
                 });

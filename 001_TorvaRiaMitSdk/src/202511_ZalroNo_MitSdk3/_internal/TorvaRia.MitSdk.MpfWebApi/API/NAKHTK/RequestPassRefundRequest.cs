@@ -27,10 +27,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NAKHTK
                     cid,
                     refundInfo = new
                     {
-                        contents = new
-                        {
-                            contents,
-                        },
+                        contents,
                         bankAccount,
                     }
                 });
