@@ -304,7 +304,7 @@ namespace TorvaRia.MitSdk
 
             public override bool Equals(object obj)
             {
-                return obj is CardListItem item && MitCardIdentifier == item.MitCardIdentifier && CardCondition == item.CardCondition && UnfinishedState == item.UnfinishedState && EqualityComparer<UserInfoResponse>.Default.Equals(UserInfo, item.UserInfo) && EqualityComparer<CommuterPassInfoResponse>.Default.Equals(CommuterPassInfo, item.CommuterPassInfo) && (BannerList == null && item.BannerList == null || BannerList != null && item.BannerList != null && BannerList.SequenceEqual(item.BannerList));
+                return obj is CardListItem item && MitCardIdentifier == item.MitCardIdentifier && CardCondition == item.CardCondition && UnfinishedState == item.UnfinishedState && EqualityComparer<ChipInfoResponse>.Default.Equals(ChipInfo, item.ChipInfo) && EqualityComparer<UserInfoResponse>.Default.Equals(UserInfo, item.UserInfo) && EqualityComparer<CommuterPassInfoResponse>.Default.Equals(CommuterPassInfo, item.CommuterPassInfo) && (BannerList == null && item.BannerList == null || BannerList != null && item.BannerList != null && BannerList.SequenceEqual(item.BannerList));
             }
         }
 
