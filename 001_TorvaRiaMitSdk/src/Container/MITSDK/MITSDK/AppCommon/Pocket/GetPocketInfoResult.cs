@@ -14,7 +14,7 @@ namespace TorvaRia.MitSdk
         {
             var other = obj as GetPocketInfoResult;
             return other != null &&
-                   (this.CardList == null && other.CardList == null || this.CardList.SequenceEqual(other.CardList));
+                   (this.CardList == null && other.CardList == null || this.CardList != null && other.CardList != null && this.CardList.SequenceEqual(other.CardList));
         }
 
         public sealed class CardListItem
@@ -44,10 +44,10 @@ namespace TorvaRia.MitSdk
                     var other = obj as PocketInfoResponse;
                     if (other != null)
                     {
-                        if ((this.UnreceivedList == null && other.UnreceivedList == null || this.UnreceivedList.SequenceEqual(other.UnreceivedList)) &&
-                            (this.ReceivedList == null && other.ReceivedList == null || this.ReceivedList.SequenceEqual(other.ReceivedList)))
+                        if ((this.UnreceivedList == null && other.UnreceivedList == null || this.UnreceivedList != null && other.UnreceivedList != null && this.UnreceivedList.SequenceEqual(other.UnreceivedList)) &&
+                            (this.ReceivedList == null && other.ReceivedList == null || this.ReceivedList != null && other.ReceivedList != null && this.ReceivedList.SequenceEqual(other.ReceivedList)))
                         {
-                            return this.ExpiredList == null && other.ExpiredList == null || this.ExpiredList.SequenceEqual(other.ExpiredList);
+                            return this.ExpiredList == null && other.ExpiredList == null || this.ExpiredList != null && other.ExpiredList != null && this.ExpiredList.SequenceEqual(other.ExpiredList);
                         }
                     }
                     return false;
