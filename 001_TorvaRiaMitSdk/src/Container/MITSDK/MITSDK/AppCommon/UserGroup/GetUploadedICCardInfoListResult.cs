@@ -13,7 +13,7 @@ namespace TorvaRia.MitSdk
         public override bool Equals(object obj)
         {
             var other = obj as GetUploadedICCardInfoListResult;
-            return other != null && (this.CardList == null && other.CardList == null || this.CardList.SequenceEqual(other.CardList));
+            return other != null && (this.CardList == null && other.CardList == null || this.CardList != null && other.CardList != null && this.CardList.SequenceEqual(other.CardList));
         }
 
         public sealed class CardListItem
