@@ -14,7 +14,7 @@ namespace TorvaRia.MitSdk
         {
             var other = obj as RenewDateOfUsageResult;
             return other != null &&
-                   (this.CardList == null && other.CardList == null || this.CardList.SequenceEqual(other.CardList));
+                   (this.CardList == null && other.CardList == null || this.CardList != null && other.CardList != null && this.CardList.SequenceEqual(other.CardList));
         }
 
         public sealed class CardListItem
