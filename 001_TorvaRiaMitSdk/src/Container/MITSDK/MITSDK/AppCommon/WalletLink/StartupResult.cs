@@ -18,7 +18,7 @@ namespace TorvaRia.MitSdk
         {
             var other = obj as StartupResult;
             return other != null &&
-                   (this.CardList == null && other.CardList == null || this.CardList.SequenceEqual(other.CardList)) &&
+                   (this.CardList == null && other.CardList == null || this.CardList != null && other.CardList != null && this.CardList.SequenceEqual(other.CardList)) &&
                    EqualityComparer<StartupInfoResponse>.Default.Equals(this.StartupInfo, other.StartupInfo);
         }
 
