@@ -273,11 +273,9 @@ public class AccountJobTests
 
         await rig.Client.UpdatePnsIdAsync(new() { CardList = new() { MitCardIdentifier = MainCid }, DeviceInfo = new() { Pnsid = "fcm-token-123" } });
 
-        // the SDK sends it without waiting for the answer
-        for (var i = 0; i < 50 && rig.Server(s => s.Cards.GetValueOrDefault("01010A10E41B2C01")?.PnsHandle) == null; i++)
-        {
-            await Task.Delay(100);
-        }
         Assert.Equal("fcm-token-123", rig.Server(s => s.Cards.GetValueOrDefault("01010A10E41B2C01")?.PnsHandle));
+        // a failed update reaches the caller
+        await rig.StopServerAsync();
+        await Assert.ThrowsAsync<NetworkException>(() => rig.Client.UpdatePnsIdAsync(new() { CardList = new() { MitCardIdentifier = MainCid }, DeviceInfo = new() { Pnsid = "fcm-token-456" } }));
     }
 }

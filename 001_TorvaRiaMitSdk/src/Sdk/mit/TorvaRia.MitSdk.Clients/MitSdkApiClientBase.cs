@@ -128,13 +128,10 @@ namespace TorvaRia.MitSdk.Clients
             request.SetPnsHandle(parameters.DeviceInfo.Pnsid);
 
             _mitSdkLogger.TraceBeginWebApi();
-            _webApi.UpdatePnsIdAsync(request).ContinueWith(task => {
-                if (task.IsCompleted)
-                { 
-                    _mitSdkLogger.TraceEndWebApi();
-                }
+            return _webApi.UpdatePnsIdAsync(request).ContinueWith(task => {
+                task.GetAwaiter().GetResult();
+                _mitSdkLogger.TraceEndWebApi();
             });
-            return Task.CompletedTask;
         }
 
         public void EndOfBusinessProcess()
