@@ -102,7 +102,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NASPPR
 
                         string IDm = jtoken.SelectToken("idm")?.ToObject<string>();
                         string Cid = jtoken.SelectToken("cid")?.ToObject<string>();
-                        int? BusinessID = jtoken.SelectToken("icChipAccess.businessID")?.ToObject<int>();
+                        int? BusinessID = jtoken.SelectToken("icChipAccess.businessID")?.ToObject<int?>();
                         string LinkageData = jtoken.SelectToken("icChipAccess.linkageData")?.ToObject<string>();
                         cardList.Add(new Card(IDm, Cid, BusinessID, LinkageData));
                     }
