@@ -37,7 +37,7 @@ internal class RequestQuitRefundInfoResponse
                     // 指定の情報を取得、取得できない場合不明データ扱い
                     string idm = cardInfo?.SelectToken("idm")?.ToObject<string>();
                     string cid = cardInfo?.SelectToken("cid")?.ToObject<string>();
-                    int? businessID = cardInfo?.SelectToken("icChipAccess.businessID")?.ToObject<int>();
+                    int? businessID = cardInfo?.SelectToken("icChipAccess.businessID")?.ToObject<int?>();
                     string linkageData = cardInfo?.SelectToken("icChipAccess.linkageData")?.ToObject<string>();
 
                     cardList.Add(new Card(idm, cid, businessID, linkageData));

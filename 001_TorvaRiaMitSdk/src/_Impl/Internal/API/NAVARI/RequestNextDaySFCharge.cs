@@ -103,7 +103,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NAVARI
                     {
                         var idm = card.SelectToken("idm")?.ToObject<string>();
                         var cid = card.SelectToken("cid")?.ToObject<string>();
-                        var businessID = card.SelectToken("icChipAccess.businessID")?.ToObject<int>();
+                        var businessID = card.SelectToken("icChipAccess.businessID")?.ToObject<int?>();
                         var linkageData = card.SelectToken("icChipAccess.linkageData")?.ToObject<string>();
                         cardList.Add(new Card(idm, cid, businessID, linkageData));
                     }

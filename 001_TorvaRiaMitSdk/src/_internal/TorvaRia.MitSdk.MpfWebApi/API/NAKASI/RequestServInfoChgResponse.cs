@@ -47,7 +47,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NAKASI
                         var idm = items.SelectToken("idm")?.ToObject<string>();
                         var cid = items.SelectToken("cid")?.ToObject<string>();
 
-                        var businessID = items.SelectToken("icChipAccess.businessID")?.ToObject<int>();
+                        var businessID = items.SelectToken("icChipAccess.businessID")?.ToObject<int?>();
                         var linkageData = items.SelectToken("icChipAccess.linkageData")?.ToObject<string>();
 
                         list.Add(new Card(idm, cid, businessID, linkageData));

@@ -28,7 +28,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NACMSB
 					{
 						var idm = val.SelectToken("idm")?.ToObject<string>();
 						var cid = val.SelectToken("cid")?.ToObject<string>();
-						var businessID = val.SelectToken("icChipAccess.businessID")?.ToObject<int>();
+						var businessID = val.SelectToken("icChipAccess.businessID")?.ToObject<int?>();
 						var linkageData = val.SelectToken("icChipAccess.linkageData")?.ToObject<string>();
 						list.Add(new Card(idm, cid, businessID, linkageData));
 					}

@@ -66,7 +66,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NAVAUR
                         // 業務別データ
                         var idm = item.SelectToken("idm")?.ToObject<string>();
                         var cid = item.SelectToken("cid")?.ToObject<string>();
-                        var businessID = item.SelectToken("icChipAccess.businessID")?.ToObject<int>();
+                        var businessID = item.SelectToken("icChipAccess.businessID")?.ToObject<int?>();
                         var linkageData = item.SelectToken("icChipAccess.linkageData")?.ToObject<string>();
                         cardList.Add(new RequestUseDateRenewResponse.Card(idm, cid, businessID, linkageData));
                     }
