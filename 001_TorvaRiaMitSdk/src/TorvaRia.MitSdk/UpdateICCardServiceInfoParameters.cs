@@ -68,7 +68,7 @@ namespace TorvaRia.MitSdk
           /// 省略された場合は、ONとして扱います。
           /// </note>
           /// </summary>
-          public bool VoiceGuidance { get; set; }
+          public bool VoiceGuidance { get; set; } = true;
 
           /// <summary>
           /// 新幹線連携のON/OFF設定を取得または設定します。
