@@ -25,6 +25,8 @@ public class IssueChipJobTests
         Assert.Equal((3000, 0), ((await ChipJobTests.ChipAsync(rig, first)).Balance, (await ChipJobTests.ChipAsync(rig, second)).Balance));
         var card = (await CardJobTests.CardListAsync(rig, first, "02")).CardList.Single();
         Assert.Equal(("anonymous", (int?)null), (card.UserInfo.Group.ICCardType, card.UserInfo.Group.GroupUserNumber));
+        // the wallet file keeps the issued card's IDm, read back whenever the chip is asked for its account
+        Assert.Equal(rig.Server(s => s.Cards.Values.Single(c => c.Cid == first).Idm), (string?)rig.Wallet["Cards"]![2]!["IDm"]);
     }
 
     [Fact]

@@ -16,6 +16,12 @@ internal static class JsonWalletExtensions
     {
         card["MitCardIdentifier"] = walletCard.Cid;
         card["IsMainCard"] = walletCard.CardPosition == JsonWallet.eCardPosition.positionForeground;
+        card["IDm"] = walletCard.IDm;
+        card["CardStatus"] = walletCard.CardStatus.ToString();
+        card["Task"] = walletCard.Task.ToString();
+        card["SpStatus"] = walletCard.SpStatus.ToString();
+        card["ServiceID"] = walletCard.ServiceId;
+        card["ReissuePossibility"] = walletCard.ReissuePossibility;
 
         // card properties
         card["IsBalanceAllowedForCommute"] = walletCard.Property.IsBalanceAllowedForCommute;
@@ -84,7 +90,7 @@ internal static class JsonWalletExtensions
         {
             var jCards = cards[i];
 
-            if (jCards is not JObject card)
+            if (jCards is not JObject card || card.ContainsKey("#"))
             {
                 continue;
             }
