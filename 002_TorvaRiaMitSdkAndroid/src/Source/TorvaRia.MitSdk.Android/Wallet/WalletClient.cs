@@ -410,6 +410,7 @@ namespace TorvaRia.MitSdk.Android
                         if (card != null)
                         {
                             await card.Delete(linkageData);
+                            this.CardListCache = null;
                             return Unit.Default;
                         }
                         card = (await this.GetCardListCache(false))
@@ -419,6 +420,7 @@ namespace TorvaRia.MitSdk.Android
                             throw new RestartException("Card not found. cid:" + cid);
                         }
                         await card.Delete(linkageData);
+                        this.CardListCache = null;
                         return Unit.Default;
                     }
                     , WalletClient.METHOD_MFI_CARDDELETE);
