@@ -193,6 +193,7 @@ namespace TorvaRia.MitSdk.Android.MfcBinding.Services
                     try
                     {
                         Felica.Open();
+                        IsFelicaOpened = true;
                         observer.OnNext(new Unit());
                         observer.OnCompleted();
                     }
@@ -212,6 +213,7 @@ namespace TorvaRia.MitSdk.Android.MfcBinding.Services
                     try
                     {
                         Felica.Close();
+                        IsFelicaOpened = false;
                         observer.OnNext(new Unit());
                         observer.OnCompleted();
                     }
