@@ -429,6 +429,7 @@ namespace Com.Torvaria.Mfc
 				if (__impl == null) {
 					__impl = new global::Com.Torvaria.Mfc._FSCEventListenerImplementor (this);
 					ImplOperationRequested = __impl;
+					SetFSCEventListener (__impl);
 				}
 				__impl.OperationRequestedHandler = value;
 			}
