@@ -45,6 +45,11 @@ namespace LANDENIA.Common.Utility {
 
                 string nowName = currentName + nowPropInfo.Name;
 
+                // インデクサは引数なしで読めないため対象外とする
+                if (nowPropInfo.GetIndexParameters().Length > 0) {
+                    continue;
+                }
+
                 // 値型・文字列・配列の場合はリストに追加し、それ以外は再帰的に列挙する
                 if (nowPropInfo.PropertyType.IsValueType ||
                     nowPropInfo.PropertyType == typeof(string) ||
