@@ -34,7 +34,7 @@ namespace LANDENIA.Models.Cscl07
 
             var res = await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.Get3DSecureAuthenticationInfoAsync, reqParam);
 
-            LogClient.WriteInfoLog($"3. res:{Newtonsoft.Json.JsonConvert.SerializeObject(res)}");
+            LogClient.WriteInfoLog("3. res received.");
             LogClient.WriteInfoLog("------------------------------END------------------------------");
 
             return res;
