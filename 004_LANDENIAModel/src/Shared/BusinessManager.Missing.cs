@@ -334,7 +334,7 @@ namespace LANDENIA.Models.BusinessCommon
         /// <param name="card">お知らせを取得するICカード（省略時は選択中ICカード）</param>
         public void GetListOfImportantNotification(CardListResult.CardListItem? card = null)
         {
-            var cardInfo = card ?? this.Session.Get<IUserSessionStore, UserInfo>()?.SelectedIcCardInfo?.CardInfo;
+            var cardInfo = card ?? this.Session.Get<IUserSessionStore, UserInfo>()?.SelectedIcCardInfo?.CardInfo ?? this.Session.Get<IUserSessionStore, UserInfo>()?.AvailableIcCardInfo?.CardInfo;
             var bizSessionInfo = this.Session.Get<IBusinessSessionStore, BizSessionInfo>();
             bizSessionInfo.CriticalNoticeInfoList ??= new BizSessionInfo.CriticalNoticeInfoListInnerClass();
             bizSessionInfo.CriticalNoticeInfoList.CriticalNoticeInfo = this.GetSelectedCardBanners(card)
