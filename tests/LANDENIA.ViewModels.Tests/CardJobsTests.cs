@@ -235,11 +235,23 @@ public sealed class CardJobsTests
             await _app.SendAsync("tap CmdRefleshClick");
             var popup = (await _app.ScreenAsync<Cscl060200ViewModel>())!.Entity;
             Assert.Equal(("運休のご案内", "本日は運休です"), await _app.Phone.ReadAsync(() => (popup.ImportantNotificationLabel, popup.HTMLString)));
+
+            // with a pocket beside the notices, the pocket picked from the notice list after a refresh is received onto the card
+            await _app.SendAsync("tap CmdBackToTopkBtnClick");
+            await SelectCardAsync(card => card.MitCardIdentifier.EndsWith(SampleCard1));
+            lock (_app.Mpf)
+                Assert.NotNull(_app.Mpf.GrantPocket(SampleCard1, 500, "キャンペーン", "LANDENIA"));
+            await _app.SendAsync("tap CmdRefleshClick", "tap CmdPersonalNoticeLinkClick", "tap CmdItemImportantNotification @Entity.LstCriticalNoticeInfo[0]");
+            var list = await _app.ScreenAsync<Cscl010100ViewModel>();
+            Assert.Equal(1500 + 500, await _app.Phone.ReadAsync(() => list!.Entity.ICCards.Single(card => card.MitCardIdentifier.EndsWith(SampleCard1)).Amount));
         }
         finally
         {
             lock (_app.Mpf)
+            {
                 _app.Mpf.Cards[SampleCard1].Notices.Clear();
+                _app.Mpf.Cards[SampleCard1].Pockets.Clear();
+            }
         }
     }
 }

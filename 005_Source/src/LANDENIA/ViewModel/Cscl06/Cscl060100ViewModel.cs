@@ -171,7 +171,7 @@ namespace LANDENIA.ViewModels.Cscl06
             else
             {
                 //処理未完了以外の処理
-                if (BusinessManager.Session.Get<IUserSessionStore, UserInfo>().LandeniaListInfo.ExtensionInfo.InterruptedMitCardIdentifier == null)
+                if (BusinessManager.Session.Get<IUserSessionStore, UserInfo>().LandeniaListInfo.ExtensionInfo?.InterruptedMitCardIdentifier == null)
                 {
                     ItemTransferToUserInfo4();
                 }
