@@ -1,4 +1,4 @@
-// Stand-in for the card platform's MPF Web API (map 001 §4.5): account family — confirmation codes (KAMD04/05),
+// Stand-in for the card platform's MPF Web API: account family — confirmation codes (KAMD04/05),
 // temporary users (KAEN01/02), login and tokens (KALG01/02), user info (KAMD01/02/06), credit cards and 3-D Secure
 // (KAMD03, CMSB12/20) and the push id (CMSB18).
 using System.Text;

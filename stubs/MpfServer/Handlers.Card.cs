@@ -1,4 +1,4 @@
-// Stand-in for the card platform's MPF Web API (map 001 §4.5): card family — card info and SF history (IQCI01, IQIR01),
+// Stand-in for the card platform's MPF Web API: card family — card info and SF history (IQCI01, IQIR01),
 // start-up info, card issue and delete (VASP01–03), model change (VAMC01/02), the chip-writing jobs (KASI01, KHSF01,
 // VARI01, VAUR01) and the three-party check (CMSB01 recovery, CMSB10 commit).
 using System.Text;

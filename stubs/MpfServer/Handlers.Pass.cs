@@ -1,4 +1,4 @@
-// Stand-in for the card platform's MPF Web API (map 001 §4.5): commuter-pass family (KHTK01–04, 06–09): menu,
+// Stand-in for the card platform's MPF Web API: commuter-pass family (KHTK01–04, 06–09): menu,
 // route token, pass info and fares (quoted per card), purchase and refund (chip ops), reservations and student passes.
 // Business types as the SDK's job parameters send them: 01 new (route token), 03 history, 04 continue, 05 reservation,
 // 06 reissue, 07 refund, 08 section change (route token).

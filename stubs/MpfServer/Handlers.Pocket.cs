@@ -1,4 +1,4 @@
-// Stand-in for the card platform's MPF Web API (map 001 §4.5): points and Suica pockets (POCS01/02, SPPR01/02).
+// Stand-in for the card platform's MPF Web API: points and Suica pockets (POCS01/02, SPPR01/02).
 // Points and pockets are granted by the stand-in's own endpoints /_stub/points/{idm} and /_stub/pocket/{idm}.
 namespace MpfServer
 {

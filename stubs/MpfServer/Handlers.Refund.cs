@@ -1,4 +1,4 @@
-// Stand-in for the card platform's MPF Web API (map 001 §4.5): refund family (KAQT01–08): refund status and amounts for
+// Stand-in for the card platform's MPF Web API: refund family (KAQT01–08): refund status and amounts for
 // the card on the device and for an uploaded card, the refund itself (chip op / uploaded), and the bank/branch tables.
 using System.Text;
 using System.Text.Json.Nodes;

@@ -1,4 +1,4 @@
-// Stand-in for the card platform's MPF Web API (map 001 §4): the server's in-memory state (users, temporary users,
+// Stand-in for the card platform's MPF Web API: the server's in-memory state (users, temporary users,
 // confirmation codes, sessions, cards, pending chip operations) and its small master data (banks, stations, fares).
 using System.Security.Cryptography;
 using System.Text.Json.Nodes;

@@ -1,4 +1,4 @@
-// Stand-in for the card platform's MPF Web API (map 001 §4): host, routing, JWS body decoding, response envelope and
+// Stand-in for the card platform's MPF Web API: host, routing, JWS body decoding, response envelope and
 // the stand-in's own inspection endpoints (/_stub/...). Run: dotnet run --project stubs/MpfServer -- --urls http://127.0.0.1:PORT
 // Wire: POST /{site}/{L}/{S}/{platform}/{seid}/{sdkVer}/{osVer}/{apiName} (EndpointTable), body = compact JWS whose payload
 // {"userpayload":"<request JSON>"} is read without checking the signature (no device public key here); raw JSON is accepted too.
