@@ -150,10 +150,10 @@ namespace TorvaRia.MitSdk.Clients
             try
             {
                 var cardListResult = new List<GetUploadedICCardInfoListResult.CardListItem>();
-                foreach (var upladedCard in response?.CardList)
+                foreach (var uploadedCard in response?.CardList)
                 {
-                    var mitCardIdentifier = GetUploadedMitCardIdentifier(upladedCard.IDm, upladedCard.Cid);
-                    cardListResult.Add(MitSdkApiClient.ApiUtil.SKVAMC01Util.ConvertCard(upladedCard, mitCardIdentifier));
+                    var mitCardIdentifier = GetUploadedMitCardIdentifier(uploadedCard.IDm, uploadedCard.Cid);
+                    cardListResult.Add(MitSdkApiClient.ApiUtil.SKVAMC01Util.ConvertCard(uploadedCard, mitCardIdentifier));
                 }  
                 result.CardList = cardListResult;
                 return result;

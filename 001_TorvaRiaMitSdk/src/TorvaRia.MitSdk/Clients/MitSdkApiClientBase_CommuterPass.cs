@@ -37,13 +37,13 @@ namespace TorvaRia.MitSdk.Clients
 
         public async Task<GetCommuterPassMenuResult> GetCommuterPassMenuAsync_Inner(GetCommuterPassMenuParameters parameters)
         {
-            var reqeust = new GetPassMenuInfoRequest();
+            var request = new GetPassMenuInfoRequest();
 
             GetIdmCid(parameters?.CardList?.MitCardIdentifier, out string idm, out string cid);
-            reqeust.AddCard(idm, cid);
+            request.AddCard(idm, cid);
 
             _mitSdkLogger.TraceBeginWebApi();
-            var response = await _webApi.GetPassMenuInfoAsync(reqeust);
+            var response = await _webApi.GetPassMenuInfoAsync(request);
             _mitSdkLogger.TraceEndWebApi();
 
             return ToResult(response);
@@ -76,9 +76,9 @@ namespace TorvaRia.MitSdk.Clients
         public async Task<ConfirmPasswordResettingCodeResult> ConfirmPasswordResettingCodeAsync_Inner(ConfirmPasswordResettingCodeParameters parameters)
         {
             GetIdmCid(parameters?.CardList?.MitCardIdentifier, out string idm, out string cid);
-            var resuestA = new MpfWebApi.API.NAKAMD.CheckConfirmCodeRequest();
-            resuestA.Header.BusinessType = "03";
-            resuestA.AddCard(idm, cid,
+            var requestA = new MpfWebApi.API.NAKAMD.CheckConfirmCodeRequest();
+            requestA.Header.BusinessType = "03";
+            requestA.AddCard(idm, cid,
                 new MpfWebApi.API.NAKAMD.CheckConfirmCodeRequest.Personal
                 {
                     LastNameKana = parameters?.CardList?.UserInfo?.Personal?.LastNameKana,
@@ -86,13 +86,13 @@ namespace TorvaRia.MitSdk.Clients
                     Birthday = parameters?.CardList?.UserInfo?.Personal?.Birthday
                 });
 
-            resuestA.SetConfirmCode(
+            requestA.SetConfirmCode(
                 parameters?.Authentication?.ConfirmCode?.OneTimeCode,
                 parameters?.Authentication?.ConfirmCode?.ConfirmCode
             );
 
             _mitSdkLogger.TraceBeginWebApi();
-            var responseA = await _webApi.CheckConfirmCodeAsync(resuestA);
+            var responseA = await _webApi.CheckConfirmCodeAsync(requestA);
             _mitSdkLogger.TraceEndWebApi();
 
             var oneTimeKey = responseA?.Result?.OneTimeKey;

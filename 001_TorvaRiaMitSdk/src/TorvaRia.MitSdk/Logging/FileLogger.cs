@@ -57,7 +57,7 @@ namespace TorvaRia.MitSdk.Logging
 			return $"[MITSDK] {day} {time} {message}";
 		}
 
-		void CreteOrAppendText(string filePath, string text)
+		void CreateOrAppendText(string filePath, string text)
 		{
 			// ファイルがあればappend、なければ新規作成
 			using (StreamWriter writer = File.AppendText(filePath))
@@ -80,7 +80,7 @@ namespace TorvaRia.MitSdk.Logging
 			string text = this.BuildLogText(now, message);
 
 			this.CreateDirectoryIfNotExist();
-			this.CreteOrAppendText(filePath, text);
+			this.CreateOrAppendText(filePath, text);
 		}
 	}
 }

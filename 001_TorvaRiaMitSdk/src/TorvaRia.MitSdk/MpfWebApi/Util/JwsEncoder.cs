@@ -36,7 +36,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.Util
             var rsaprovider = new RSACryptoServiceProvider();
             RSAParameters rsaParams = CreateRsaParameter(_derData);
             rsaprovider.ImportParameters(rsaParams);
-            var singingKey = new RsaSecurityKey(rsaprovider);
+            var signingKey = new RsaSecurityKey(rsaprovider);
             var tokenHandler = new JwtSecurityTokenHandler();
             // ワークアラウンド クロスプラットフォームだと上手くJWTが作れない問題に対して、現在時刻を生成しない対応をとっている
             tokenHandler.SetDefaultTimesOnTokenCreation = false;
@@ -46,7 +46,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.Util
                 {
                     new Claim("userpayload", content),
                 }),
-                SigningCredentials = new SigningCredentials(singingKey, "RS256"),
+                SigningCredentials = new SigningCredentials(signingKey, "RS256"),
                 TokenType = "JOSE"
             };
             var token = tokenHandler.CreateJwtSecurityToken(tokenDescriptor);
