@@ -393,11 +393,11 @@ namespace TorvaRia.MitSdk.MpfWebApi.Client
         /// <summary>
         /// リフレッシュトークンが有効であれば、新しいアクセストークンを取得する。
         /// </summary>
-        /// <param name="refleshToken">リフレッシュトークン。</param>
+        /// <param name="refreshToken">リフレッシュトークン。</param>
         /// <param name="idms">IDmリスト。</param>
         /// <returns>取得できた場合 true。</returns>
 
-        Task<bool> TryGetAccessTokenAsync(string refleshToken, IList<string> idms);
+        Task<bool> TryGetAccessTokenAsync(string refreshToken, IList<string> idms);
 
         /// <summary>アクセストークンを削除する。</summary>
         void ClearAccessToken();
@@ -418,6 +418,6 @@ namespace TorvaRia.MitSdk.MpfWebApi.Client
         void UpdateIDmsByCids(IEnumerable<string> cids);
 
         /// <summary>GETの直通メソッド。</summary>
-        Task<HttpResponseMessage?> GetAsync(Uri requestUri, DateTimeOffset? ifModifiedSince = default, IEnumerable<(string, string)>? addtionalHeaders = null);
+        Task<HttpResponseMessage?> GetAsync(Uri requestUri, DateTimeOffset? ifModifiedSince = default, IEnumerable<(string, string)>? additionalHeaders = null);
     }
 }

@@ -532,9 +532,9 @@ namespace TorvaRia.MitSdk.MpfWebApi.Client
         #region トークン・IDm
 
         /// <inheritdoc/>
-        public async Task<bool> TryGetAccessTokenAsync(string refleshToken, IList<string> idms)
+        public async Task<bool> TryGetAccessTokenAsync(string refreshToken, IList<string> idms)
         {
-            if (string.IsNullOrEmpty(refleshToken))
+            if (string.IsNullOrEmpty(refreshToken))
             {
                 return false;
             }
@@ -545,7 +545,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.Client
             {
                 request.AddCard(idm);
             }
-            request.SetRefreshToken(refleshToken);
+            request.SetRefreshToken(refreshToken);
 
             try
             {
@@ -591,7 +591,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.Client
         #region GET
 
         /// <inheritdoc/>
-        public async Task<HttpResponseMessage?> GetAsync(Uri requestUri, DateTimeOffset? ifModifiedSince = default, IEnumerable<(string, string)>? addtionalHeaders = null)
+        public async Task<HttpResponseMessage?> GetAsync(Uri requestUri, DateTimeOffset? ifModifiedSince = default, IEnumerable<(string, string)>? additionalHeaders = null)
         {
             var requestMessage = new HttpRequestMessage(HttpMethod.Get, requestUri);
             SetCommonHeaders(requestMessage);
@@ -599,7 +599,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.Client
             {
                 requestMessage.Headers.IfModifiedSince = ifModifiedSince;
             }
-            foreach (var (name, value) in addtionalHeaders ?? Enumerable.Empty<(string, string)>())
+            foreach (var (name, value) in additionalHeaders ?? Enumerable.Empty<(string, string)>())
             {
                 requestMessage.Headers.TryAddWithoutValidation(name, value);
             }

@@ -10,7 +10,7 @@ namespace TorvaRia.MitSdk.Clients.MitSdkApiClient.ApiUtil
             GetSuicaCardInfoResponse.Card card,
             string mitCardIdentifier,
             TPlatformCard platformCard,
-            Func<TPlatformCard, CardListResult.CardListItem.ChipInfoResponse> ChipInfocConvertFunc)
+            Func<TPlatformCard, CardListResult.CardListItem.ChipInfoResponse> chipInfoConvertFunc)
         {
             if (card == null) { return null; }
             var converted = new CardListResult.CardListItem
@@ -18,7 +18,7 @@ namespace TorvaRia.MitSdk.Clients.MitSdkApiClient.ApiUtil
                 MitCardIdentifier = mitCardIdentifier,
                 CardCondition = card.CardCondition,
                 UnfinishedState = card.UnfinishedState,
-                ChipInfo = ChipInfocConvertFunc(platformCard),
+                ChipInfo = chipInfoConvertFunc(platformCard),
                 UserInfo = ConvertUserInfo(card.UserInfo),
                 CommuterPassInfo = ConvertCommuterPassInfo(card.CommuterPassInfo),
                 BannerList = ConvertBanner(card.BannerList)
