@@ -24,7 +24,7 @@ namespace TorvaRia.MitSdk.Clients
 
         private GetCommuterPassInfoOfNewRouteResult ConvertGetCommuterPassInfoOfNewRouteResult(GetPurchaseRefundPassInfoResponse webResponse) => MapResult(webResponse);
 
-        private GetCommuterPassInfoOfKnownRouteResult ConvertGetCommuterPassInfoOfKnownRouteResult(GetPurchaseRefundPassInfoResponse webResponse) => TranslateToGetPocketInfoResult(webResponse);
+        private GetCommuterPassInfoOfKnownRouteResult ConvertGetCommuterPassInfoOfKnownRouteResult(GetPurchaseRefundPassInfoResponse webResponse) => TranslateToGetCommuterPassInfoOfKnownRouteResult(webResponse);
 
         private GetPocketInfoResult.CardListItem TranslateToGetPocketInfoResultCardListItem(GetSuicaPocketInfoResponse.Card card) => CreateGetPocketInfoResultCardList(card);
 

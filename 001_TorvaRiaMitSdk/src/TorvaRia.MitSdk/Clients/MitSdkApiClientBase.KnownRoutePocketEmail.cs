@@ -13,7 +13,7 @@ namespace TorvaRia.MitSdk.Clients
 
     internal abstract partial class MitSdkApiClientBase : IUpdateRefreshToken
     {
-        private GetCommuterPassInfoOfKnownRouteResult TranslateToGetPocketInfoResult(NAKHTK.GetPurchaseRefundPassInfoResponse webResponse)
+        private GetCommuterPassInfoOfKnownRouteResult TranslateToGetCommuterPassInfoOfKnownRouteResult(NAKHTK.GetPurchaseRefundPassInfoResponse webResponse)
         {
             GetCommuterPassInfoOfKnownRouteResult result;
             try
