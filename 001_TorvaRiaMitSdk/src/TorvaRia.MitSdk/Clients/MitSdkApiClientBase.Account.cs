@@ -89,7 +89,7 @@ namespace TorvaRia.MitSdk.Clients
 
             try
             {
-                var result = new ConfirmPasswordResettingCodeForModelChangeResult()
+                return new ConfirmPasswordResettingCodeForModelChangeResult()
                 {
                     Authentication = new ConfirmPasswordResettingCodeForModelChangeResult.AuthenticationResponse()
                     {
@@ -104,7 +104,6 @@ namespace TorvaRia.MitSdk.Clients
                         },
                     },
                 };
-                return result;
             }
             catch (NullReferenceException)
             {
@@ -302,14 +301,13 @@ namespace TorvaRia.MitSdk.Clients
                 throw new ServerSystemException("サーバの応答に必須項目が含まれていません。");
             }
             // 戻り値作成
-            var result = new RegisterCreditCardInfoResult()
+            return new RegisterCreditCardInfoResult()
             {
                 CardList = new RegisterCreditCardInfoResult.CardListResponse()
                 {
                     MitCardIdentifier = mitCardIdentifier,
                 }
             };
-            return result;
         }
 
         public async Task UpdateUserInfoAsync(UpdateUserInfoParameters parameters)

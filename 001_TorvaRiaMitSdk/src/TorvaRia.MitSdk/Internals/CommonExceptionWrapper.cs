@@ -48,8 +48,7 @@ namespace TorvaRia.MitSdk.Internals
                 return nex;
             }
 
-            var smcx = new MitSdkUnhandledException(ex.Message, ex);
-            return smcx;
+            return new MitSdkUnhandledException(ex.Message, ex);
         }
     }
 }

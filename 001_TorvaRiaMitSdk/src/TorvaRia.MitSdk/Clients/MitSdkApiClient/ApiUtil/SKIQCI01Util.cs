@@ -13,7 +13,7 @@ namespace TorvaRia.MitSdk.Clients.MitSdkApiClient.ApiUtil
             Func<TPlatformCard, CardListResult.CardListItem.ChipInfoResponse> chipInfoConvertFunc)
         {
             if (card == null) { return null; }
-            var converted = new CardListResult.CardListItem
+            return new CardListResult.CardListItem
             {
                 MitCardIdentifier = mitCardIdentifier,
                 CardCondition = card.CardCondition,
@@ -23,7 +23,6 @@ namespace TorvaRia.MitSdk.Clients.MitSdkApiClient.ApiUtil
                 CommuterPassInfo = ConvertCommuterPassInfo(card.CommuterPassInfo),
                 BannerList = ConvertBanner(card.BannerList)
             };
-            return converted;
         }
 
         public static CardListResult.CardListItem.UserInfoResponse ConvertUserInfo(GetSuicaCardInfoResponse.UserInfo userInfo)

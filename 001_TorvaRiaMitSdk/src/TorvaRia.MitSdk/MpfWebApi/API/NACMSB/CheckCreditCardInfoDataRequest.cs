@@ -231,7 +231,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NACMSB
             };
             Header.ApiID = APIID;
 
-            var json = JsonConvert.SerializeObject(
+            return JsonConvert.SerializeObject(
                 new {
                     header = Header,
                     payload = new
@@ -242,8 +242,6 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NACMSB
                     }
                 },
                 settings);
-
-            return json;
         }
 
     }

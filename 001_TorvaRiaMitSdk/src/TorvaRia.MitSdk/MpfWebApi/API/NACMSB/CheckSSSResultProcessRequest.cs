@@ -55,7 +55,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NACMSB
             Header.ApiID = APIID;
             Header.BusinessType = BusinessType;
 
-            var json = JsonConvert.SerializeObject(
+            return JsonConvert.SerializeObject(
                 new {
                     header = Header,
                     payload = new
@@ -64,8 +64,6 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NACMSB
                     }
                 },
                 settings);
-
-            return json;
         }
 
     }

@@ -137,7 +137,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NACMSB
             };
             Header.ApiID = APIID;
 
-            var json = JsonConvert.SerializeObject(
+            return JsonConvert.SerializeObject(
                 new {
                     header = Header,
                     payload = new
@@ -149,8 +149,6 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NACMSB
                     }
                 },
                 settings);
-
-            return json;
         }
     }
 }

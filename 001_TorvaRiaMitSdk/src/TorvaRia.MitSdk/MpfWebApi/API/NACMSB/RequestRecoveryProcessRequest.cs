@@ -59,7 +59,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NACMSB
 			Header.ApiID = APIID;
 			Header.BusinessType = BusinessType;
 			
-			var json = (JsonConvert.SerializeObject(new
+			return (JsonConvert.SerializeObject(new
 			{
 				header = Header,
 				payload = new
@@ -67,7 +67,6 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NACMSB
 					cardList = _cardList.ToArray()
 				}
 			}, settings));
-			return json;
 		}
 	}
 }

@@ -50,7 +50,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NACMSB
 			Header.ApiID = APIID;
 			Header.BusinessType = BusinessType;
 			
-			var json = (JsonConvert.SerializeObject(new
+			return (JsonConvert.SerializeObject(new
 			{
 				header = Header,
 				payload = new
@@ -59,7 +59,6 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NACMSB
 					deviceInfo = _deviceInfo
 				}
 			}, settings));
-			return json;
 		}
 	}
 }

@@ -77,7 +77,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NAIQCI
             };
             Header.ApiID = APIID;
 
-            var json = JsonConvert.SerializeObject(
+            return JsonConvert.SerializeObject(
                 new {
                     header = Header,
                     payload = new
@@ -87,8 +87,6 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NAIQCI
                     }
                 },
                 settings);
-
-            return json;
         }
     }
 }

@@ -79,7 +79,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NASPPR
             Header.ApiID = APIID;
             Header.BusinessType = BusinessType;
 
-            var json = Newtonsoft.Json.JsonConvert.SerializeObject(new
+            return Newtonsoft.Json.JsonConvert.SerializeObject(new
             {
                 header = Header,
                 payload = new
@@ -88,8 +88,6 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NASPPR
                     cardList = _cardList.ToArray()
                 }
             }, jsetting);
-
-            return json;
         }
     }
 }

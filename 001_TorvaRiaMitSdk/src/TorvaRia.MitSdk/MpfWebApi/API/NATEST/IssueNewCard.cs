@@ -126,13 +126,11 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NATEST
                 ContractResolver = new Newtonsoft.Json.Serialization.CamelCasePropertyNamesContractResolver()
             };
 
-            var json = Newtonsoft.Json.JsonConvert.SerializeObject(new
+            return Newtonsoft.Json.JsonConvert.SerializeObject(new
             {
                 header = Header,
                 payload = _payload
             }, jsetting);
-
-            return json;
         }
     }
 

@@ -65,7 +65,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NAVAMC
             Header.ApiID = APIID;
             Header.BusinessType = BusinessType;
 
-            var json = Newtonsoft.Json.JsonConvert.SerializeObject(new
+            return Newtonsoft.Json.JsonConvert.SerializeObject(new
             {
                 header = Header,
                 payload = new
@@ -73,8 +73,6 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NAVAMC
                     cardList = _cardList.ToArray()
                 }
             }, jsetting);
-
-            return json;
         }
     }
 

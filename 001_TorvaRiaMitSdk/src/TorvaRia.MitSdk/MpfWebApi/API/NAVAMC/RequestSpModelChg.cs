@@ -62,7 +62,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NAVAMC
             Header.ApiID = APIID;
             Header.BusinessType = BusinessType;
 
-            var json = Newtonsoft.Json.JsonConvert.SerializeObject(new
+            return Newtonsoft.Json.JsonConvert.SerializeObject(new
             {
                 header = Header,
                 payload = new
@@ -70,8 +70,6 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NAVAMC
                     cardList = _cardList.ToArray()
                 }
             }, jsetting);
-
-            return json;
         }
     }
 

@@ -50,7 +50,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NAVARI
             Header.ApiID = APIID;
             Header.BusinessType = BusinessType;
 
-            var json = Newtonsoft.Json.JsonConvert.SerializeObject(new
+            return Newtonsoft.Json.JsonConvert.SerializeObject(new
             {
                 header = Header,
                 payload = new
@@ -58,8 +58,6 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NAVARI
                     cardList = _cardList.ToArray()
                 }
             }, jsetting);
-
-            return json;
         }
     }
 

@@ -71,7 +71,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NAVASP
             Header.ApiID = APIID;
             Header.BusinessType = BusinessType;
 
-            var json = Newtonsoft.Json.JsonConvert.SerializeObject(new
+            return Newtonsoft.Json.JsonConvert.SerializeObject(new
             {
                 header = Header,
                 payload = new
@@ -80,8 +80,6 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NAVASP
                     startupInfoList = _startupInfoList.ToArray()
                 }
             }, jsetting);
-
-            return json;
         }
     }
 

@@ -135,7 +135,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NAVASP
 
             Header.ApiID = APIID;
 
-            var json = Newtonsoft.Json.JsonConvert.SerializeObject(new
+            return Newtonsoft.Json.JsonConvert.SerializeObject(new
             {
                 header = Header,
                 payload = new
@@ -145,8 +145,6 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NAVASP
                     authentication = _authentication
                 }
             }, jsetting);
-
-            return json;
         }
     }
 
