@@ -102,7 +102,7 @@ namespace TorvaRia.MitSdk.Clients.MitSdkApiClient.ApiUtil
         public static List<CardListResult.CardListItem.BannerListItem> ConvertBanner(List<GetSuicaCardInfoResponse.Banner> bannerList)
         {
             if (bannerList == null) { return null; }
-            var rt = new List<CardListResult.CardListItem.BannerListItem>();
+            var result = new List<CardListResult.CardListItem.BannerListItem>();
             foreach (var banner in bannerList)
             {
                 var converted = new CardListResult.CardListItem.BannerListItem
@@ -121,9 +121,9 @@ namespace TorvaRia.MitSdk.Clients.MitSdkApiClient.ApiUtil
                         Url = banner.PersonalNotice.Url
                     }
                 };
-                rt.Add(converted);
+                result.Add(converted);
             }
-            return rt;
+            return result;
         }
     }
 }
