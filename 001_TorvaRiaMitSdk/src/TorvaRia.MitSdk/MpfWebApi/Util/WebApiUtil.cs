@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TorvaRia.MitSdk.MpfWebApi.API.Common;
+using TorvaRia.MitSdk.MpfWebApi.Constants;
 
 
 namespace TorvaRia.MitSdk.MpfWebApi.Util
@@ -15,7 +16,7 @@ namespace TorvaRia.MitSdk.MpfWebApi.Util
             {
                 return false;
             }
-            return string.Compare(header.ResultCode, "0000") == 0;
+            return string.Compare(header.ResultCode, ResultCode.Succeeded) == 0;
         }
         #endregion    
     }
