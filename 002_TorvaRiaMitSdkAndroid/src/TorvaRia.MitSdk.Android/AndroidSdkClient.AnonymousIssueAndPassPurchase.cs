@@ -94,15 +94,13 @@ namespace TorvaRia.MitSdk.Android
             await Task.Delay(TimeSpan.FromSeconds(1));
 
             // 戻り値
-            var _returnVal = new IssueAnonymousICCardResult
+            return new IssueAnonymousICCardResult
             {
                 CardList = new IssueAnonymousICCardResult.CardListResponse
                 {
                     MitCardIdentifier = card.CardInfo.Cid
                 }
             };
-
-            return _returnVal;
         }
 
         private async Task<PurchaseCommuterPassResult> PurchaseCommuterPassAsync_Inner

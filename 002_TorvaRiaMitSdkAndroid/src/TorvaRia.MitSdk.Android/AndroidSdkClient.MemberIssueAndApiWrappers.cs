@@ -125,15 +125,13 @@ namespace TorvaRia.MitSdk.Android
             newCard = await _walletClient.IssueNewCard(encryptedLinkageData, linkageCode);
             _mitSdkLogger.TraceEndFelicaApi();
 
-            var result = new IssueMemberICCardResult
+            return new IssueMemberICCardResult
             {
                 CardList = new IssueMemberICCardResult.CardListResponse
                 {
                     MitCardIdentifier = newCard.CardInfo.Cid,
                 }
             };
-
-            return result;
         }
 
         /// <inheritdoc/>

@@ -104,14 +104,13 @@ namespace TorvaRia.MitSdk.Android
                 _mitSdkLogger.WillThrowException("Web api response dose not contain required value.");
                 throw new ServerSystemException("サーバの応答に必須項目が含まれていません。");
             }
-            var results = new ApplyNextDayRechargingResult()
+            return new ApplyNextDayRechargingResult()
             {
                 CardList = new ApplyNextDayRechargingResult.CardListItem()
                 {
                     MitCardIdentifier = mid
                 }
             };
-            return results;
         }
 
         #endregion

@@ -107,12 +107,10 @@ namespace TorvaRia.MitSdk.Android
                 });
             }
 
-            var result = new ReceivePocketValueResult
+            return new ReceivePocketValueResult
             {
                 CardList = itemList,
             };
-
-            return result;
         }
         #endregion
     }

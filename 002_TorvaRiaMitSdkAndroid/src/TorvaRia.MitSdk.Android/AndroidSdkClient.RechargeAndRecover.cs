@@ -76,7 +76,7 @@ namespace TorvaRia.MitSdk.Android {
                 throw new ServerSystemException("サーバの応答に必須項目が含まれていません。");
             }
 
-            var result = new RechargeStoredFareResult
+            return new RechargeStoredFareResult
             {
                 CardList = checkSSSResponse.CardList.Select(card =>
                 {
@@ -94,7 +94,6 @@ namespace TorvaRia.MitSdk.Android {
                     };
                 }).ToList()
             };
-            return result;
         }
 
         public async Task<RecoverICCardResult> RecoverICCardAsync_Inner(RecoverICCardParameters parameters)
@@ -172,7 +171,7 @@ namespace TorvaRia.MitSdk.Android {
                 throw new ServerSystemException("サーバの応答に必須項目が含まれていません。");
             }
 
-            var result = new RecoverICCardResult
+            return new RecoverICCardResult
             {
                 CardList = checkSSSResponse.CardList?.Select(card =>
                 {
@@ -217,7 +216,6 @@ namespace TorvaRia.MitSdk.Android {
                     };
                 })?.ToList()
             };
-            return result;
         }
     }
 }

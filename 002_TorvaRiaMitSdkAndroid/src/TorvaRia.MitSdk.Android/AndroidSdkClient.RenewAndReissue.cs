@@ -114,11 +114,9 @@ namespace TorvaRia.MitSdk.Android
                 };
             })?.ToList();
 
-            var results = new RenewDateOfUsageResult() {
+            return new RenewDateOfUsageResult() {
                 CardList = cardList
             };
-
-            return results;
         }
 
 #if ANDROID_ORIGINAL

@@ -67,15 +67,13 @@ internal sealed partial class AndroidSdkClient : MitSdkApiClientBase, IAndroidSd
         }
 
         this.StartAccessingToCard();
-        ICard card_1 = null;
         this._mitSdkLogger.TraceBeginFelicaApi();
         ICard card = await this._walletClient.IssueNewCard(linkageData, otp);
-        card_1 = card;
         this._mitSdkLogger.TraceEndFelicaApi();
         await Task.Delay(TimeSpan.FromSeconds(2.5));
         var requLGN = new LoginRequest();
         requLGN.Header.BusinessType = "50";
-        this.GetIdmCid(card_1.CardInfo.Cid, out var idmString, out var cidString);
+        this.GetIdmCid(card.CardInfo.Cid, out var idmString, out var cidString);
         requLGN.AddCard(idmString);
         requLGN.SetOneTimeKey_50(parameters?.Authentication?.ConfirmCode?.OneTimeKey);
         var caller = nameof(this._webApi.LoginAsync);
@@ -123,7 +121,7 @@ internal sealed partial class AndroidSdkClient : MitSdkApiClientBase, IAndroidSd
         SignUpAndIssueICCardResult result;
         try
         {
-            result = SKKAEN01Util.ConvertResult(requVAS, card_1.CardInfo.Cid);
+            result = SKKAEN01Util.ConvertResult(requVAS, card.CardInfo.Cid);
         }
         catch (System.NullReferenceException)
         {
@@ -180,7 +178,7 @@ internal sealed partial class AndroidSdkClient : MitSdkApiClientBase, IAndroidSd
             throw new ServerSystemException("サーバの応答に必須項目が含まれていません。");
         }
 
-        var result = new UpdateICCardServiceInfoResult()
+        return new UpdateICCardServiceInfoResult()
         {
             CardList = cardList.Select(card =>
             {
@@ -196,6 +194,5 @@ internal sealed partial class AndroidSdkClient : MitSdkApiClientBase, IAndroidSd
                 };
             }).ToList(),
         };
-        return result;
     }
 }

@@ -154,13 +154,11 @@ namespace TorvaRia.MitSdk.Android
                 });
             }
 
-            var result = new ReceivePointValueResult
+            return new ReceivePointValueResult
             {
                 CardList = itemList,
 
             };
-
-            return result;
         }
         #endregion
 
