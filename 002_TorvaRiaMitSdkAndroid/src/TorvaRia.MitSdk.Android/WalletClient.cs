@@ -1354,7 +1354,7 @@ namespace TorvaRia.MitSdk.Android
             var isTouchDeGoShinkansenEnabled = sfAccessCheckInfo.IsTouchDeGoShinkansenEnabled;
             var isBlacklisted = sfAccessCheckInfo.IsBlacklisted;
 
-            var cardProperty = new CardProperty()
+            return new CardProperty()
             {
                 Cid = cid,
                 Balance = amoount,
@@ -1366,8 +1366,6 @@ namespace TorvaRia.MitSdk.Android
                 IsTouchDeGoShinkansenEnabled = isTouchDeGoShinkansenEnabled,
                 IsBlacklisted = isBlacklisted
             };
-
-            return cardProperty;
         }
 
         /// <summary>

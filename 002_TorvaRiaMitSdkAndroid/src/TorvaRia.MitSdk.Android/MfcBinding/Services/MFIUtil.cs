@@ -622,7 +622,7 @@ namespace TorvaRia.MitSdk.Android.MfcBinding.Services
                 get
                 {
                     var cardInfo = _card.CardInfo;
-                    ICardInfo info = new _CardInfo()
+                    return new _CardInfo()
                     {
                                       CardPosition = cardInfo.CardPosition,
                                       CardStatus = cardInfo.CardStatus,
@@ -632,8 +632,6 @@ namespace TorvaRia.MitSdk.Android.MfcBinding.Services
                                       Task = cardInfo.Task,
                                       WalletAppId = cardInfo.WalletAppId
                     };
-
-                    return info;
                 }
             }
 

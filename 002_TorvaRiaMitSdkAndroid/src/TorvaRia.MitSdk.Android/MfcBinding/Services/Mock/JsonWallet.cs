@@ -263,8 +263,7 @@ internal sealed class JsonWallet
                 var walletJson = await reader.ReadToEndAsync().ConfigureAwait(false);
                 try
                 {
-                    var wallet = JObject.Parse(walletJson);
-                    return wallet;
+                    return JObject.Parse(walletJson);
                 }
                 catch
                 {
