@@ -390,7 +390,7 @@ internal sealed class JsonWallet
 
         if (card?.Property != null)
         {
-            card.Property.Balance = (decimal)balance;
+            card.Property.Balance = balance;
         }
 
         return card;

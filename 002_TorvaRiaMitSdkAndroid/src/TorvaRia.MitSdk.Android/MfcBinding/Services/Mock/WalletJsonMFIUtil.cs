@@ -1020,11 +1020,11 @@ namespace TorvaRia.MitSdk.Android.MfcBinding.Services.Mock
         {
             var values = new Dictionary<JsonWallet.eCardPosition, int>
             {
-                { JsonWallet.eCardPosition.positionForeground, (int)API.CB_MFI_LIB_INFO_CARD_POSITION_FORGROUND },
-                { JsonWallet.eCardPosition.positionBackground, (int)API.CB_MFI_LIB_INFO_CARD_POSITION_BACKGROUND },
-                { JsonWallet.eCardPosition.positionPending, (int)API.CB_MFI_LIB_INFO_CARD_POSITION_PENDING },
-                { JsonWallet.eCardPosition.positionNotApplicable, (int)API.CB_MFI_LIB_INFO_CARD_POSITION_NOT_APPLICABLE },
-                { JsonWallet.eCardPosition.positionNotExist, (int)API.CB_MFI_LIB_INFO_CARD_POSITION_NON_EXISTENT },
+                { JsonWallet.eCardPosition.positionForeground, API.CB_MFI_LIB_INFO_CARD_POSITION_FORGROUND },
+                { JsonWallet.eCardPosition.positionBackground, API.CB_MFI_LIB_INFO_CARD_POSITION_BACKGROUND },
+                { JsonWallet.eCardPosition.positionPending, API.CB_MFI_LIB_INFO_CARD_POSITION_PENDING },
+                { JsonWallet.eCardPosition.positionNotApplicable, API.CB_MFI_LIB_INFO_CARD_POSITION_NOT_APPLICABLE },
+                { JsonWallet.eCardPosition.positionNotExist, API.CB_MFI_LIB_INFO_CARD_POSITION_NON_EXISTENT },
             };
 
             return values[card.CardPosition];
@@ -1034,10 +1034,10 @@ namespace TorvaRia.MitSdk.Android.MfcBinding.Services.Mock
         {
             var values = new Dictionary<JsonWallet.eCardStatus, int>
             {
-                { JsonWallet.eCardStatus.statusInProcess, (int)API.CB_MFI_LIB_INFO_CARD_STATUS_IN_PROGRESS },
-                { JsonWallet.eCardStatus.statusActive, (int)API.CB_MFI_LIB_INFO_CARD_STATUS_ENABLE },
-                { JsonWallet.eCardStatus.statusLost, (int)API.CB_MFI_LIB_INFO_CARD_STATUS_PERMANENTLY_DISABLE },
-                { JsonWallet.eCardStatus.statusDeleted, (int)API.CB_MFI_LIB_INFO_CARD_STATUS_DELETED },
+                { JsonWallet.eCardStatus.statusInProcess, API.CB_MFI_LIB_INFO_CARD_STATUS_IN_PROGRESS },
+                { JsonWallet.eCardStatus.statusActive, API.CB_MFI_LIB_INFO_CARD_STATUS_ENABLE },
+                { JsonWallet.eCardStatus.statusLost, API.CB_MFI_LIB_INFO_CARD_STATUS_PERMANENTLY_DISABLE },
+                { JsonWallet.eCardStatus.statusDeleted, API.CB_MFI_LIB_INFO_CARD_STATUS_DELETED },
             };
 
             return values[card.CardStatus];
@@ -1047,13 +1047,13 @@ namespace TorvaRia.MitSdk.Android.MfcBinding.Services.Mock
         {
             var values = new Dictionary<JsonWallet.eCardTask, int>
             {
-                { JsonWallet.eCardTask.taskNone, (int)API.CB_MFI_LIB_INFO_TASK_NONE },
-                { JsonWallet.eCardTask.taskIssue, (int)API.CB_MFI_LIB_INFO_TASK_NEW },
-                { JsonWallet.eCardTask.taskEnable, (int)API.CB_MFI_LIB_INFO_TASK_REVIVE },
-                { JsonWallet.eCardTask.taskDisable, (int)API.CB_MFI_LIB_INFO_TASK_STOP },
-                { JsonWallet.eCardTask.taskPermanentDelete, (int)API.CB_MFI_LIB_INFO_TASK_DEL },
-                { JsonWallet.eCardTask.taskDelete, (int)API.CB_MFI_LIB_INFO_TASK_DEL_RETRY },
-                { JsonWallet.eCardTask.taskSeAccess, (int)API.CB_MFI_LIB_INFO_TASK_SE_ACCESS },
+                { JsonWallet.eCardTask.taskNone, API.CB_MFI_LIB_INFO_TASK_NONE },
+                { JsonWallet.eCardTask.taskIssue, API.CB_MFI_LIB_INFO_TASK_NEW },
+                { JsonWallet.eCardTask.taskEnable, API.CB_MFI_LIB_INFO_TASK_REVIVE },
+                { JsonWallet.eCardTask.taskDisable, API.CB_MFI_LIB_INFO_TASK_STOP },
+                { JsonWallet.eCardTask.taskPermanentDelete, API.CB_MFI_LIB_INFO_TASK_DEL },
+                { JsonWallet.eCardTask.taskDelete, API.CB_MFI_LIB_INFO_TASK_DEL_RETRY },
+                { JsonWallet.eCardTask.taskSeAccess, API.CB_MFI_LIB_INFO_TASK_SE_ACCESS },
             };
 
             return values[card.Task];
@@ -1063,11 +1063,11 @@ namespace TorvaRia.MitSdk.Android.MfcBinding.Services.Mock
         {
             var values = new Dictionary<JsonWallet.eCardSpStatus, int>
             {
-                { JsonWallet.eCardSpStatus.spStatusReissuable, (int)API.CB_MFI_LIB_INFO_SP_STATUS_RE_ISSUABLE },
-                { JsonWallet.eCardSpStatus.spStatusUnreissuable, (int)API.CB_MFI_LIB_INFO_SP_STATUS_NOT_RE_ISSUABLE },
-                { JsonWallet.eCardSpStatus.spStatusPending, (int)API.CB_MFI_LIB_INFO_SP_STATUS_PENDING },
-                { JsonWallet.eCardSpStatus.spStatusUnknown, (int)API.CB_MFI_LIB_INFO_SP_STATUS_UNKNOWN },
-                { JsonWallet.eCardSpStatus.spStatusNotApplicable, (int)API.CB_MFI_LIB_INFO_SP_STATUS_NOT_SUPPORT },
+                { JsonWallet.eCardSpStatus.spStatusReissuable, API.CB_MFI_LIB_INFO_SP_STATUS_RE_ISSUABLE },
+                { JsonWallet.eCardSpStatus.spStatusUnreissuable, API.CB_MFI_LIB_INFO_SP_STATUS_NOT_RE_ISSUABLE },
+                { JsonWallet.eCardSpStatus.spStatusPending, API.CB_MFI_LIB_INFO_SP_STATUS_PENDING },
+                { JsonWallet.eCardSpStatus.spStatusUnknown, API.CB_MFI_LIB_INFO_SP_STATUS_UNKNOWN },
+                { JsonWallet.eCardSpStatus.spStatusNotApplicable, API.CB_MFI_LIB_INFO_SP_STATUS_NOT_SUPPORT },
             };
 
             return values[card.SpStatus];
