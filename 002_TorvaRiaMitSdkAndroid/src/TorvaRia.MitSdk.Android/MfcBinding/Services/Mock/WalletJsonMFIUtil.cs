@@ -373,12 +373,12 @@ namespace TorvaRia.MitSdk.Android.MfcBinding.Services.Mock
                     if (CheckSelected(observer))
                     {
                         byte[]? value = null;
-                        if (serviceCode == 0x090F)
+                        if (serviceCode == WalletClient.SERVICE_CODE_C_090F)
                         {
                             value = CreateSfLogInfo(CurrentCard, blockNo);
                         }
 
-                        if (serviceCode == 0x108f)
+                        if (serviceCode == WalletClient.SERVICE_CODE_C_108F)
                         {
                             value = CreateTicketGateLogInfo(CurrentCard, blockNo);
                         }
@@ -413,7 +413,7 @@ namespace TorvaRia.MitSdk.Android.MfcBinding.Services.Mock
                     {
                         byte[]? value = null;
                             
-                        if (serviceCode == 0x008b)
+                        if (serviceCode == WalletClient.SERVICE_CODE_R_008B)
                         {
                             value = CreateAccessCheckInfo(CurrentCard);
                         }
@@ -994,7 +994,7 @@ namespace TorvaRia.MitSdk.Android.MfcBinding.Services.Mock
             var logs = card?.History?.HistoryDataList;
             if (logs == null || blockNo >= logs.Count)
             {
-                return new byte[16];
+                return new byte[SFLogInfo.BlockSize];
             }
 
             var log = logs[blockNo];
