@@ -886,7 +886,7 @@ namespace TorvaRia.MitSdk.Android
             catch (FelicaException e)
             {
                 var rethrow = true;
-                if (e.ID == 2 && e.Type == 42)
+                if (e.ID == FelicaException.IdIllegalStateError && e.Type == FelicaException.TypeAlreadyActivated)
                 {
                     // Already use exception
                     rethrow = false;
@@ -1093,7 +1093,7 @@ namespace TorvaRia.MitSdk.Android
                         // 通信系のエラーが出たのでキャッシュを無効とする
                         this.ClearCache();
                         // 上限のネットワーク接続回数を超えたらthrow
-                        if (ex.Type == 207)
+                        if (ex.Type == BaseMfiEventCallback.TypeExpiredMfi)
                         {
                             limit--;
                             if (limit <= 0)
