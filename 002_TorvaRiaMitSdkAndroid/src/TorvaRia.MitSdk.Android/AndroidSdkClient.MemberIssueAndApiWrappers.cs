@@ -24,11 +24,11 @@ namespace TorvaRia.MitSdk.Android
             GetIdmCid(parameters?.CardList?.MitCardIdentifier, out var idm, out var cid);
 
             // サーバアクセス
-            var request1 = new RegistUserInfoTempProcessRequest
+            var registUserInfoTempRequest = new RegistUserInfoTempProcessRequest
             {
                 Header = { BusinessType = "11" }
             };
-            request1.AddCard_11(idm, cid, new ()
+            registUserInfoTempRequest.AddCard_11(idm, cid, new ()
             {
                 SuicaCardName = parameters?.CardList?.UserInfo?.Group?.ICCardName,
             });
@@ -36,19 +36,19 @@ namespace TorvaRia.MitSdk.Android
 
             // ログ：ビジネスロジックイベント(WebAPI→利用者管理サーバ)
             _mitSdkLogger.TraceBeginWebApi();
-            var response1 = await _webApi.RegistUserInfoTempProcessAsync(request1);
+            var registUserInfoTempResponse = await _webApi.RegistUserInfoTempProcessAsync(registUserInfoTempRequest);
             _mitSdkLogger.TraceEndWebApi();
 
 
-            if (!response1.UserNumberTemp.HasValue)
+            if (!registUserInfoTempResponse.UserNumberTemp.HasValue)
             {
                 _mitSdkLogger.WillThrowException("Web api response dose not contain required value.");
                 throw new ServerSystemException("サーバの応答に必須項目が含まれていません。");
             }
-            int userNumberTemp = response1.UserNumberTemp.Value;
+            int userNumberTemp = registUserInfoTempResponse.UserNumberTemp.Value;
 
-            var request2 = new RequestCardInitializationRequest();
-            request2.Header.BusinessType = "11";
+            var cardInitializationRequest = new RequestCardInitializationRequest();
+            cardInitializationRequest.Header.BusinessType = "11";
 
 
             var creditCardRegisterInfo = new RequestCardInitializationRequest.CreditCardRegisterInfo()
@@ -59,7 +59,7 @@ namespace TorvaRia.MitSdk.Android
 
             if (parameters?.CardList?.SfInfo?.ChargedAmount != null)
             {
-                request2.AddCard_11(
+                cardInitializationRequest.AddCard_11(
                     idm,
                     cid,
                     parameters?.CardList?.UserInfo?.OtherCreditCardList?.CardUserNumber,
@@ -76,7 +76,7 @@ namespace TorvaRia.MitSdk.Android
             }
             else
             {
-                request2.AddCard_11(
+                cardInitializationRequest.AddCard_11(
                     idm,
                     cid,
                     parameters?.CardList?.UserInfo?.OtherCreditCardList?.CardUserNumber,
@@ -88,35 +88,35 @@ namespace TorvaRia.MitSdk.Android
             }
 
             _mitSdkLogger.TraceBeginWebApi();
-            await _webApi.RequestCardInitialization(request2);
+            await _webApi.RequestCardInitialization(cardInitializationRequest);
             _mitSdkLogger.TraceEndWebApi();
 
             _mitSdkLogger.TraceBeginFelicaApi();
             var seInfo = await _walletClient.GetSeInfo();
             _mitSdkLogger.TraceEndFelicaApi();
 
-            var request3 = new GetCardRequest();
-            request3.Header.BusinessType = "00";
-            request3.SetIssueDataAndroid(seInfo.SeId, seInfo.SepId, seInfo.SeType, userNumberTemp, null);
+            var getCardRequest = new GetCardRequest();
+            getCardRequest.Header.BusinessType = "00";
+            getCardRequest.SetIssueDataAndroid(seInfo.SeId, seInfo.SepId, seInfo.SeType, userNumberTemp, null);
 
             _mitSdkLogger.TraceBeginWebApi();
-            var response2 = await _webApi.GetCardAsync(request3);
+            var getCardResponse = await _webApi.GetCardAsync(getCardRequest);
             _mitSdkLogger.TraceEndWebApi();
 
-            if (response2?.IssueData?.LinkageData == null)
+            if (getCardResponse?.IssueData?.LinkageData == null)
             {
                 _mitSdkLogger.WillThrowException("Web api response dose not contain required value.");
                 throw new ServerSystemException("サーバの応答に必須項目が含まれていません。");
             }
 
-            if (response2?.IssueData?.Otp == null)
+            if (getCardResponse?.IssueData?.Otp == null)
             {
                 _mitSdkLogger.WillThrowException("Web api response dose not contain required value.");
                 throw new ServerSystemException("サーバの応答に必須項目が含まれていません。");
             }
 
-            var encryptedLinkageData = response2.IssueData.LinkageData;
-            var linkageCode = response2.IssueData.Otp;
+            var encryptedLinkageData = getCardResponse.IssueData.LinkageData;
+            var linkageCode = getCardResponse.IssueData.Otp;
 
             StartAccessingToCard();
 
@@ -229,10 +229,10 @@ namespace TorvaRia.MitSdk.Android
             _mitSdkLogger.TraceEndFelicaApi();
 
             string[]? historyDataList = null;
-            var historyDataListMock = histories?.FirstOrDefault()?.HistoryDataList;
-            if (historyDataListMock is not null && historyDataListMock.Any())
+            var cardHistoryDataList = histories?.FirstOrDefault()?.HistoryDataList;
+            if (cardHistoryDataList is not null && cardHistoryDataList.Any())
             {
-                historyDataList = historyDataListMock.ToArray();
+                historyDataList = cardHistoryDataList.ToArray();
             }
             else
             {
