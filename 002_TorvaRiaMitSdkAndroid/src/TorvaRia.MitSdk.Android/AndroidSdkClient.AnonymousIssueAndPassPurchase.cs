@@ -192,7 +192,7 @@ namespace TorvaRia.MitSdk.Android
             }
 
             // 戻り値
-            var _returnVal = new PurchaseCommuterPassResult
+            var result = new PurchaseCommuterPassResult
             {
                 CardList = new()
             };
@@ -206,13 +206,13 @@ namespace TorvaRia.MitSdk.Android
                         "サーバの応答に必須項目が含まれていません。");
                 }
 
-                _returnVal.CardList.Add(new()
+                result.CardList.Add(new()
                 {
                     MitCardIdentifier = mitCardIdentifier
                 });
             }
 
-            return _returnVal;
+            return result;
         }
 
 #if ANDROID_ORIGINAL

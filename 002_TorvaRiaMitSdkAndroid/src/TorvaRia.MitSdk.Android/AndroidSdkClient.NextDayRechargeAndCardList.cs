@@ -98,8 +98,8 @@ namespace TorvaRia.MitSdk.Android
                 throw new ServerSystemException("サーバの応答に必須項目が含まれていません。");
             }
 
-            string mid = GetMitCardIdentifier(cardList.FirstOrDefault()?.IDm, cardList.FirstOrDefault()?.Cid);
-            if (mid == null)
+            string mitCardIdentifier = GetMitCardIdentifier(cardList.FirstOrDefault()?.IDm, cardList.FirstOrDefault()?.Cid);
+            if (mitCardIdentifier == null)
             {
                 _mitSdkLogger.WillThrowException("Web api response dose not contain required value.");
                 throw new ServerSystemException("サーバの応答に必須項目が含まれていません。");
@@ -108,7 +108,7 @@ namespace TorvaRia.MitSdk.Android
             {
                 CardList = new ApplyNextDayRechargingResult.CardListItem()
                 {
-                    MitCardIdentifier = mid
+                    MitCardIdentifier = mitCardIdentifier
                 }
             };
         }

@@ -37,15 +37,15 @@ namespace TorvaRia.MitSdk.Android
 
             GetIdmCid(mitCardId, out idm, out cid);
 
-            List<CardProperty> property;
+            List<CardProperty> cardPropertyList;
 
             // 指定IDMのカード属性取得
             _mitSdkLogger.TraceBeginFelicaApi();
-            property = await _walletClient.GetCardProperties(new List<string> { cid }, false).ConfigureAwait(false);
+            cardPropertyList = await _walletClient.GetCardProperties(new List<string> { cid }, false).ConfigureAwait(false);
             _mitSdkLogger.TraceEndFelicaApi();
 
 
-            var cardProperty = property.FirstOrDefault();
+            var cardProperty = cardPropertyList.FirstOrDefault();
             if (cardProperty == null)
             {
                 throw new ArgumentException("MitCardIdentifier");

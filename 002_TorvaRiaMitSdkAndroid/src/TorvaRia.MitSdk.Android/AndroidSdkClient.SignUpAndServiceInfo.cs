@@ -78,7 +78,7 @@ internal sealed partial class AndroidSdkClient : MitSdkApiClientBase, IAndroidSd
         requLGN.SetOneTimeKey_50(parameters?.Authentication?.ConfirmCode?.OneTimeKey);
         var caller = nameof(this._webApi.LoginAsync);
         var maxRetryCount = 5;
-        LoginResponse requVAS = null;
+        LoginResponse loginResponse = null;
         for (var i = 0; i < maxRetryCount; i++)
         {
             try
@@ -89,7 +89,7 @@ internal sealed partial class AndroidSdkClient : MitSdkApiClientBase, IAndroidSd
                 }
 
                 this._mitSdkLogger?.TraceBeginWebApi();
-                requVAS = await this._webApi.LoginAsync(requLGN);
+                loginResponse = await this._webApi.LoginAsync(requLGN);
                 this._mitSdkLogger?.TraceEndWebApi();
                 break;
             }
@@ -121,7 +121,7 @@ internal sealed partial class AndroidSdkClient : MitSdkApiClientBase, IAndroidSd
         SignUpAndIssueICCardResult result;
         try
         {
-            result = SKKAEN01Util.ConvertResult(requVAS, card.CardInfo.Cid);
+            result = SKKAEN01Util.ConvertResult(loginResponse, card.CardInfo.Cid);
         }
         catch (System.NullReferenceException)
         {
