@@ -1345,7 +1345,7 @@ namespace TorvaRia.MitSdk.Android
             var ticketGateLogInfo = TicketGateLogInfo.Parse(ticketGateLogData);
 
             // カードプロパティ情報
-            var amoount = sfAccessCheckInfo.Amount;
+            var amount = sfAccessCheckInfo.Amount;
             var isEnter = ticketGateLogInfo.IsEnter;
             var isBulletTrain = ticketGateLogInfo.IsBulletTrain;
             var dateTime = ticketGateLogInfo.DateTime;
@@ -1357,7 +1357,7 @@ namespace TorvaRia.MitSdk.Android
             return new CardProperty()
             {
                 Cid = cid,
-                Balance = amoount,
+                Balance = amount,
                 IsInStation = isEnter,
                 IsInBulletTrainStation = isBulletTrain,
                 LastUseDateTime = dateTime,
@@ -1382,7 +1382,7 @@ namespace TorvaRia.MitSdk.Android
             var sfAccessCheckInfo = SFAccessCheckInfo.Parse(data);
 
             // アクセス状態情報
-            var amoount = sfAccessCheckInfo.Amount;
+            var amount = sfAccessCheckInfo.Amount;
             var isBalanceAllowedForCommute = sfAccessCheckInfo.IsBalanceAllowedForCommute;
             var isLowBalanceGateNotificationEnabled = sfAccessCheckInfo.IsLowBalanceGateNotificationEnabled;
             var isTouchDeGoShinkansenEnabled = sfAccessCheckInfo.IsTouchDeGoShinkansenEnabled;
@@ -1391,7 +1391,7 @@ namespace TorvaRia.MitSdk.Android
             return new AccessCheckInfo
             {
                 Cid = cid,
-                TransitBalance = amoount,
+                TransitBalance = amount,
                 IsBalanceAllowedForCommute = isBalanceAllowedForCommute,
                 IsLowBalanceGateNotificationEnabled = isLowBalanceGateNotificationEnabled,
                 IsTouchDeGoShinkansenEnabled = isTouchDeGoShinkansenEnabled,
