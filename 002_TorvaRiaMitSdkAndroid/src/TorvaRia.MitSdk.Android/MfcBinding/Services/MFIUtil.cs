@@ -708,8 +708,7 @@ namespace TorvaRia.MitSdk.Android.MfcBinding.Services
                         var callback = new CardIssueEventCallbackImpl(
                             card =>
                             {
-                                ICard __card = new _Card(card);
-                                observer.OnNext(__card);
+                                observer.OnNext(new _Card(card));
                                 observer.OnCompleted();
                             },
                             (type, message) =>
@@ -758,8 +757,8 @@ namespace TorvaRia.MitSdk.Android.MfcBinding.Services
                         var callback = new CardListEventCallbackImpl(
                             cardList =>
                             {
-                                var __cardList = cardList.Select(card => { ICard __card = new _Card(card); return __card; }).OfType<ICard>().ToList();
-                                observer.OnNext(__cardList);
+                                var wrappedCardList = cardList.Select(card => new _Card(card)).OfType<ICard>().ToList();
+                                observer.OnNext(wrappedCardList);
                                 observer.OnCompleted();
                             },
                             (type, message) =>
@@ -807,8 +806,8 @@ namespace TorvaRia.MitSdk.Android.MfcBinding.Services
                         var callback = new CardInfoListWithSpStatusEventCallback(
                             cardInfoListWithSpStatus =>
                             {
-                                var __cardInfoListWithSpStatus = cardInfoListWithSpStatus.Select(spStatus => { ICardInfoWithSpStatus __spStatus = new _CardInfoWithSpStatus(spStatus); return __spStatus; }).OfType<ICardInfoWithSpStatus>().ToList();
-                                observer.OnNext(__cardInfoListWithSpStatus);
+                                var wrappedCardInfoList = cardInfoListWithSpStatus.Select(spStatus => new _CardInfoWithSpStatus(spStatus)).OfType<ICardInfoWithSpStatus>().ToList();
+                                observer.OnNext(wrappedCardInfoList);
                                 observer.OnCompleted();
                             },
                             (type, message) =>
