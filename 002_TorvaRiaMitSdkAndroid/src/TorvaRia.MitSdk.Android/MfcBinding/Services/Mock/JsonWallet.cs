@@ -88,9 +88,9 @@ internal static class JsonWalletExtensions
 
         for (var i = cards.Count - 1; 0 <= i; i--)
         {
-            var jCards = cards[i];
+            var jCard = cards[i];
 
-            if (jCards is not JObject card || card.ContainsKey("#"))
+            if (jCard is not JObject card || card.ContainsKey("#"))
             {
                 continue;
             }
