@@ -122,15 +122,13 @@ public class OidcProvider : IOidcProvider, ISingletonService
                 queryCollection = HttpUtility.ParseQueryString(browserResult.Response);
             }
 
-            var result = new OidcResult
+            return new OidcResult
             {
                 ResultType = browserResult.ResultType,
                 Response = queryCollection?.AllKeys.ToDictionary(key => key, key => queryCollection[key]),
                 Nonce = state.Nonce,
                 CodeVerifier = state.CodeVerifier
             };
-
-            return result;
         }
         catch (InvalidOperationException e)
         {

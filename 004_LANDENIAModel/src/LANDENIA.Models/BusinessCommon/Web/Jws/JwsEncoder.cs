@@ -94,8 +94,7 @@ namespace LANDENIA.Models.BusinessCommon.Web.Jws
             }
             var jwt = jwtHandler.CreateJwtSecurityToken(descriptor);
             jwt.Header.Add("kid", this._kid);     // ヘッダにkidを追加
-            string jws = jwtHandler.WriteToken(jwt);
-            return jws;
+            return jwtHandler.WriteToken(jwt);
         }
 
         public RSAParameters CreateRsaParameter(byte[] der)
@@ -155,8 +154,7 @@ namespace LANDENIA.Models.BusinessCommon.Web.Jws
                 reader.BaseStream.Seek(-1, SeekOrigin.Current);
             }
 
-            var value = reader.ReadBytes(dataLength);
-            return value;
+            return reader.ReadBytes(dataLength);
         }
     }
 }
