@@ -62,7 +62,7 @@ namespace LANDENIA.Models.Cscl01
         /// <returns></returns>
         private GetBankListParameters ItemTransferToView2(Cscl011200Entity entity)
         {
-            var getBankListParameters = new GetBankListParameters()
+            return new GetBankListParameters()
             {
                 CardList = new GetBankListParameters.CardListItem
                 {
@@ -76,8 +76,6 @@ namespace LANDENIA.Models.Cscl01
                     }
                 }
             };
-
-            return getBankListParameters;
         }
 
         /// <summary>

@@ -110,14 +110,12 @@ namespace LANDENIA.Models.Cscl01
             }
 
             // 引数セット
-            var checkDestinationBankAccountParameters = new CheckDestinationBankAccountParameters()
+            return new CheckDestinationBankAccountParameters()
             {
                 //種別 3:銀行口座の存在チェック、名義の該当チェック実施
                 BusinessType = CheckDestinationBankAccountParameters.BusinessTypes.WITH_CHECK_NAME_MATCHING,
                 CardList = cardLists
             };
-
-            return checkDestinationBankAccountParameters;
         }
 
         /// <summary>
@@ -158,14 +156,12 @@ namespace LANDENIA.Models.Cscl01
             }
 
             // 引数セット
-            var checkDestinationBankAccountParameters = new CheckDestinationBankAccountParameters()
+            return new CheckDestinationBankAccountParameters()
             {
                 //種別 3:銀行口座の存在チェック、名義の該当チェック実施
                 BusinessType = CheckDestinationBankAccountParameters.BusinessTypes.WITH_CHECK_NAME_MATCHING,
                 CardList = cardLists
             };
-
-            return checkDestinationBankAccountParameters;
         }
         #endregion 内部メソッド
     }

@@ -65,7 +65,7 @@ namespace LANDENIA.Models.Cscl01
 
             // パラメータを作成する
 
-            var param = new GetBankBranchListParameters()
+            return new GetBankBranchListParameters()
             {
                 CardList = new GetBankBranchListParameters.CardListItem()
                 {
@@ -79,8 +79,6 @@ namespace LANDENIA.Models.Cscl01
                     }
                 }
             };
-
-            return param;
         }
 
         /// <summary>

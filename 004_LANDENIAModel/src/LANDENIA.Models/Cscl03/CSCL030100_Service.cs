@@ -138,7 +138,7 @@ public class Cscl030100Service : BaseModelService
 		AppInfo appInfos = BusinessManager.Session.Get<IAppSessionStore, AppInfo>();
 
 		// 端末内ICカード識別一覧API の結果内容のICカード情報リストを定期券メニューでAPI呼び出すためのICカード情報リストに置き換える
-		FM.CardListRequestParameters cardListRequestParameters = new()
+		return new()
 		{
 			BusinessType = FM.CardListRequestParameters.BusinessTypes.AS_REGISTERED_USER,
 			CardList = appInfos.DeviceCardList?.ToList().ConvertAll(item =>
@@ -146,8 +146,6 @@ public class Cscl030100Service : BaseModelService
 			Target = [FM.CardListRequestParameters.Targets.ALL],
 			IsChipInfoResponse = false
 		};
-
-		return cardListRequestParameters;
 	}
 
 	/// <summary>
@@ -230,15 +228,13 @@ public class Cscl030100Service : BaseModelService
 		//ユーザセッション情報
 		UserInfo userInfo = BusinessManager.Session.Get<IUserSessionStore, UserInfo>();
 
-		FM.GetCommuterPassMenuParameters getCommuterPassMenuParameters = new()
+		return new()
 		{
 			CardList = new FM.GetCommuterPassMenuParameters.CardListItem
 			{
 				MitCardIdentifier = userInfo.SelectedIcCardInfo.CardInfo.MitCardIdentifier
 			}
 		};
-
-		return getCommuterPassMenuParameters;
 	}
 
 	//定期券メニュー表示(セッション情報更新)
@@ -264,15 +260,13 @@ public class Cscl030100Service : BaseModelService
 		//ユーザセッション情報
 		UserInfo userInfo = BusinessManager.Session.Get<IUserSessionStore, UserInfo>();
 
-		FM.GenerateCommuterPassTokenParameters GenerateCommuterPassTokenParameters = new()
+		return new()
 		{
 			CardList = new FM.GenerateCommuterPassTokenParameters.CardListItem
 			{
 				MitCardIdentifier = userInfo.SelectedIcCardInfo.CardInfo.MitCardIdentifier
 			},
 		};
-
-		return GenerateCommuterPassTokenParameters;
 	}
 
 	/// <summary>
@@ -373,7 +367,7 @@ public class Cscl030100Service : BaseModelService
 		AppInfo appInfos = BusinessManager.Session.Get<IAppSessionStore, AppInfo>();
 
 		// 端末内ICカード識別一覧API の結果内容のICカード情報リストを、手持ち端末情報表示（定期券メニュー用）API 呼び出すためのICカード情報リストに置き換える
-		FM.CardListRequestParameters cardListRequestParameters = new()
+		return new()
 		{
 			BusinessType = FM.CardListRequestParameters.BusinessTypes.AS_REGISTERED_USER,
 			CardList = appInfos.DeviceCardList?.ToList().ConvertAll(item =>
@@ -381,7 +375,5 @@ public class Cscl030100Service : BaseModelService
 			Target = [FM.CardListRequestParameters.Targets.ALL],
 			IsChipInfoResponse = true
 		};
-
-		return cardListRequestParameters;
 	}
 }

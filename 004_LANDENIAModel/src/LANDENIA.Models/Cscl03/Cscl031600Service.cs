@@ -40,7 +40,7 @@ namespace LANDENIA.Models.Cscl03
         {
             var userInfo = BusinessManager.Session.Get<IUserSessionStore, LANDENIA.Models.DataModel.DataClass.UserInfo>();
 
-            var tmpParameters = new GetCommuterPassFareParameters()
+            return new GetCommuterPassFareParameters()
             {
                 BusinessType = GetCommuterPassFareParameters.BusinessTypes.RESERVATION,
                 CardList = new GetCommuterPassFareParameters.CardListItem()
@@ -49,8 +49,6 @@ namespace LANDENIA.Models.Cscl03
                     MitCardIdentifier = userInfo.SelectedIcCardInfo.CardInfo.MitCardIdentifier
                 }
             };
-
-            return tmpParameters;
         }
 
         /// <summary>
@@ -60,7 +58,7 @@ namespace LANDENIA.Models.Cscl03
         {
             var userInfo = BusinessManager.Session.Get<IUserSessionStore, LANDENIA.Models.DataModel.DataClass.UserInfo>();
 
-            var tmpParameters = new DeleteCommuterPassReservationParameters()
+            return new DeleteCommuterPassReservationParameters()
             {
                 CardList = new DeleteCommuterPassReservationParameters.CardListItem()
                 {
@@ -68,8 +66,6 @@ namespace LANDENIA.Models.Cscl03
                     MitCardIdentifier = userInfo.SelectedIcCardInfo.CardInfo.MitCardIdentifier
                 }
             };
-
-            return tmpParameters;
         }
 
         /// <summary>
@@ -79,7 +75,7 @@ namespace LANDENIA.Models.Cscl03
         {
             var userInfo = BusinessManager.Session.Get<IUserSessionStore, LANDENIA.Models.DataModel.DataClass.UserInfo>();
 
-            var tmpParameters = new GenerateCommuterPassTokenParameters()
+            return new GenerateCommuterPassTokenParameters()
             {
                 CardList = new GenerateCommuterPassTokenParameters.CardListItem()
                 {
@@ -87,8 +83,6 @@ namespace LANDENIA.Models.Cscl03
                     MitCardIdentifier = userInfo.SelectedIcCardInfo.CardInfo.MitCardIdentifier
                 },
             };
-
-            return tmpParameters;
         }
     }
 }

@@ -26,12 +26,11 @@ namespace LANDENIA.Models.Cscl04
             // SDKのメソッド名
             var methodName = nameof(CallGetPocketInfoAsync);
             Debug.WriteLine("SDKメソッド[CallGetPocketInfoAsync]を呼び出しました。", TraceEventType.Information);
-            var result = await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.GetPocketInfoAsync, new TorvaRia.MitSdk.GetPocketInfoParameters
+            return await BusinessManager.CallAsyncSdkApi(BusinessManager.MitSdkApiClient.GetPocketInfoAsync, new TorvaRia.MitSdk.GetPocketInfoParameters
             {
                 Target = [TorvaRia.MitSdk.GetPocketInfoParameters.Targets.ALL],
                 CardList = new() { MitCardIdentifier = SelectedMitCardIdentifier }
             });
-            return result;
         }
         #endregion
         #region 3.3.15.3.2 プリペイドポケットからの値引き(＝利用)

@@ -218,9 +218,7 @@ namespace LANDENIA.Models.Cscl06
         /// <returns></returns>
         private async Task<TorvaRia.MitSdk.GetPublicNotificationUrlResult> GetPublicNotificationUrl()
         {
-            TorvaRia.MitSdk.GetPublicNotificationUrlResult result = await BusinessManager.CallSdkApi(BusinessManager.MitSdkApiClient.GetPublicNotificationUrl);
-
-            return result;
+            return await BusinessManager.CallSdkApi(BusinessManager.MitSdkApiClient.GetPublicNotificationUrl);
         }
     }
 }

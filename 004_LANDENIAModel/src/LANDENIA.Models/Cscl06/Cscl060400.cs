@@ -32,9 +32,7 @@ namespace LANDENIA.Models.Cscl06
         public async Task<PublicaNoticeRealm> GetRecordAsync()
         {
             BizSessionInfo bizSessionInfo = BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>();
-            PublicaNoticeRealm record = await _dbAccess.FindById<PublicaNoticeRealm>(bizSessionInfo.PublicMessageId);
-
-            return record;
+            return await _dbAccess.FindById<PublicaNoticeRealm>(bizSessionInfo.PublicMessageId);
         }
 
 
@@ -64,9 +62,7 @@ namespace LANDENIA.Models.Cscl06
         public async Task<PublicaNoticeIconRealm> GetImageAsync()
         {
             BizSessionInfo bizSessionInfo = BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>();
-            PublicaNoticeIconRealm record = await _dbAccess.FindById<PublicaNoticeIconRealm>(bizSessionInfo.PublicMessageId);
-
-            return record;
+            return await _dbAccess.FindById<PublicaNoticeIconRealm>(bizSessionInfo.PublicMessageId);
         }
 
         /// <summary>
