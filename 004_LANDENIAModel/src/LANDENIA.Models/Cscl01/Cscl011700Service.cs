@@ -96,7 +96,7 @@ namespace LANDENIA.Models.Cscl01
 
             entity.SearchResultsZeroLabelDisplayFlag = false;
             entity.SearchResultsListDisplayFlag = true;
-            entity.HeightListView = (int)getBankBranchListResult.CardList.RefundInfo.BankAccount.Count * 48; // 48とは支店名表示エリア(HTML/CSS)の高さです。
+            entity.HeightListView = getBankBranchListResult.CardList.RefundInfo.BankAccount.Count * 48; // 48とは支店名表示エリア(HTML/CSS)の高さです。
             return;
         }
 

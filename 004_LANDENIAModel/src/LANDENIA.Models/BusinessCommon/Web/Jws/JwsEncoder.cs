@@ -139,10 +139,10 @@ namespace LANDENIA.Models.BusinessCommon.Web.Jws
             }
             else
             {
-                dataLength = (int)size;
+                dataLength = size;
             }
 
-            if (dataLength == (int)0)
+            if (dataLength == 0)
                 return new byte[0];
 
             if (reader.ReadByte() == 0x00)
