@@ -43,7 +43,7 @@ namespace LANDENIA.Models.BusinessCommon
             {
                 throw new AppAbortException(MessageManager.MECL000050001, "9003");
             }
-            if (bizInfo.BusinessKbn == BusinessKbn.AddIssue && (ushort)userInfo.AvailableIcCardInfo.AvailableIcCardCode == 0)
+            if (bizInfo.BusinessKbn == BusinessKbn.AddIssue && userInfo.AvailableIcCardInfo.AvailableIcCardCode == AvailableICCardCode.NoneData)
             {
                 throw new AppAbortException(MessageManager.MECL000050001, "9003");
             }
@@ -68,7 +68,7 @@ namespace LANDENIA.Models.BusinessCommon
                 throw new AppAbortException(MessageManager.MECL000050001, "9003");
             }
 
-            if (bizInfo.BusinessKbn == BusinessKbn.AddIssue && (ushort)userInfo.AvailableIcCardInfo.AvailableIcCardCode == 0)
+            if (bizInfo.BusinessKbn == BusinessKbn.AddIssue && userInfo.AvailableIcCardInfo.AvailableIcCardCode == AvailableICCardCode.NoneData)
             {
                 throw new AppAbortException(MessageManager.MECL000050001, "9003");
             }
