@@ -279,7 +279,7 @@ namespace LANDENIA.Models.BusinessCommon
                 //ブラウザアクセス認可リクエスト結果を登録
                 appInfo.AuthCode = oidcResult.Response[TOKEN_RESPONSE_CODE];
                 appInfo.State = oidcResult.Response[TOKEN_RESPONSE_STATE];
-                appInfo.OnetimePassword = oidcResult.Response["onetime_password"];
+                appInfo.OnetimePassword = oidcResult.Response[TOKEN_RESPONSE_OTP];
                 appInfo.CodeVerifier = oidcResult.CodeVerifier;
                 appInfo.Nonce = oidcResult.Nonce;
 
@@ -516,7 +516,7 @@ namespace LANDENIA.Models.BusinessCommon
                 Request = new TokenRequestApiData.RequestInnerClass()
                 {
                     CodeVerifier = appInfo.CodeVerifier,
-                    GrantType = "onetime_password", // FixValue
+                    GrantType = GRANT_TYPE_OTP, // FixValue
                     OnetimePassword = appInfo.OnetimePassword
                 }
             };
