@@ -93,11 +93,11 @@ namespace LANDENIA.Models.Cscl01
             // 口座種別
             if (entity.AccountTypeList[0].ItemIsSelected)
             {
-                cardLists.RefundInfo.BankAccount.AccountType = 1;
+                cardLists.RefundInfo.BankAccount.AccountType = CheckDestinationBankAccountParameters.CardListItem.RefundDetailsInfo.BankAccountInfo.AccountTypes.SAVINGS_ACCOUNT;
             }
             else if (entity.AccountTypeList[1].ItemIsSelected)
             {
-                cardLists.RefundInfo.BankAccount.AccountType = 2;
+                cardLists.RefundInfo.BankAccount.AccountType = CheckDestinationBankAccountParameters.CardListItem.RefundDetailsInfo.BankAccountInfo.AccountTypes.CHECKING_ACCOUNT;
             }
             // 口座番号
             cardLists.RefundInfo.BankAccount.AccountNumber = bizInfoInfo.RefundAccountInformation.AccountNumber;
@@ -139,11 +139,11 @@ namespace LANDENIA.Models.Cscl01
             // 口座種別
             if (entity.AccountTypeList[0].ItemIsSelected)
             {
-                cardLists.RefundInfo.BankAccount.AccountType = 1;
+                cardLists.RefundInfo.BankAccount.AccountType = CheckDestinationBankAccountParameters.CardListItem.RefundDetailsInfo.BankAccountInfo.AccountTypes.SAVINGS_ACCOUNT;
             }
             else if (entity.AccountTypeList[1].ItemIsSelected)
             {
-                cardLists.RefundInfo.BankAccount.AccountType = 2;
+                cardLists.RefundInfo.BankAccount.AccountType = CheckDestinationBankAccountParameters.CardListItem.RefundDetailsInfo.BankAccountInfo.AccountTypes.CHECKING_ACCOUNT;
             }
             // 口座番号
             cardLists.RefundInfo.BankAccount.AccountNumber = bizInfoInfo.RefundAccountInformation.AccountNumber;
