@@ -79,34 +79,34 @@ namespace LANDENIA.Models.Cscl01
         {
             // セッション情報取得
             var userInfo = BusinessManager.Session.Get<IUserSessionStore, UserInfo>();
-            var bizInfoInfo = BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>();
+            var bizSessionInfo = BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>();
 
             // 銀行口座情報を設定
-            var cardLists = new CheckDestinationBankAccountParameters.CardListItem
+            var cardListItem = new CheckDestinationBankAccountParameters.CardListItem
             {
                 RefundInfo = new CheckDestinationBankAccountParameters.CardListItem.RefundDetailsInfo()
             };
 
-            cardLists.MitCardIdentifier = userInfo.SelectedIcCardInfo.CardInfo.MitCardIdentifier;
+            cardListItem.MitCardIdentifier = userInfo.SelectedIcCardInfo.CardInfo.MitCardIdentifier;
 
-            cardLists.RefundInfo.BankAccount = new CheckDestinationBankAccountParameters.CardListItem.RefundDetailsInfo.BankAccountInfo();
+            cardListItem.RefundInfo.BankAccount = new CheckDestinationBankAccountParameters.CardListItem.RefundDetailsInfo.BankAccountInfo();
             // 口座種別
             if (entity.AccountTypeList[0].ItemIsSelected)
             {
-                cardLists.RefundInfo.BankAccount.AccountType = CheckDestinationBankAccountParameters.CardListItem.RefundDetailsInfo.BankAccountInfo.AccountTypes.SAVINGS_ACCOUNT;
+                cardListItem.RefundInfo.BankAccount.AccountType = CheckDestinationBankAccountParameters.CardListItem.RefundDetailsInfo.BankAccountInfo.AccountTypes.SAVINGS_ACCOUNT;
             }
             else if (entity.AccountTypeList[1].ItemIsSelected)
             {
-                cardLists.RefundInfo.BankAccount.AccountType = CheckDestinationBankAccountParameters.CardListItem.RefundDetailsInfo.BankAccountInfo.AccountTypes.CHECKING_ACCOUNT;
+                cardListItem.RefundInfo.BankAccount.AccountType = CheckDestinationBankAccountParameters.CardListItem.RefundDetailsInfo.BankAccountInfo.AccountTypes.CHECKING_ACCOUNT;
             }
             // 口座番号
-            cardLists.RefundInfo.BankAccount.AccountNumber = bizInfoInfo.RefundAccountInformation.AccountNumber;
+            cardListItem.RefundInfo.BankAccount.AccountNumber = bizSessionInfo.RefundAccountInformation.AccountNumber;
             // 口座名義(姓)
-            cardLists.RefundInfo.BankAccount.AccountLastName = entity.AccountLastName;
+            cardListItem.RefundInfo.BankAccount.AccountLastName = entity.AccountLastName;
             // 口座名義(名)
             if (entity.AccountFirstName != null)
             {
-                cardLists.RefundInfo.BankAccount.AccountFirstName = entity.AccountFirstName;
+                cardListItem.RefundInfo.BankAccount.AccountFirstName = entity.AccountFirstName;
             }
 
             // 引数セット
@@ -114,7 +114,7 @@ namespace LANDENIA.Models.Cscl01
             {
                 //種別 3:銀行口座の存在チェック、名義の該当チェック実施
                 BusinessType = CheckDestinationBankAccountParameters.BusinessTypes.WITH_CHECK_NAME_MATCHING,
-                CardList = cardLists
+                CardList = cardListItem
             };
         }
 
@@ -125,34 +125,34 @@ namespace LANDENIA.Models.Cscl01
         private CheckDestinationBankAccountParameters ItemTransferToView8(Cscl011300Entity entity)
         {
             // セッション情報取得
-            var bizInfoInfo = BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>();
+            var bizSessionInfo = BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>();
 
             // 銀行口座情報を設定
-            var cardLists = new CheckDestinationBankAccountParameters.CardListItem
+            var cardListItem = new CheckDestinationBankAccountParameters.CardListItem
             {
                 RefundInfo = new CheckDestinationBankAccountParameters.CardListItem.RefundDetailsInfo()
             };
 
-            cardLists.MitCardIdentifier = bizInfoInfo.Refund.MitCardIdentifier;
+            cardListItem.MitCardIdentifier = bizSessionInfo.Refund.MitCardIdentifier;
 
-            cardLists.RefundInfo.BankAccount = new CheckDestinationBankAccountParameters.CardListItem.RefundDetailsInfo.BankAccountInfo();
+            cardListItem.RefundInfo.BankAccount = new CheckDestinationBankAccountParameters.CardListItem.RefundDetailsInfo.BankAccountInfo();
             // 口座種別
             if (entity.AccountTypeList[0].ItemIsSelected)
             {
-                cardLists.RefundInfo.BankAccount.AccountType = CheckDestinationBankAccountParameters.CardListItem.RefundDetailsInfo.BankAccountInfo.AccountTypes.SAVINGS_ACCOUNT;
+                cardListItem.RefundInfo.BankAccount.AccountType = CheckDestinationBankAccountParameters.CardListItem.RefundDetailsInfo.BankAccountInfo.AccountTypes.SAVINGS_ACCOUNT;
             }
             else if (entity.AccountTypeList[1].ItemIsSelected)
             {
-                cardLists.RefundInfo.BankAccount.AccountType = CheckDestinationBankAccountParameters.CardListItem.RefundDetailsInfo.BankAccountInfo.AccountTypes.CHECKING_ACCOUNT;
+                cardListItem.RefundInfo.BankAccount.AccountType = CheckDestinationBankAccountParameters.CardListItem.RefundDetailsInfo.BankAccountInfo.AccountTypes.CHECKING_ACCOUNT;
             }
             // 口座番号
-            cardLists.RefundInfo.BankAccount.AccountNumber = bizInfoInfo.RefundAccountInformation.AccountNumber;
+            cardListItem.RefundInfo.BankAccount.AccountNumber = bizSessionInfo.RefundAccountInformation.AccountNumber;
             // 口座名義(姓)
-            cardLists.RefundInfo.BankAccount.AccountLastName = entity.AccountLastName;
+            cardListItem.RefundInfo.BankAccount.AccountLastName = entity.AccountLastName;
             // 口座名義(名)
             if (entity.AccountFirstName != null)
             {
-                cardLists.RefundInfo.BankAccount.AccountFirstName = entity.AccountFirstName;
+                cardListItem.RefundInfo.BankAccount.AccountFirstName = entity.AccountFirstName;
             }
 
             // 引数セット
@@ -160,7 +160,7 @@ namespace LANDENIA.Models.Cscl01
             {
                 //種別 3:銀行口座の存在チェック、名義の該当チェック実施
                 BusinessType = CheckDestinationBankAccountParameters.BusinessTypes.WITH_CHECK_NAME_MATCHING,
-                CardList = cardLists
+                CardList = cardListItem
             };
         }
         #endregion 内部メソッド
