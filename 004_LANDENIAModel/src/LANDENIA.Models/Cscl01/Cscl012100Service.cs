@@ -50,45 +50,45 @@ namespace LANDENIA.Models.Cscl01
         {
             var refundUploadedICCardParameters_CardListItem = new RefundUploadedICCardParameters.CardListItem();
             //セッション利用者情報取得
-            var iSessionStore = BusinessManager.Session.Get<LANDENIA.Common.Session.IBusinessSessionStore, BizSessionInfo>();
-            var iSessionStoreRefund = BusinessManager.Session.Get<LANDENIA.Common.Session.IBusinessSessionStore, GetRefundInfoOfUploadedICCardResult>();
-            var iSessionStoreCheck = BusinessManager.Session.Get<LANDENIA.Common.Session.IBusinessSessionStore, CheckDestinationBankAccountResult> ();
+            var bizSessionInfo = BusinessManager.Session.Get<LANDENIA.Common.Session.IBusinessSessionStore, BizSessionInfo>();
+            var refundInfoResult = BusinessManager.Session.Get<LANDENIA.Common.Session.IBusinessSessionStore, GetRefundInfoOfUploadedICCardResult>();
+            var checkAccountResult = BusinessManager.Session.Get<LANDENIA.Common.Session.IBusinessSessionStore, CheckDestinationBankAccountResult> ();
 
             // ▼アップロード済みICOCAカード払戻Ⅰ
-            refundUploadedICCardParameters_CardListItem.MitCardIdentifier = iSessionStore.Refund.MitCardIdentifier;         //払戻対象情報.入場券識別子
+            refundUploadedICCardParameters_CardListItem.MitCardIdentifier = bizSessionInfo.Refund.MitCardIdentifier;         //払戻対象情報.入場券識別子
 
             //条件付き免除証明証（世帯）回数回収免除対応
             refundUploadedICCardParameters_CardListItem.UserInfo = new RefundUploadedICCardParameters.CardListItem.UserDetailsInfo();
-            refundUploadedICCardParameters_CardListItem.UserInfo.UserNumber = (int)iSessionStore.Refund.UserNumber;         //払戻対象情報.利用者通番
+            refundUploadedICCardParameters_CardListItem.UserInfo.UserNumber = (int)bizSessionInfo.Refund.UserNumber;         //払戻対象情報.利用者通番
 
             refundUploadedICCardParameters_CardListItem.RefundInfo = new RefundUploadedICCardParameters.CardListItem.RefundDetailsInfo();   //払戻情報
             refundUploadedICCardParameters_CardListItem.RefundInfo.Sf = new RefundUploadedICCardParameters.CardListItem.RefundDetailsInfo.SfInfo();     //SF側払戻情報
             refundUploadedICCardParameters_CardListItem.RefundInfo.Sf.Contents = new RefundUploadedICCardParameters.CardListItem.RefundDetailsInfo.SfInfo.ContentsInfo();    //SF側コンテンツ払戻情報
 
-            if (iSessionStoreRefund.CardList.RefundInfo != null && iSessionStoreRefund.CardList.RefundInfo.Sf != null)
+            if (refundInfoResult.CardList.RefundInfo != null && refundInfoResult.CardList.RefundInfo.Sf != null)
             {
-                refundUploadedICCardParameters_CardListItem.RefundInfo.Sf.Contents.RefundFee = iSessionStoreRefund.CardList.RefundInfo.Sf.Contents.RefundFee;
-                refundUploadedICCardParameters_CardListItem.RefundInfo.Sf.Contents.RefundAmount = iSessionStoreRefund.CardList.RefundInfo.Sf.Contents.RefundAmount;
+                refundUploadedICCardParameters_CardListItem.RefundInfo.Sf.Contents.RefundFee = refundInfoResult.CardList.RefundInfo.Sf.Contents.RefundFee;
+                refundUploadedICCardParameters_CardListItem.RefundInfo.Sf.Contents.RefundAmount = refundInfoResult.CardList.RefundInfo.Sf.Contents.RefundAmount;
             }
 
-            if (iSessionStoreRefund.CardList.RefundInfo != null && iSessionStoreRefund.CardList.RefundInfo.Pass != null)
+            if (refundInfoResult.CardList.RefundInfo != null && refundInfoResult.CardList.RefundInfo.Pass != null)
             {
                 refundUploadedICCardParameters_CardListItem.RefundInfo.Pass = new RefundUploadedICCardParameters.CardListItem.RefundDetailsInfo.PassInfo();          //定期側払戻情報
                 refundUploadedICCardParameters_CardListItem.RefundInfo.Pass.Contents = new RefundUploadedICCardParameters.CardListItem.RefundDetailsInfo.PassInfo.ContentsInfo();   //定期側コンテンツ払戻情報
-                refundUploadedICCardParameters_CardListItem.RefundInfo.Pass.Contents.RefundFee = iSessionStoreRefund.CardList.RefundInfo.Pass.Contents.RefundFee;
-                refundUploadedICCardParameters_CardListItem.RefundInfo.Pass.Contents.RefundAmount = iSessionStoreRefund.CardList.RefundInfo.Pass.Contents.RefundAmount;
+                refundUploadedICCardParameters_CardListItem.RefundInfo.Pass.Contents.RefundFee = refundInfoResult.CardList.RefundInfo.Pass.Contents.RefundFee;
+                refundUploadedICCardParameters_CardListItem.RefundInfo.Pass.Contents.RefundAmount = refundInfoResult.CardList.RefundInfo.Pass.Contents.RefundAmount;
             }
 
             //【払戻情報の払戻方法が口座払戻の場合】
-            if (iSessionStoreRefund.CardList.UserInfo.Status.BankAccountInput)
+            if (refundInfoResult.CardList.UserInfo.Status.BankAccountInput)
             {
                 refundUploadedICCardParameters_CardListItem.RefundInfo.BankAccount = new RefundUploadedICCardParameters.CardListItem.RefundDetailsInfo.BankAccountInfo();
-                refundUploadedICCardParameters_CardListItem.RefundInfo.BankAccount.BankCode = iSessionStore.RefundAccountInformation.BankCode;         
-                refundUploadedICCardParameters_CardListItem.RefundInfo.BankAccount.BranchCode = iSessionStore.RefundAccountInformation.BankBranchCode;
-                refundUploadedICCardParameters_CardListItem.RefundInfo.BankAccount.AccountType = (int)iSessionStore.RefundAccountInformation.AccountType;
-                refundUploadedICCardParameters_CardListItem.RefundInfo.BankAccount.AccountNumber = iSessionStore.RefundAccountInformation.AccountNumber;
-                refundUploadedICCardParameters_CardListItem.RefundInfo.BankAccount.AccountLastName = iSessionStoreCheck.CardList.RefundInfo.BankAccount.AccountLastName;                                       //払戻対象情報.口座名義カナ（姓）
-                refundUploadedICCardParameters_CardListItem.RefundInfo.BankAccount.AccountFirstName = iSessionStoreCheck.CardList.RefundInfo.BankAccount.AccountFirstName;
+                refundUploadedICCardParameters_CardListItem.RefundInfo.BankAccount.BankCode = bizSessionInfo.RefundAccountInformation.BankCode;         
+                refundUploadedICCardParameters_CardListItem.RefundInfo.BankAccount.BranchCode = bizSessionInfo.RefundAccountInformation.BankBranchCode;
+                refundUploadedICCardParameters_CardListItem.RefundInfo.BankAccount.AccountType = (int)bizSessionInfo.RefundAccountInformation.AccountType;
+                refundUploadedICCardParameters_CardListItem.RefundInfo.BankAccount.AccountNumber = bizSessionInfo.RefundAccountInformation.AccountNumber;
+                refundUploadedICCardParameters_CardListItem.RefundInfo.BankAccount.AccountLastName = checkAccountResult.CardList.RefundInfo.BankAccount.AccountLastName;                                       //払戻対象情報.口座名義カナ（姓）
+                refundUploadedICCardParameters_CardListItem.RefundInfo.BankAccount.AccountFirstName = checkAccountResult.CardList.RefundInfo.BankAccount.AccountFirstName;
             }
             return refundUploadedICCardParameters_CardListItem;
         }
@@ -100,39 +100,39 @@ namespace LANDENIA.Models.Cscl01
         {
             var refundDeviceICCardParameters_CardListItem = new RefundDeviceICCardParameters.CardListItem();
             //セッション利用者情報＆払戻対象ICカード情報追加
-            var iSessionStore = BusinessManager.Session.Get<LANDENIA.Common.Session.IBusinessSessionStore, BizSessionInfo>();
-            var iSessionStoreRefund = BusinessManager.Session.Get<LANDENIA.Common.Session.IBusinessSessionStore, GetRefundInfoResult>();
-            var iSessionStoreUser = BusinessManager.Session.Get<LANDENIA.Common.Session.IUserSessionStore, UserInfo>();
-            var iSessionStoreCheck = BusinessManager.Session.Get<LANDENIA.Common.Session.IBusinessSessionStore, CheckDestinationBankAccountResult>();
+            var bizSessionInfo = BusinessManager.Session.Get<LANDENIA.Common.Session.IBusinessSessionStore, BizSessionInfo>();
+            var refundInfoResult = BusinessManager.Session.Get<LANDENIA.Common.Session.IBusinessSessionStore, GetRefundInfoResult>();
+            var userInfo = BusinessManager.Session.Get<LANDENIA.Common.Session.IUserSessionStore, UserInfo>();
+            var checkAccountResult = BusinessManager.Session.Get<LANDENIA.Common.Session.IBusinessSessionStore, CheckDestinationBankAccountResult>();
 
             // ▼端末未アップロードICOCAカード払戻Ⅱ
-            refundDeviceICCardParameters_CardListItem.MitCardIdentifier = iSessionStoreUser.SelectedIcCardInfo.CardInfo.MitCardIdentifier;   //払戻対象ICOCAカード識別子
+            refundDeviceICCardParameters_CardListItem.MitCardIdentifier = userInfo.SelectedIcCardInfo.CardInfo.MitCardIdentifier;   //払戻対象ICOCAカード識別子
         
             refundDeviceICCardParameters_CardListItem.RefundInfo = new RefundDeviceICCardParameters.CardListItem.RefundDetailsInfo();   //払戻情報
             refundDeviceICCardParameters_CardListItem.RefundInfo.Sf = new RefundDeviceICCardParameters.CardListItem.RefundDetailsInfo.SfInfo();     //SF側払戻情報
             refundDeviceICCardParameters_CardListItem.RefundInfo.Sf.Contents = new RefundDeviceICCardParameters.CardListItem.RefundDetailsInfo.SfInfo.ContentsInfo();    //SF側コンテンツ払戻情報
 
-            refundDeviceICCardParameters_CardListItem.RefundInfo.Sf.Contents.RefundFee = iSessionStoreRefund.CardList.RefundInfo.Sf.Contents.RefundFee;
-            refundDeviceICCardParameters_CardListItem.RefundInfo.Sf.Contents.RefundAmount = iSessionStoreRefund.CardList.RefundInfo.Sf.Contents.RefundAmount;
+            refundDeviceICCardParameters_CardListItem.RefundInfo.Sf.Contents.RefundFee = refundInfoResult.CardList.RefundInfo.Sf.Contents.RefundFee;
+            refundDeviceICCardParameters_CardListItem.RefundInfo.Sf.Contents.RefundAmount = refundInfoResult.CardList.RefundInfo.Sf.Contents.RefundAmount;
 
-            if (iSessionStoreRefund.CardList.RefundInfo.Pass != null)
+            if (refundInfoResult.CardList.RefundInfo.Pass != null)
             {
                 refundDeviceICCardParameters_CardListItem.RefundInfo.Pass = new RefundDeviceICCardParameters.CardListItem.RefundDetailsInfo.PassInfo();          //定期側払戻情報
                 refundDeviceICCardParameters_CardListItem.RefundInfo.Pass.Contents = new RefundDeviceICCardParameters.CardListItem.RefundDetailsInfo.PassInfo.ContentsInfo();   //定期側コンテンツ払戻情報
-                refundDeviceICCardParameters_CardListItem.RefundInfo.Pass.Contents.RefundFee = iSessionStoreRefund.CardList.RefundInfo.Pass.Contents.RefundFee;
-                refundDeviceICCardParameters_CardListItem.RefundInfo.Pass.Contents.RefundAmount = iSessionStoreRefund.CardList.RefundInfo.Pass.Contents.RefundAmount;
+                refundDeviceICCardParameters_CardListItem.RefundInfo.Pass.Contents.RefundFee = refundInfoResult.CardList.RefundInfo.Pass.Contents.RefundFee;
+                refundDeviceICCardParameters_CardListItem.RefundInfo.Pass.Contents.RefundAmount = refundInfoResult.CardList.RefundInfo.Pass.Contents.RefundAmount;
             }
 
             //【払戻情報の払戻方法が口座払戻の場合】
-            if (iSessionStoreRefund.CardList.UserInfo.Status.BankAccountInput)
+            if (refundInfoResult.CardList.UserInfo.Status.BankAccountInput)
             {
                 refundDeviceICCardParameters_CardListItem.RefundInfo.BankAccount = new RefundDeviceICCardParameters.CardListItem.RefundDetailsInfo.BankAccountInfo();
-                refundDeviceICCardParameters_CardListItem.RefundInfo.BankAccount.BankCode = iSessionStore.RefundAccountInformation.BankCode;
-                refundDeviceICCardParameters_CardListItem.RefundInfo.BankAccount.BranchCode = iSessionStore.RefundAccountInformation.BankBranchCode;
-                refundDeviceICCardParameters_CardListItem.RefundInfo.BankAccount.AccountType = (int)iSessionStore.RefundAccountInformation.AccountType;
-                refundDeviceICCardParameters_CardListItem.RefundInfo.BankAccount.AccountNumber = iSessionStore.RefundAccountInformation.AccountNumber;
-                refundDeviceICCardParameters_CardListItem.RefundInfo.BankAccount.AccountLastName = iSessionStoreCheck.CardList.RefundInfo.BankAccount.AccountLastName;                                       //払戻対象情報.口座名義カナ（姓）
-                refundDeviceICCardParameters_CardListItem.RefundInfo.BankAccount.AccountFirstName = iSessionStoreCheck.CardList.RefundInfo.BankAccount.AccountFirstName;
+                refundDeviceICCardParameters_CardListItem.RefundInfo.BankAccount.BankCode = bizSessionInfo.RefundAccountInformation.BankCode;
+                refundDeviceICCardParameters_CardListItem.RefundInfo.BankAccount.BranchCode = bizSessionInfo.RefundAccountInformation.BankBranchCode;
+                refundDeviceICCardParameters_CardListItem.RefundInfo.BankAccount.AccountType = (int)bizSessionInfo.RefundAccountInformation.AccountType;
+                refundDeviceICCardParameters_CardListItem.RefundInfo.BankAccount.AccountNumber = bizSessionInfo.RefundAccountInformation.AccountNumber;
+                refundDeviceICCardParameters_CardListItem.RefundInfo.BankAccount.AccountLastName = checkAccountResult.CardList.RefundInfo.BankAccount.AccountLastName;                                       //払戻対象情報.口座名義カナ（姓）
+                refundDeviceICCardParameters_CardListItem.RefundInfo.BankAccount.AccountFirstName = checkAccountResult.CardList.RefundInfo.BankAccount.AccountFirstName;
             }
             return refundDeviceICCardParameters_CardListItem;
         }
