@@ -89,9 +89,9 @@ namespace LANDENIA.Models.Cscl01
         private void ItemTransferToView3(Cscl011700Entity entity, GetBankBranchListResult getBankBranchListResult)
         {
             entity.BranchNameList.Clear();
-            foreach (var x in getBankBranchListResult.CardList.RefundInfo.BankAccount)
+            foreach (var branch in getBankBranchListResult.CardList.RefundInfo.BankAccount)
             {
-                entity.BranchNameList.Add(new Cscl011700Item() { BranchName = x.BranchName, BranchCode = x.BranchCode });
+                entity.BranchNameList.Add(new Cscl011700Item() { BranchName = branch.BranchName, BranchCode = branch.BranchCode });
             }
 
             entity.SearchResultsZeroLabelDisplayFlag = false;
