@@ -510,9 +510,9 @@ namespace LANDENIA.Models.BusinessCommon
                 foreach (SuppressedPersonalNoticePopup item in lstNotice)
                 {
                     //抑止情報パーソナルお知らせテーブルGet
-                    var kv = await _dbAccess.FindAll<SuppressedPersonalNoticePopupRealm>();
+                    var lstSuppressed = await _dbAccess.FindAll<SuppressedPersonalNoticePopupRealm>();
 
-                    if (kv is null || (kv is not null && kv.Where(i => i.Id == item.Id).Count() == 0))
+                    if (lstSuppressed is null || (lstSuppressed is not null && lstSuppressed.Where(i => i.Id == item.Id).Count() == 0))
                     {
                         //未存在のパーソナルお知らせ
                         SuppressedPersonalNoticePopupRealm itemAdd = new()
