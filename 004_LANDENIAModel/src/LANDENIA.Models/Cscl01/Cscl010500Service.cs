@@ -76,8 +76,8 @@ namespace LANDENIA.Models.Cscl01
 
             if (bizSessionInfo.NewIssue.CreditCardRegistInfomation == CreditCardRegistInfomation.NewRegist)
             {
-                var LandeniaId = BusinessManager.Session.Get<LANDENIA.Common.Session.IBusinessSessionStore, TorvaRia.MitSdk.Get3DSecureAuthenticationInfoResult>();
-                issueMemberICCardParameters.CreditCardRegisterInfo.CreditCardRegisterNumber = LandeniaId.CreditCardRegisterInfo.CreditCardRegisterNumber;
+                var get3DSecureAuthenticationInfoResult = BusinessManager.Session.Get<LANDENIA.Common.Session.IBusinessSessionStore, TorvaRia.MitSdk.Get3DSecureAuthenticationInfoResult>();
+                issueMemberICCardParameters.CreditCardRegisterInfo.CreditCardRegisterNumber = get3DSecureAuthenticationInfoResult.CreditCardRegisterInfo.CreditCardRegisterNumber;
             }
 
             if (appInfo.TerminalInfo.TerminalOs == AppInfo.TerminalInfoInnerClass.TerminalOsIOs)
