@@ -95,8 +95,7 @@ public class DbCrudProvider : IDbCrudProvider {
 			var realmEntities = _realm.All<T>();
 			if (!realmEntities.Any())
 				return null;
-			var listEntities = realmEntities.ToList().Select(e => e.CreateCopy()).ToList();
-			return listEntities;
+			return realmEntities.ToList().Select(e => e.CreateCopy()).ToList();
 		} catch (RealmException ex) {
 			throw new FwDBException(ex);
 		}
@@ -110,8 +109,7 @@ public class DbCrudProvider : IDbCrudProvider {
 	public T FindById<T>(string id) where T : RealmObject, IRealmEntity<T> {
 		try {
 			var realmEntity = _realm.Find<T>(id);
-			var entity = realmEntity == null ? null : realmEntity.CreateCopy();
-			return entity;
+			return realmEntity == null ? null : realmEntity.CreateCopy();
 		} catch (RealmException ex) {
 			throw new FwDBException(ex);
 		}

@@ -547,8 +547,7 @@ public class Cscl031200ViewModel : BaseViewModel
         userInfo.LandeniaListInfo.ResultMessage = BusinessManager.GetMessage("MICL000000256");
 
 
-        var transition = NavigateTo(typeof(Cscl010100ViewModel), true);
-        return transition;
+        return NavigateTo(typeof(Cscl010100ViewModel), true);
     }
 
     /// <summary>
@@ -594,8 +593,7 @@ public class Cscl031200ViewModel : BaseViewModel
         userInfo.LandeniaListInfo.ResultMessage = null;
         #endregion
         // ICOCA一覧画面(CSCL0101)に遷移
-        var transition = NavigateTo(typeof(Cscl010100ViewModel), true);
-        return transition;
+        return NavigateTo(typeof(Cscl010100ViewModel), true);
     }
 
     /// <summary>
@@ -605,8 +603,7 @@ public class Cscl031200ViewModel : BaseViewModel
     private INavigationRequest ExecCmdChangeBankAccountClick()
     {
         // 前画面に戻る
-        var transition = GoBack(null);
-        return transition;
+        return GoBack(null);
     }
     /// <summary>
     /// 「料金改定およびICOCAの有効期間の延伸について」ボタン押下時の動作
@@ -649,8 +646,7 @@ public class Cscl031200ViewModel : BaseViewModel
         userInfo.LandeniaListInfo.ViewId = "CSCL0312";
         userInfo.LandeniaListInfo.ResultMessage = BusinessManager.GetMessage("MICL000000256");
 
-        var transition = NavigateTo(typeof(Cscl010100ViewModel), true);
-        return transition;
+        return NavigateTo(typeof(Cscl010100ViewModel), true);
     }
 
     /// <summary>
