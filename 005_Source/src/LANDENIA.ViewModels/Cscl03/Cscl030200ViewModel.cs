@@ -505,8 +505,8 @@ namespace LANDENIA.ViewModels.Cscl03
         {
             return new List<PaymentSummaryItem>
             {
-                new PaymentSummaryItem(BusinessManager.GetMessage("MWCL000000038"), (long)Entity.PurchaseAmount),
-                new PaymentSummaryItem(BusinessManager.GetMessage("MWCL000000039"), (long)Entity.PurchaseAmount)
+                new PaymentSummaryItem(BusinessManager.GetMessage("MWCL000000038"), Entity.PurchaseAmount),
+                new PaymentSummaryItem(BusinessManager.GetMessage("MWCL000000039"), Entity.PurchaseAmount)
             };
         }
 
