@@ -204,7 +204,7 @@ namespace LANDENIA.Common.Utility
         /// <param name="monitoringIntervalMillisec">デッドロック監視間隔</param>
         /// <param name="busyHandler">ビジー時のハンドラ</param>
         public async Task WaitTaskAndHandleBusyAsync(
-            Task targetTask, string taskName, Func<Task, int, Task<bool>> busyHandler, int monitoringIntervalMillisec = 10000)
+            Task targetTask, string taskName, Func<Task, int, Task<bool>> busyHandler, int monitoringIntervalMillisec = IPlatformUtility.DEFAULT_MONITORING_INTERVAL_MILLISEC)
         {
             var busyCount = 0;
 
@@ -243,7 +243,7 @@ namespace LANDENIA.Common.Utility
         /// <param name="busyHandler">ビジー時のハンドラ</param>
         public async Task<T?> WaitResultTaskAndHandleBusyAsync<T>(
             Task<T> targetTask, string taskName, Func<Task<T>, int, Task<bool>> busyHandler,
-            int monitoringIntervalMillisec = 10000)
+            int monitoringIntervalMillisec = IPlatformUtility.DEFAULT_MONITORING_INTERVAL_MILLISEC)
         {
             await WaitTaskAndHandleBusyAsync(
                 targetTask, taskName, (_, intervalCount) => busyHandler.Invoke(targetTask, intervalCount),
@@ -257,7 +257,7 @@ namespace LANDENIA.Common.Utility
         /// <param name="targetTask">終了を待機するTask</param>
         /// <param name="monitoringIntervalMillisec">デッドロック監視間隔</param>
         public async Task WaitTaskAndMonitoringBusyAsync(
-            Task targetTask, string taskName, int monitoringIntervalMillisec = 10000)
+            Task targetTask, string taskName, int monitoringIntervalMillisec = IPlatformUtility.DEFAULT_MONITORING_INTERVAL_MILLISEC)
         {
             await WaitTaskAndHandleBusyAsync(targetTask, taskName,
                 (_, _) => Task.FromResult(false),
@@ -271,7 +271,7 @@ namespace LANDENIA.Common.Utility
         /// <param name="targetTask">終了を待機するTask</param>
         /// <param name="monitoringIntervalMillisec">デッドロック監視間隔</param>
         public async Task<T?> WaitResultTaskAndMonitoringBusyAsync<T>(
-            Task<T> targetTask, string taskName, int monitoringIntervalMillisec = 10000)
+            Task<T> targetTask, string taskName, int monitoringIntervalMillisec = IPlatformUtility.DEFAULT_MONITORING_INTERVAL_MILLISEC)
         {
             return await WaitResultTaskAndHandleBusyAsync(targetTask, taskName,
                 (_, _) => Task.FromResult(false),
