@@ -27,8 +27,8 @@ public class DbCrudProvider : IDbCrudProvider {
 	/// <returns>成功:true 失敗:false</returns>
 	public bool Insert<T>(T entity) where T : RealmObject, IRealmEntity<T> {
 		try {
-			var ret = _realm.Find<T>(entity.Id);
-			if (ret != null)
+			var savedEntity = _realm.Find<T>(entity.Id);
+			if (savedEntity != null)
 				return false;
 			var newEntity = entity.CreateCopy();
 			newEntity.Optimist =System.DateTimeOffset.Now;
@@ -138,8 +138,8 @@ public class DbCrudProvider : IDbCrudProvider {
 	/// <typeparam name="T">エンティティのクラス名</typeparam>
 	public void DeleteAll<T>() where T : RealmObject, IRealmEntity<T> {
 		try {
-			var realmEntity = _realm.All<T>();
-			if (!realmEntity.Any())
+			var realmEntities = _realm.All<T>();
+			if (!realmEntities.Any())
 				return;
 			_realm.RemoveAll<T>();
 		} catch (RealmException ex) {

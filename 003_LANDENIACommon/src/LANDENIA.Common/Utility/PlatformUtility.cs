@@ -132,19 +132,19 @@ namespace LANDENIA.Common.Utility
             if (!_sessionManager.Get<IAppSessionStore, bool>(ApBaseSessionKey.IsAppForeground))
             {
                 this._logger.Debug(this.GetType().FullName, $"Start Wait.", "WaitUntilForeground");
-                var taskCompletaionSource = new TaskCompletionSource<bool>();
+                var taskCompletionSource = new TaskCompletionSource<bool>();
 
                 var waitAppWillEnterForegroundTasks = _sessionManager.Get<IAppSessionStore, List<TaskCompletionSource<bool>>>(
                     key: ApBaseSessionKey.WaitAppWillEnterForegroundTasks,
                     defaultValue: new List<TaskCompletionSource<bool>>());
 
-                waitAppWillEnterForegroundTasks.Add(taskCompletaionSource);
+                waitAppWillEnterForegroundTasks.Add(taskCompletionSource);
 
                 _sessionManager.Put<IAppSessionStore>(ApBaseSessionKey.WaitAppWillEnterForegroundTasks, waitAppWillEnterForegroundTasks, false);
 
                 while (!_sessionManager.Get<IAppSessionStore, bool>(key: ApBaseSessionKey.IsAppForeground))
                 {
-                    await Task.WhenAny(Task.Delay(5000), taskCompletaionSource.Task);
+                    await Task.WhenAny(Task.Delay(5000), taskCompletionSource.Task);
                 }
                 this._logger.Debug(this.GetType().FullName, $"End Wait.", "WaitUntilForeground");
             }
