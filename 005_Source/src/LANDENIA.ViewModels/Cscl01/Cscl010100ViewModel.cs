@@ -154,10 +154,10 @@ namespace LANDENIA.ViewModels.Cscl01
             return await OnNavigated();
         }
 
-        private INavigationRequest ExecCmdLANDENIAClick(Cscl010100CardFace tappdedObject)
+        private INavigationRequest ExecCmdLANDENIAClick(Cscl010100CardFace tappedObject)
         {
             // タップ瞬間に他カードのコマンドが実行される事を防止する
-            if (tappdedObject != Entity.SelectedObject)
+            if (tappedObject != Entity.SelectedObject)
             {
                 return NoNavigation;
             }
@@ -189,10 +189,10 @@ namespace LANDENIA.ViewModels.Cscl01
             return NavigateCommuterPass(continuedPurchaseGuidanceFlag: true);
         }
 
-        private INavigationRequest ExecCmdChargeClick(Cscl010100CardFace tappdedObject)
+        private INavigationRequest ExecCmdChargeClick(Cscl010100CardFace tappedObject)
         {
             // タップ瞬間に他カードのコマンドが実行される事を防止する
-            if (tappdedObject != Entity.SelectedObject)
+            if (tappedObject != Entity.SelectedObject)
             {
                 return NoNavigation;
             }
@@ -267,10 +267,10 @@ namespace LANDENIA.ViewModels.Cscl01
             Entity.IsVisibleAnnouncementBadge = !Entity.IsDisabledCardList && Entity.AnnouncementCount > 0;
         }
 
-        private INavigationRequest ExecCmdCommuterPassClick(Cscl010100CardFace tappdedObject)
+        private INavigationRequest ExecCmdCommuterPassClick(Cscl010100CardFace tappedObject)
         {
             // タップ瞬間に他カードのコマンドが実行される事を防止する
-            if (tappdedObject != Entity.SelectedObject)
+            if (tappedObject != Entity.SelectedObject)
             {
                 return NoNavigation;
             }
@@ -289,10 +289,10 @@ namespace LANDENIA.ViewModels.Cscl01
             return NavigateTo(typeof(Cscl050100ViewModel));
         }
 
-        private INavigationRequest ExecCmdLANDENIAManagementClick(Cscl010100CardFace tappdedObject)
+        private INavigationRequest ExecCmdLANDENIAManagementClick(Cscl010100CardFace tappedObject)
         {
             // タップ瞬間に他カードのコマンドが実行される事を防止する
-            if (tappdedObject != Entity.SelectedObject)
+            if (tappedObject != Entity.SelectedObject)
             {
                 return NoNavigation;
             }

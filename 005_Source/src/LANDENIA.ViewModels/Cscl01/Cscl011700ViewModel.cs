@@ -232,10 +232,10 @@ namespace LANDENIA.ViewModels.Cscl01
             // 取りやめ確認メッセージ文言（見出し）取得
             string dialogHeaderText = BusinessManager.GetMessage("MWCL000000024");
             // 取りやめ確認メッセージ文言（いいえ）取得
-            string cancelTexrt = BusinessManager.GetMessage("MWCL000000078");
+            string cancelText = BusinessManager.GetMessage("MWCL000000078");
             // 取りやめ確認メッセージ文言（はい）取得
-            string oklButtonText = BusinessManager.GetMessage("MWCL000000079");
-            if (await Dialog.ShowConfirm(dialogText, dialogHeaderText, oklButtonText, cancelTexrt))
+            string okButtonText = BusinessManager.GetMessage("MWCL000000079");
+            if (await Dialog.ShowConfirm(dialogText, dialogHeaderText, okButtonText, cancelText))
             {
                 ItemTransferToView6();
                 return NavigateTo(typeof(Cscl010100ViewModel));
@@ -257,8 +257,8 @@ namespace LANDENIA.ViewModels.Cscl01
             // 変更取りやめ確認メッセージ文言（いいえ）取得
             string cancelText = BusinessManager.GetMessage("MWCL000000081");
             // 変更取りやめ確認メッセージ文言（はい）取得
-            string oklButtonText = BusinessManager.GetMessage("MWCL000000082");
-            if (await Dialog.ShowConfirm(dialogText, dialogHeaderText, oklButtonText, cancelText))
+            string okButtonText = BusinessManager.GetMessage("MWCL000000082");
+            if (await Dialog.ShowConfirm(dialogText, dialogHeaderText, okButtonText, cancelText))
             {
                 ItemTransferToView6();
                 return NavigateTo(typeof(Cscl010100ViewModel));

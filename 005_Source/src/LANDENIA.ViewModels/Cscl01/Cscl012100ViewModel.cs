@@ -147,8 +147,8 @@ namespace LANDENIA.ViewModels.Cscl01
 			BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>().ViewIdHistory.Add("CSCL0121");
 
 			// 最終払い戻しICカードかをBindに返す
-			var cheakRefundStatusResult = BusinessManager.Session.Get<IBusinessSessionStore, CheckRefundStatusResult>();
-			Entity.LastICCardFlg = cheakRefundStatusResult.CardList.UserInfo.Status.LastICCardFlg;
+			var checkRefundStatusResult = BusinessManager.Session.Get<IBusinessSessionStore, CheckRefundStatusResult>();
+			Entity.LastICCardFlg = checkRefundStatusResult.CardList.UserInfo.Status.LastICCardFlg;
 
 			// 機種情報を取得する
 			var appInfo = BusinessManager.Session.Get<IAppSessionStore, AppInfo>();

@@ -106,9 +106,9 @@ public class Cscl030300ViewModel : BaseViewModel
 
       _entity.BusinessKbn = business.BusinessKbn;
       _entity.TerminalOs = appInfo.TerminalInfo.TerminalOs;
-      var bioemtericsStatus = _biometricManager.CheckBiometericStatus();
-      _entity.BiometricAvailable = bioemtericsStatus == BiometricStatus.Available
-                                    || bioemtericsStatus == BiometricStatus.BiometryLockout;
+      var biometricStatus = _biometricManager.CheckBiometericStatus();
+      _entity.BiometricAvailable = biometricStatus == BiometricStatus.Available
+                                    || biometricStatus == BiometricStatus.BiometryLockout;
       LogDebug("Cscl030300Entity Item Transfer 03", nameof(OnFrontNavigated));
 
       IsShowBackButton = false; // Backボタンを非表示にする 

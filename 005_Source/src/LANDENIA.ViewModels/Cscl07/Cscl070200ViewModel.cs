@@ -471,21 +471,21 @@ namespace LANDENIA.ViewModels.Cscl07
             var appInfo = BusinessManager.Session.Get<IAppSessionStore, AppInfo>();
 
             // ||遷移先URL||
-            string cscl07o2UrlTypeLink;
+            string requestInformationUrl;
 
             // ●OS種別　（Android）
             if (appInfo.TerminalInfo.TerminalOs == AppInfo.TerminalInfoInnerClass.TerminalOsAndroid)
             {
                 // ●　遷移:  リクエスト情報送受信用URL
-                cscl07o2UrlTypeLink = BusinessManager.AppMasterInfo.BrowseUrls.Cscl0702RequestInfomationLinkForAndroid;
+                requestInformationUrl = BusinessManager.AppMasterInfo.BrowseUrls.Cscl0702RequestInfomationLinkForAndroid;
             }
             else
             // ●OS種別　（IOS）
             {
-                cscl07o2UrlTypeLink = BusinessManager.AppMasterInfo.BrowseUrls.Cscl0702RequestInfomationLinkForIos;
+                requestInformationUrl = BusinessManager.AppMasterInfo.BrowseUrls.Cscl0702RequestInfomationLinkForIos;
             }
 
-            await _platformUtility.OpenBrowser(cscl07o2UrlTypeLink, BrowserMode.Normal);
+            await _platformUtility.OpenBrowser(requestInformationUrl, BrowserMode.Normal);
 
             // || 戻り値 ||
             // (1)遷移先定義：なし
