@@ -312,16 +312,16 @@ namespace LANDENIA.ViewModels
                 }
                 else
                 {
-                    var landeNiaFareStopCode = "";
+                    var resultMessage = "";
                     if (userInfo.LandeniaListInfo.LandeniaListCode == LandeniaListCode.Normal)
                     {
-                        landeNiaFareStopCode = userInfo.LandeniaListInfo.ResultMessage;
+                        resultMessage = userInfo.LandeniaListInfo.ResultMessage;
                     }
                     else if (session.ViewsListInfo.ViewsListCode == ViewsListCode.Normal)
                     {
-                        landeNiaFareStopCode = session.ViewsListInfo.ResultMessage;
+                        resultMessage = session.ViewsListInfo.ResultMessage;
                     }
-                    var preMessage = !string.IsNullOrEmpty(landeNiaFareStopCode) ? $"{landeNiaFareStopCode}<br />" : "";
+                    var preMessage = !string.IsNullOrEmpty(resultMessage) ? $"{resultMessage}<br />" : "";
                     var errorMessage = BusinessManager.GetMessage("MECL000050021");
                     var transactionMessage = transactionId is not null ? $"<br />({transactionId})" : "";
                     messageId = $"{preMessage}{errorMessage}{transactionMessage}";

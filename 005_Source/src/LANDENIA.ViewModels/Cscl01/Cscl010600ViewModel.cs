@@ -300,16 +300,16 @@ public class Cscl010600ViewModel : BaseViewModel
     private void ItemTransferToUserInfo()
     {
         // セッション情報「USER情報(SF情報・BIN情報取得実行結果)」をセッション情報より取得する
-        UserInfo input = BusinessManager.Session.Get<IUserSessionStore, UserInfo>();
+        UserInfo userInfo = BusinessManager.Session.Get<IUserSessionStore, UserInfo>();
 
         // セッション情報「USER情報(SF情報・BIN情報取得実行結果)」に以下の通り設定する
-        input.LandeniaListInfo.LandeniaListCode = LandeniaListCode.ICList;
+        userInfo.LandeniaListInfo.LandeniaListCode = LandeniaListCode.ICList;
 
         // 遷移元画面
-        input!.LandeniaListInfo.ViewId = "CSCL0106";
+        userInfo!.LandeniaListInfo.ViewId = "CSCL0106";
 
         // メッセージ　MICL000000040
-        input.LandeniaListInfo.ResultMessage = BusinessManager.GetMessage("MICL000000040");
+        userInfo.LandeniaListInfo.ResultMessage = BusinessManager.GetMessage("MICL000000040");
     }
     /// <summary>
     /// エンティティの値を画面オブジェクト用にマッピング

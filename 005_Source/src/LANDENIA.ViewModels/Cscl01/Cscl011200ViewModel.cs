@@ -347,7 +347,7 @@ public class Cscl011200ViewModel : BaseViewModel
     private void ItemTransferToView1()
     {
         // 「SF情報・BIN情報取得実行結果」情報のセッション情報から情報を取得する
-        BizSessionInfo IcSFInfo = BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>();
+        BizSessionInfo bizSessionInfo = BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>();
 
         // 検索文字列
         Entity.BankNameSearchText = "";
@@ -359,7 +359,7 @@ public class Cscl011200ViewModel : BaseViewModel
         Entity.SearchResultsListDisplayFlag = false;
 
         // 業務区分(判定時に使用)
-        Entity.BusinessKbn = IcSFInfo.BusinessKbn;
+        Entity.BusinessKbn = bizSessionInfo.BusinessKbn;
 
         // 検索結果リスト高さ
         Entity.HeightListView = 0;
@@ -373,13 +373,13 @@ public class Cscl011200ViewModel : BaseViewModel
     private void ItemTransferToView5(Cscl011200Item selectItem)
     {
         // 「SF情報・BIN情報取得実行結果」情報のセッション情報から情報を取得する
-        BizSessionInfo IcSFInfo = BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>();
+        BizSessionInfo bizSessionInfo = BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>();
 
         // 金融機関コード：選択した金融機関和名（親階層）
-        IcSFInfo.RefundAccountInformation.BankCode = selectItem.BankCode;
+        bizSessionInfo.RefundAccountInformation.BankCode = selectItem.BankCode;
 
         // 金融機関名：選択した金融機関名（親階層）
-        IcSFInfo.RefundAccountInformation.BankName = selectItem.BankName;
+        bizSessionInfo.RefundAccountInformation.BankName = selectItem.BankName;
     }
 
     /// <summary>

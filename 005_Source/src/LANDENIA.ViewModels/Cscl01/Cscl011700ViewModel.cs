@@ -171,8 +171,8 @@ namespace LANDENIA.ViewModels.Cscl01
             if (Entity.BranchNameSearchText.Length >= 1)
             {
                 ItemTransferToView8();
-                JapaneseCharacterConverter chartConvert = new JapaneseCharacterConverter();
-                Entity.BranchNameSearchCharacters = chartConvert.ToFullWidth(Entity.BranchNameSearchCharacters);
+                JapaneseCharacterConverter jpCharacterUtility = new JapaneseCharacterConverter();
+                Entity.BranchNameSearchCharacters = jpCharacterUtility.ToFullWidth(Entity.BranchNameSearchCharacters);
                 if (CheckInputStrings())
                 {
                     //入力エラーが発生しているときは検索しない

@@ -77,7 +77,7 @@ namespace LANDENIA.ViewModels.Cscl01
 		{
 			// セッション情報取得
 			var appInfo = BusinessManager.Session.Get<IAppSessionStore, AppInfo>();
-			var cardListResult = BusinessManager.Session.Get<IBusinessSessionStore, CheckRefundStatusResult>();
+			var checkRefundStatusResult = BusinessManager.Session.Get<IBusinessSessionStore, CheckRefundStatusResult>();
 			var bizSessionInfo = BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>();
 
 			// 画面表示に必要な情報がそろっているか確認
@@ -98,7 +98,7 @@ namespace LANDENIA.ViewModels.Cscl01
 			}
 
 			// 払いもどし状態確認時に取得したICカードリストの件数が2件以上で最終払いもどし用ＩＣカードでない場合
-			if (appInfo.DeviceCardList.Length > 1 && !cardListResult.CardList.UserInfo.Status.LastICCardFlg)
+			if (appInfo.DeviceCardList.Length > 1 && !checkRefundStatusResult.CardList.UserInfo.Status.LastICCardFlg)
 			{
 				// ＩＣＯＣＡカードリスト画面に渡すパラメータの設定
 				var userSessionInfo = BusinessManager.Session.Get<IUserSessionStore, UserInfo>();
@@ -113,7 +113,7 @@ namespace LANDENIA.ViewModels.Cscl01
 				// ＩＣＯＣＡカードリスト画面に遷移
 				return NavigationInitilizeResult.Forward(NavigateTo(typeof(Cscl010100ViewModel), true));
 			}
-			else if (cardListResult.CardList.UserInfo.Status.LastICCardFlg)
+			else if (checkRefundStatusResult.CardList.UserInfo.Status.LastICCardFlg)
 			{
 				// 最終払いもどし用ＩＣカードの場合		
 				// TOKEN取得に必要なパラメータのクリア

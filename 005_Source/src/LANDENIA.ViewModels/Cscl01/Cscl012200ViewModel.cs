@@ -99,8 +99,8 @@ namespace LANDENIA.ViewModels.Cscl01
                 }
                 else
                 {
-                    var resultCheckDestinationBankAccount = BusinessManager.Session.Get<IBusinessSessionStore, GetRefundInfoOfUploadedICCardResult>();
-                    if (resultCheckDestinationBankAccount.CardList.UserInfo.Status.BankAccountInput == true)
+                    var getRefundInfoOfUploadedICCardResult = BusinessManager.Session.Get<IBusinessSessionStore, GetRefundInfoOfUploadedICCardResult>();
+                    if (getRefundInfoOfUploadedICCardResult.CardList.UserInfo.Status.BankAccountInput == true)
                     {
                         return NavigationInitilizeResult.Forward(NavigateTo(typeof(Cscl011200ViewModel)));
                     }

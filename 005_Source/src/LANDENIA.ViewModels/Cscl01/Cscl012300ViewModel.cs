@@ -506,10 +506,10 @@ public class Cscl012300ViewModel : BaseViewModel
     /// </summary>
     private void ItemTransferInitializeBizSession()
     {
-        var bzs = BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>();
-        bzs.Refund = new BizSessionInfo.RefundInnerClass();
-        bzs.RefundAccountInformation = new BizSessionInfo.RefundAccountInformationInnerClass();
-        bzs.ModelChangeAndReissue = new BizSessionInfo.ModelChangeAndReissueInnerClass();
+        var bizSessionInfo = BusinessManager.Session.Get<IBusinessSessionStore, BizSessionInfo>();
+        bizSessionInfo.Refund = new BizSessionInfo.RefundInnerClass();
+        bizSessionInfo.RefundAccountInformation = new BizSessionInfo.RefundAccountInformationInnerClass();
+        bizSessionInfo.ModelChangeAndReissue = new BizSessionInfo.ModelChangeAndReissueInnerClass();
 
         BusinessManager.Session.Put<IBusinessSessionStore>(new GetRefundInfoOfUploadedICCardParameters());
         BusinessManager.Session.Put<IBusinessSessionStore>(new GetRefundInfoOfUploadedICCardResult());
