@@ -113,7 +113,7 @@ namespace TorvaRia.MitSdk.Clients
             }
         }
 
-        public Task UpdatePnsIdAsync_Inner(UpdatePnsIdParameters parameters)
+        public async Task UpdatePnsIdAsync_Inner(UpdatePnsIdParameters parameters)
         {
             Exception validationError = MitSdkApiClient.ApiUtil.SKCMSB01Util.ValidateParameters(parameters);
             if (validationError != null)
@@ -128,10 +128,8 @@ namespace TorvaRia.MitSdk.Clients
             request.SetPnsHandle(parameters.DeviceInfo.Pnsid);
 
             _mitSdkLogger.TraceBeginWebApi();
-            return _webApi.UpdatePnsIdAsync(request).ContinueWith(task => {
-                task.GetAwaiter().GetResult();
-                _mitSdkLogger.TraceEndWebApi();
-            });
+            await _webApi.UpdatePnsIdAsync(request);
+            _mitSdkLogger.TraceEndWebApi();
         }
 
         public void EndOfBusinessProcess()
