@@ -334,10 +334,10 @@ namespace LANDENIA.Models.BusinessCommon
         /// <param name="card">お知らせを取得するICカード（省略時は選択中ICカード）</param>
         public void GetListOfImportantNotification(CardListResult.CardListItem? card = null)
         {
-            var cardInfo = card ?? this.Session.Get<IUserSessionStore, UserInfo>()?.SelectedIcCardInfo?.CardInfo ?? this.Session.Get<IUserSessionStore, UserInfo>()?.AvailableIcCardInfo?.CardInfo;
+            var cardInfo = this.SelectedCardOr(card);
             var bizSessionInfo = this.Session.Get<IBusinessSessionStore, BizSessionInfo>();
             bizSessionInfo.CriticalNoticeInfoList ??= new BizSessionInfo.CriticalNoticeInfoListInnerClass();
-            bizSessionInfo.CriticalNoticeInfoList.CriticalNoticeInfo = this.GetSelectedCardBanners(card)
+            bizSessionInfo.CriticalNoticeInfoList.CriticalNoticeInfo = this.GetSelectedCardBanners(cardInfo)
                 .Select(banner => new BizSessionInfo.CriticalNoticeInfoInnerClass
                 {
                     MessageID = banner.PersonalNotice?.MessageID.ToString(),
@@ -357,10 +357,17 @@ namespace LANDENIA.Models.BusinessCommon
         /// <param name="card">お知らせを取得するICカード（省略時は選択中ICカード）</param>
         /// <returns>バナー一覧</returns>
         private IEnumerable<CardListResult.CardListItem.BannerListItem> GetSelectedCardBanners(CardListResult.CardListItem? card = null)
+            => this.SelectedCardOr(card)?.BannerList?.OrderBy(banner => banner.Order) ?? Enumerable.Empty<CardListResult.CardListItem.BannerListItem>();
+
+        /// <summary>
+        /// 指定のICカード（省略時は選択中ICカード、未選択なら利用可能ICカード）を取得する
+        /// </summary>
+        /// <param name="card">ICカード</param>
+        /// <returns>ICカード情報</returns>
+        private CardListResult.CardListItem? SelectedCardOr(CardListResult.CardListItem? card)
         {
             var userInfo = this.Session.Get<IUserSessionStore, UserInfo>();
-            var cardInfo = card ?? userInfo?.SelectedIcCardInfo?.CardInfo ?? userInfo?.AvailableIcCardInfo?.CardInfo;
-            return cardInfo?.BannerList?.OrderBy(banner => banner.Order) ?? Enumerable.Empty<CardListResult.CardListItem.BannerListItem>();
+            return card ?? userInfo?.SelectedIcCardInfo?.CardInfo ?? userInfo?.AvailableIcCardInfo?.CardInfo;
         }
 
         /// <summary>
