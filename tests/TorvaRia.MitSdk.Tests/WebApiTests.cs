@@ -99,6 +99,9 @@ public class WebApiTests
         }
 
         Assert.Equal(expected, rig.Requests.Single().Request.RequestUri!.ToString());
+        var header = VerifiedPayload(rig.Key, rig.Requests.Single().Body)["header"]!;
+        Assert.EndsWith(api, (string?)header["apiID"]);
+        Assert.NotNull((string?)header["businessType"]);
     }
 
     public static TheoryData<HttpStatusCode, string, Type?> ResultCases => new()

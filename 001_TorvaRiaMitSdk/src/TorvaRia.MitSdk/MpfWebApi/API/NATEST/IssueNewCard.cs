@@ -125,6 +125,8 @@ namespace TorvaRia.MitSdk.MpfWebApi.API.NATEST
                 NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore,
                 ContractResolver = new Newtonsoft.Json.Serialization.CamelCasePropertyNamesContractResolver()
             };
+            Header.ApiID = APIID;
+            Header.BusinessType = BusinessType;
 
             return Newtonsoft.Json.JsonConvert.SerializeObject(new
             {
