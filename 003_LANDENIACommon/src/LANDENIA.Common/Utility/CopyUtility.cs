@@ -33,7 +33,14 @@ namespace LANDENIA.Common.Utility {
         /// <param name="targetObject">対象オブジェクト</param>
         /// <param name="list">列挙先リスト</param>
         /// <param name="currentName">現在構築中の参照名</param>
-        private static void GetAllPropertyInfos(object targetObject, List<(string, object, PropertyInfo)> list, string currentName = "") {
+        /// <param name="path">現在構築中の参照名が辿ってきたオブジェクト</param>
+        private static void GetAllPropertyInfos(object targetObject, List<(string, object, PropertyInfo)> list, string currentName = "", HashSet<object> path = null) {
+
+            // 辿ってきたオブジェクトへ戻る参照（循環参照）は再び列挙しない
+            path ??= new HashSet<object>(ReferenceEqualityComparer.Instance);
+            if (!path.Add(targetObject)) {
+                return;
+            }
 
             // 構築中の名前があれば区切りを付ける
             if (!string.IsNullOrEmpty(currentName)) {
@@ -57,9 +64,10 @@ namespace LANDENIA.Common.Utility {
 
                     list.Add((nowName, targetObject, nowPropInfo));
                 } else {
-                    GetAllPropertyInfos(nowPropInfo.GetValue(targetObject), list, nowName);
+                    GetAllPropertyInfos(nowPropInfo.GetValue(targetObject), list, nowName, path);
                 }
             }
+            path.Remove(targetObject);
         }
     }
 }
