@@ -48,6 +48,33 @@ public class CardListScreenTests
     }
 
     [Fact]
+    public async Task A_commuter_pass_card_whose_pass_info_has_no_ticket_face_is_shown_without_a_pass()
+    {
+        var (app, _, _) = TestHost.NewSessions();
+        app.DeviceCardList = [new ReadDeviceICCardIdentifiersResult.CardListItem { MitCardIdentifier = "card-1", CardStatusAndroid = 1, IsMainCard = true }];
+        TestHost.Sdk.Answers[nameof(IMitSdkApiClient.GetCardListAsync)] = _ => new CardListResult
+        {
+            CardList =
+            [
+                new()
+                {
+                    MitCardIdentifier = "card-1",
+                    CardCondition = CardListResult.CardListItem.CardConditions.AVAILABLE,
+                    UnfinishedState = CardListResult.CardListItem.UnfinishedStates.NORMAL,
+                    UserInfo = new() { ICCardID = "card-1", Group = new() { ICCardName = "定期", ICCardType = CardListResult.CardListItem.UserInfoResponse.GroupResponse.ICCardTypes.COMMUTER_PASS1 } },
+                    CommuterPassInfo = new(),
+                },
+            ],
+        };
+        TestHost.Sdk.Answers[nameof(IMitSdkApiClient.ReadDeviceLocalICCardInfoAsync)] = _ => new ReadDeviceLocalICCardInfoResult { CardList = [new() { MitCardIdentifier = "card-1", Balance = 800 }] };
+        var entity = new Cscl010100Entity();
+
+        await TestHost.Get<Cscl010100Service>().OnFrontNavigatingInitialize(entity, true);
+
+        Assert.Equal(Cscl010100CardFace.DisplayTypes.NoCommuterPass, Assert.Single(entity.ICCards).DisplayType);
+    }
+
+    [Fact]
     public async Task Without_cards_on_the_phone_the_list_is_shown_as_not_available()
     {
         var (app, _, _) = TestHost.NewSessions();

@@ -245,7 +245,7 @@ namespace LANDENIA.Models.Cscl01
 
                 cardFace.Name = card.UserInfo?.Group.ICCardName;
                 cardFace.ICCardType = card.UserInfo?.Group.ICCardType;
-                cardFace.IsAvailableCommuterPass = card.UserInfo?.Group.ICCardType is var icCardType && (icCardType == CardListResult.CardListItem.UserInfoResponse.GroupResponse.ICCardTypes.COMMUTER_PASS1 || icCardType == CardListResult.CardListItem.UserInfoResponse.GroupResponse.ICCardTypes.COMMUTER_PASS2) && card.CommuterPassInfo != null;
+                cardFace.IsAvailableCommuterPass = card.UserInfo?.Group.ICCardType is var icCardType && (icCardType == CardListResult.CardListItem.UserInfoResponse.GroupResponse.ICCardTypes.COMMUTER_PASS1 || icCardType == CardListResult.CardListItem.UserInfoResponse.GroupResponse.ICCardTypes.COMMUTER_PASS2) && card.CommuterPassInfo?.TicketFace != null;
 
                 if (cardFace.IsAvailableCommuterPass)
                 {

@@ -829,7 +829,7 @@ namespace LANDENIA.ViewModels.Cscl03
 
             var canContinuePurchaseFlag = (iccardType == ICCardTypes.COMMUTER_PASS1
                                           || iccardType == ICCardTypes.COMMUTER_PASS2)
-                                          && userData.SelectedIcCardInfo?.CardInfo?.CommuterPassInfo != null
+                                          && userData.SelectedIcCardInfo?.CardInfo?.CommuterPassInfo?.TicketFace != null
                                           && userData.SelectedIcCardInfo?.CardInfo?.CommuterPassInfo?.TicketFace?.Expired != 1;
 
             if (Entity.ViewInfo == null)

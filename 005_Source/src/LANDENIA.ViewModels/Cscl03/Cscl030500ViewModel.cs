@@ -237,7 +237,7 @@ namespace LANDENIA.ViewModels.Cscl03
         {
             var userSessionInfo = BusinessManager.Session.Get<IUserSessionStore,
             UserInfo>();
-            if (userSessionInfo.SelectedIcCardInfo.CardInfo.CommuterPassInfo != null)
+            if (userSessionInfo.SelectedIcCardInfo.CardInfo.CommuterPassInfo?.TicketFace != null)
             {
                 entity.CurrentDepartureStation1Text = userSessionInfo.SelectedIcCardInfo.CardInfo.CommuterPassInfo.TicketFace.DepartureStationName1;
                 entity.CurrentArrivalStation1Text = userSessionInfo.SelectedIcCardInfo.CardInfo.CommuterPassInfo.TicketFace.ArrivalStationName1;
@@ -319,7 +319,7 @@ namespace LANDENIA.ViewModels.Cscl03
             }
             entity.BuyViaText = fareInfo.CardList[0].FareInfo.TicketFace.RoutedStationSummaryDisplay;
 
-            if (userSessionInfo.SelectedIcCardInfo.CardInfo.CommuterPassInfo != null)
+            if (userSessionInfo.SelectedIcCardInfo.CardInfo.CommuterPassInfo?.TicketFace != null)
             {
                 BusinessManager.EditValidPeriod(
                     null,

@@ -282,7 +282,7 @@ namespace LANDENIA.ViewModels.Cscl03
 
             // MBSD002_1
                 //MBSD002-2
-                if(userExtensionEntityIO.SelectedIcCardInfo.CardInfo.CommuterPassInfo is not null)
+                if(userExtensionEntityIO.SelectedIcCardInfo.CardInfo.CommuterPassInfo?.TicketFace is not null)
                 {
                    cscl031400Entity.TicketBeforeReissuanceVisiableFlg = true;
                 }
@@ -292,7 +292,7 @@ namespace LANDENIA.ViewModels.Cscl03
                 } 
                 // MBSD002_3
                 //取得情報(現在有効な通勤定期情報) ≠ NULLの場合
-                if (userExtensionEntityIO.SelectedIcCardInfo.CardInfo.CommuterPassInfo is not null)
+                if (userExtensionEntityIO.SelectedIcCardInfo.CardInfo.CommuterPassInfo?.TicketFace is not null)
                 {
                     cscl031400Entity.TicketBeforeReissuance.PassType = userExtensionEntityIO.SelectedIcCardInfo.CardInfo.CommuterPassInfo.TicketFace.PassType;
                     cscl031400Entity.TicketBeforeReissuance.DepartureStation1Text = userExtensionEntityIO.SelectedIcCardInfo.CardInfo.CommuterPassInfo.TicketFace.DepartureStationName1;
