@@ -126,7 +126,10 @@ public sealed class CardJobsTests
             await _app.SendAsync("set Entity.BranchNameSearchText シン", "tap CmdSearchBarTextChanged");
             var hit = await _app.Phone.ReadAsync(() => (branches.SearchResultsZeroLabelDisplayFlag, branches.SearchResultsListDisplayFlag));
             await _app.SendAsync("tap CmdBranchNameItem @Entity.BranchNameList[0]", "tap CmdAtListChange @Entity.AccountTypeList[0]",
-                "set Entity.AccountNumber 1234567", "set Entity.AccountLastName ヤマダ", "set Entity.AccountFirstName タロウ", "tap CmdNextButtonClick");
+                "set Entity.AccountNumber 1234567", "set Entity.AccountLastName ヤマダ", "tap CmdNextButtonClick");
+            var account = (await _app.ScreenAsync<Cscl011300ViewModel>())!.Entity;
+            Assert.True(await _app.Phone.ReadAsync(() => account.AccountFirstNameErrorMessageIsVisiable));
+            await _app.SendAsync("set Entity.AccountFirstName タロウ", "tap CmdNextButtonClick");
             var confirm = (await _app.ScreenAsync<Cscl012200ViewModel>())!.Entity;
             var amounts = await _app.Phone.ReadAsync(() => (confirm.Balance, confirm.FeesRefund, confirm.RefundAmount));
             await _app.SendAsync("tap CmdRefundCardDeleteButtonClick");

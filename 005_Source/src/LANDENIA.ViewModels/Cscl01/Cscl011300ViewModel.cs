@@ -662,23 +662,22 @@ namespace LANDENIA.ViewModels.Cscl01
           (Entity.AccountFirstName, MIN_ACCOUNT_NAME_LENGTH, MAX_ACCOUNT_NAME_LENGTH, menssageAccountFirstName);
         if (string.IsNullOrEmpty(result))
           result = BusinessManager.CheckAccountHolder(Entity.AccountFirstName, menssageAccountFirstName);
-
-        // チェック結果なしの場合
-        if (string.IsNullOrEmpty(result))
-        {
-          //エラーメッセージを空文字にして
-          Entity.AccountFirstNameErrorMessage = string.Empty;
-          //G1.項目エラーあり（口座名(名)）を不可視化する
-          Entity.AccountFirstNameErrorMessageIsVisiable = false;
-        }
-        //チェック結果ありの場合
-        else
-        {
-          //結果をG1.口座名(名)に設定して
-          Entity.AccountFirstNameErrorMessage = result;
-          //G1.項目エラーあり（口座名(名)）を可視化する
-          Entity.AccountFirstNameErrorMessageIsVisiable = true;
-        }
+      }
+      // チェック結果なしの場合
+      if (string.IsNullOrEmpty(result))
+      {
+        //エラーメッセージを空文字にして
+        Entity.AccountFirstNameErrorMessage = string.Empty;
+        //G1.項目エラーあり（口座名(名)）を不可視化する
+        Entity.AccountFirstNameErrorMessageIsVisiable = false;
+      }
+      //チェック結果ありの場合
+      else
+      {
+        //結果をG1.口座名(名)に設定して
+        Entity.AccountFirstNameErrorMessage = result;
+        //G1.項目エラーあり（口座名(名)）を可視化する
+        Entity.AccountFirstNameErrorMessageIsVisiable = true;
       }
 
       //各項目に「項目エラー内容」があったらエラーとする
